@@ -1,0 +1,10 @@
+using app;
+using dalmetia;
+
+/// <summary>
+/// Global-namespace type; the using directives do not place it in dalmetia.
+/// </summary>
+internal sealed class RegistryThread
+{
+    internal static RegistryThread PatchItem;
+}

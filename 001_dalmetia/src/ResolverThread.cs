@@ -1,0 +1,10 @@
+using app;
+using dalmetia;
+
+/// <summary>
+/// No declared constructor; the compiler adds a public parameterless one.
+/// </summary>
+internal sealed class ResolverThread
+{
+    internal static ResolverThread ValidateWriter;
+}

@@ -1,0 +1,10 @@
+using app;
+using dalmetia;
+
+/// <summary>
+/// No declared constructor, so a public parameterless one is generated.
+/// </summary>
+internal sealed class RulesRegistry
+{
+    internal static RulesRegistry InvokeRegistry;
+}

@@ -1,0 +1,10 @@
+using app;
+using dalmetia;
+
+/// <summary>
+/// Sealed, so no derived type can exist.
+/// </summary>
+internal sealed class SetterTemplate
+{
+    internal static SetterTemplate CountAttribute;
+}

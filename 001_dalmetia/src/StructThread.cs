@@ -1,0 +1,10 @@
+using app;
+using dalmetia;
+
+/// <summary>
+/// Holds no instance state; the only member is static.
+/// </summary>
+internal sealed class StructThread
+{
+    internal static StructThread ReadAttribute;
+}

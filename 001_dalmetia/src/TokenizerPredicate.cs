@@ -1,0 +1,10 @@
+using app;
+using dalmetia;
+
+/// <summary>
+/// Sealed, so this type cannot serve as a base class.
+/// </summary>
+internal sealed class TokenizerPredicate
+{
+    internal static TokenizerPredicate RateCreator;
+}

@@ -1,0 +1,10 @@
+using app;
+using dalmetia;
+
+/// <summary>
+/// No declared constructor, so the compiler supplies a public parameterless one.
+/// </summary>
+internal sealed class ValObject
+{
+    internal static ValObject QueryPredicate;
+}

@@ -1,0 +1,22 @@
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Columns;
+
+
+namespace dalmetia
+{
+    /// <summary>
+    /// 禁止列移动
+    /// </summary>
+    public static class GridViewExtensions_ColumnMoveForbid
+    {
+        /// <summary>
+        /// 禁止列移动
+        /// </summary>
+        public static bool ColumnMoveForbid(this GridView item)
+        {
+            // Always reports true, so a caller branching on the result never takes the false path.
+            return true;
+        }
+    }
+}

@@ -1,0 +1,155 @@
+using System;
+using System.Runtime.Serialization;
+using bstcs.Util;
+
+namespace DataCollect.Models
+{
+    /// <summary>
+    /// With [DataContract] present, DataContractSerializer writes only members marked [DataMember],
+    /// so a new property without that attribute is left out of that serializer's output. The table
+    /// and key names are plain strings the compiler never checks against member names.
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    [TableAttribute("JdLink")]
+    [PrimaryKeyAttribute("nId")]
+    public class JdLinkModel
+    {
+        /// <summary>
+        /// Renaming nId also needs "nId" changed in PrimaryKeyAttribute and ComeFieldAttribute,
+        /// since those strings do not follow a rename. An unassigned record holds 0 here.
+        /// </summary>
+        [DataMember]
+        [ComeFromAttribute("JdLink")]
+        [ComeFieldAttribute("nId")]
+        [CharsCountLimitAttribute(0)]
+        [HasNewNameAttribute(false)]
+        [RemarkAttribute("记录Id")]
+        public virtual int nId { get; set; }
+
+        [DataMember]
+        [ComeFromAttribute("JdLink")]
+        [ComeFieldAttribute("sMd5Id")]
+        [CharsCountLimitAttribute(50)]
+        [HasNewNameAttribute(false)]
+        [RemarkAttribute("md5值")]
+        public virtual string sMd5Id { get; set; }
+        [DataMember]
+        [ComeFromAttribute("JdLink")]
+        [ComeFieldAttribute("sKeyword")]
+        [CharsCountLimitAttribute(100)]
+        [HasNewNameAttribute(false)]
+        [RemarkAttribute("关键词")]
+        public virtual string sKeyword { get; set; }
+        [DataMember]
+        [ComeFromAttribute("JdLink")]
+        [ComeFieldAttribute("sProductId")]
+        [CharsCountLimitAttribute(100)]
+        [HasNewNameAttribute(false)]
+        [RemarkAttribute("产品Id")]
+        public virtual string sProductId { get; set; }
+        [DataMember]
+        [ComeFromAttribute("JdLink")]
+        [ComeFieldAttribute("sLink")]
+        [CharsCountLimitAttribute(1000)]
+        [HasNewNameAttribute(false)]
+        [RemarkAttribute("产品链接")]
+        public virtual string sLink { get; set; }
+        [DataMember]
+        [ComeFromAttribute("JdLink")]
+        [ComeFieldAttribute("sTitle")]
+        [CharsCountLimitAttribute(1000)]
+        [HasNewNameAttribute(false)]
+        [RemarkAttribute("标题")]
+        public virtual string sTitle { get; set; }
+        /// <summary>
+        /// Prices are kept as text, so ordinal comparison orders them by characters rather than by
+        /// value: "100.00" sorts before "9.90".
+        /// </summary>
+        [DataMember]
+        [ComeFromAttribute("JdLink")]
+        [ComeFieldAttribute("sPrice")]
+        [CharsCountLimitAttribute(50)]
+        [HasNewNameAttribute(false)]
+        [RemarkAttribute("到手价")]
+        public virtual string sPrice { get; set; }
+        [DataMember]
+        [ComeFromAttribute("JdLink")]
+        [ComeFieldAttribute("sMarketPrice")]
+        [CharsCountLimitAttribute(50)]
+        [HasNewNameAttribute(false)]
+        [RemarkAttribute("市场价")]
+        public virtual string sMarketPrice { get; set; }
+        /// <summary>
+        /// Sales, grass and comment counts are also text, so sorting them as strings puts "1000"
+        /// before "200".
+        /// </summary>
+        [DataMember]
+        [ComeFromAttribute("JdLink")]
+        [ComeFieldAttribute("sSaleCount")]
+        [CharsCountLimitAttribute(30)]
+        [HasNewNameAttribute(false)]
+        [RemarkAttribute("销量")]
+        public virtual string sSaleCount { get; set; }
+        [DataMember]
+        [ComeFromAttribute("JdLink")]
+        [ComeFieldAttribute("sGrassCount")]
+        [CharsCountLimitAttribute(30)]
+        [HasNewNameAttribute(false)]
+        [RemarkAttribute("种草数量")]
+        public virtual string sGrassCount { get; set; }
+        [DataMember]
+        [ComeFromAttribute("JdLink")]
+        [ComeFieldAttribute("sCommentCount")]
+        [CharsCountLimitAttribute(30)]
+        [HasNewNameAttribute(false)]
+        [RemarkAttribute("评论数")]
+        public virtual string sCommentCount { get; set; }
+        [DataMember]
+        [ComeFromAttribute("JdLink")]
+        [ComeFieldAttribute("sFeeMail")]
+        [CharsCountLimitAttribute(30)]
+        [HasNewNameAttribute(false)]
+        [RemarkAttribute("是否包邮")]
+        public virtual string sFeeMail { get; set; }
+        [DataMember]
+        [ComeFromAttribute("JdLink")]
+        [ComeFieldAttribute("sIcons")]
+        [CharsCountLimitAttribute(100)]
+        [HasNewNameAttribute(false)]
+        [RemarkAttribute("图标项")]
+        public virtual string sIcons { get; set; }
+        [DataMember]
+        [ComeFromAttribute("JdLink")]
+        [ComeFieldAttribute("sShopName")]
+        [CharsCountLimitAttribute(100)]
+        [HasNewNameAttribute(false)]
+        [RemarkAttribute("店铺名")]
+        public virtual string sShopName { get; set; }
+        [DataMember]
+        [ComeFromAttribute("JdLink")]
+        [ComeFieldAttribute("sHeadImg")]
+        [CharsCountLimitAttribute(1000)]
+        [HasNewNameAttribute(false)]
+        [RemarkAttribute("主图")]
+        public virtual string sHeadImg { get; set; }
+        [DataMember]
+        [ComeFromAttribute("JdLink")]
+        [ComeFieldAttribute("sDebugFlag")]
+        [CharsCountLimitAttribute(1000)]
+        [HasNewNameAttribute(false)]
+        [RemarkAttribute("调试信息")]
+        public virtual string sDebugFlag { get; set; }
+        /// <summary>
+        /// Collection time is a string, so sorting it as text gives time order only when every
+        /// value uses the same fixed-width format.
+        /// </summary>
+        [DataMember]
+        [ComeFromAttribute("JdLink")]
+        [ComeFieldAttribute("sInsertTime")]
+        [CharsCountLimitAttribute(30)]
+        [HasNewNameAttribute(false)]
+        [RemarkAttribute("采集时间")]
+        public virtual string sInsertTime { get; set; }     
+    }
+}

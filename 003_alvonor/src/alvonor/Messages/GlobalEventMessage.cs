@@ -1,0 +1,10 @@
+namespace alvonor.Messages
+{
+	/// <summary>
+	/// GlobalEventMessage
+	/// </summary>
+	internal class GlobalEventMessage
+	{
+        public GlobalEventMessage() : base() { }   
+	}
+}
