@@ -1,0 +1,4 @@
+// The program's namespaces that some files import before any of their classes is in the build.
+namespace DataCollect.CCL { }
+namespace DataCollect.Conf { }
+namespace DataCollect.DAL { }
