@@ -23,14 +23,22 @@ namespace alvonor
 	{
 		ExistAndEffective = 1,
 		ExistButLogicDeleted,
-		NotExist
+		NotExist,
+		DataIsUseful = ExistAndEffective,
+		DataIsDeleted = ExistButLogicDeleted,
+		DataIsNoExisted = NotExist
 	}
 
 	public enum EDataQueryType
 	{
 		AllData = 1,
 		ValidData,
-		LogicDeletedData
+		LogicDeletedData,
+		/// <summary>SQL 里尚无 WHERE / 已有 WHERE</summary>
+		NoWhere,
+		HasWhere,
+		Normal = AllData,
+		OnlyActived = ValidData
 	}
 
 	/// <summary>
@@ -39,13 +47,17 @@ namespace alvonor
 	public enum EDeleteType
 	{
 		LogicalDelete = 1,
-		RealDelete
+		RealDelete,
+		PhysicalDelete = RealDelete
 	}
 
 	public enum ERetunType
 	{
 		ReturnNormal = 1,
-		ReturnLastId
+		ReturnLastId,
+		ReturnID,
+		ReturnRecord,
+		ReturnLastID = ReturnLastId
 	}
 
 	public enum ESQLOperType
