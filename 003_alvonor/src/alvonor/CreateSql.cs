@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Data.SqlClient;
 using System.Linq;
+using DataBaseType = alvonor.EDataBaseType;
 
 namespace alvonor
 {
@@ -255,7 +256,7 @@ namespace alvonor
             string strsql = "";
             if (proparams == null || proparams.Count == 0)
             {
-                strsql = "UPDATE [@@tablename] SET " + string.Join(", ", colnames.Select(x => "[" + x + "] = " + b + x).ToArray()) + " " + CreateSql.GetWhereClauseByID();
+                strsql = "UPDATE [@@tablename] SET " + string.Join(", ", colnames.Select(x => "[" + x + "] = " + b + x).ToArray()) + " " + CreateSql.GetWhereClauseByID(priName);
                 if (prms.ToArray().Length <= 0)
                 {
                     throw new Exception(" prms.ToArray().Length not <= 0", null);

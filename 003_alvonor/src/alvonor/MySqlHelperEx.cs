@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using MySql.Data.MySqlClient;
 
 namespace alvonor
@@ -10,10 +11,6 @@ namespace alvonor
     /// </summary>
     public class MySqlHelperEx
     {
-		/// <summary>
-		/// Private static state shared by every caller in the process; nothing shown reads or
-		/// writes it.
-		/// </summary>
 		static string _Object;
        internal static MySqlHelperEx GetMethod;
 		
@@ -21,8 +18,7 @@ namespace alvonor
         /// <returns></returns>
         public static bool ExecuteTrans(List<string> v)
         {
-
-            return true;
+            return ExecuteTrans(v.Select(sql => new MySql_CommandInfo(sql, false)).ToList());
         }
 
         /// <summary>
@@ -32,7 +28,19 @@ namespace alvonor
         /// <returns></returns>
         public static bool ExecuteTrans(List<MySql_CommandInfo> param)
         {
-            return true;
+            return ExecuteTrans(cmd =>
+            {
+                foreach (var info in param)
+                {
+                    cmd.CommandText = info.CommandText;
+                    cmd.CommandType = info.IsProc ? CommandType.StoredProcedure : CommandType.Text;
+                    cmd.Parameters.Clear();
+                    if (info.Paras != null) ((MySqlCommand)cmd).Parameters.AddRange(info.Paras);
+                    cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                }
+                return true;
+            });
         }
         /// <summary>
         ///     增删改SQL语句
@@ -40,9 +48,9 @@ namespace alvonor
         /// <returns> 返回影响行数 </returns>
         public static int ExecuteNonQuery(string i, CommandType pol, params MySqlParameter[] vparams)
         {
-
-            return 0;
-
+            using (var cmd = SortStub(null, i, pol, null, vparams))
+            using (cmd.Connection)
+                return cmd.ExecuteNonQuery();
         }
 
         /// <summary>
@@ -53,9 +61,22 @@ namespace alvonor
         /// <returns></returns>
         public static T ExecuteTrans<T>(Func<IDbCommand, T> def)
         {
-
-
-            return default(T);
+            using (var conn = new MySqlConnection(ConnectStr))
+            {
+                conn.Open();
+                var trans = conn.BeginTransaction();
+                try
+                {
+                    T result = def(new MySqlCommand { Connection = conn, Transaction = trans });
+                    trans.Commit();
+                    return result;
+                }
+                catch
+                {
+                    trans.Rollback();
+                    return default(T);
+                }
+            }
         }
 		
 
@@ -67,9 +88,17 @@ namespace alvonor
 		/// <returns></returns>
 		public static bool ExecuteTransSimple(Action<IDbCommand, MySql_SqlModel> last, string token = "")
 		{
-			
-			return true;
-		}
+			return ExecuteTrans(cmd =>
+			{
+				var model = new MySql_SqlModel();
+				last(cmd, model);
+				cmd.CommandText = model.CommandText;
+				cmd.CommandType = model.CommandType;
+				if (model.ParameterArray != null) ((MySqlCommand)cmd).Parameters.AddRange(model.ParameterArray);
+				cmd.ExecuteNonQuery();
+				return true;
+			});
+        }
 		/// <summary>
 		/// 连接字符串
 		/// </summary>
@@ -83,14 +112,21 @@ namespace alvonor
             }
 		}
 		/// <summary>
-		/// caller is passed by ref, yet this method never changes it, and the result is always
-		/// true.
+		/// 试连 info；失败时 caller 为错误信息
 		/// </summary>
 		public static bool TryConnect(string info, ref string caller)
         {
-		
-			return true;
-		}
+			try
+			{
+				using (var conn = new MySqlConnection(info)) conn.Open();
+				return true;
+			}
+			catch (Exception ex)
+			{
+				caller = ex.Message;
+				return false;
+			}
+        }
 
         /// <summary>
         /// 返回首行首列
@@ -98,9 +134,9 @@ namespace alvonor
         /// <returns></returns>
         public static object ExecuteScalar(string init, CommandType reg, params MySqlParameter[] vparams)
         {
-
-            return null;
-
+            using (var cmd = SortStub(null, init, reg, null, vparams))
+            using (cmd.Connection)
+                return cmd.ExecuteScalar();
         }
 
         /// <summary>
@@ -109,9 +145,7 @@ namespace alvonor
         /// <returns></returns>
         public static MySqlDataReader ExecuteReader(string setup, CommandType cust, params MySqlParameter[] vparams)
         {
-
-
-            return null;
+            return SortStub(null, setup, cust, null, vparams).ExecuteReader(CommandBehavior.CloseConnection);
         }
 
 
@@ -121,9 +155,8 @@ namespace alvonor
         /// <returns></returns>
         public static DataTable GetDataTable(string i, CommandType selection, params MySqlParameter[] vparams)
         {
-
-			
-            return null;
+            DataSet ds = GetDataSet(i, selection, vparams);
+            return ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable();
         }
 
         /// <summary>
@@ -132,11 +165,7 @@ namespace alvonor
         /// <returns></returns>
         public static DataSet GetDataSet(string config, CommandType ivk, params MySqlParameter[] vParams)
         {
-
-
-
-
-            return null;
+            return MySqlHelper.ExecuteDataset(ConnectStr, ivk, config, vParams);
         }
 
 
@@ -153,8 +182,12 @@ namespace alvonor
         /// <returns></returns>
         private static MySqlCommand SortStub(object info, object reg, CommandType util, object x2, params MySqlParameter[] vParams)
         {
-
-            return null;
+            // 在 ConnectStr 上打开的命令
+            var conn = new MySqlConnection(ConnectStr);
+            var cmd = new MySqlCommand((string)reg, conn) { CommandType = util };
+            if (vParams != null) cmd.Parameters.AddRange(vParams);
+            conn.Open();
+            return cmd;
         }
         #endregion
 

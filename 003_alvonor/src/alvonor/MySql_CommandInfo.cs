@@ -28,9 +28,8 @@ namespace alvonor
         /// <summary>
         ///     批处理执行Sqlinfo
         /// </summary>
-        public MySql_CommandInfo(string info, bool isselection)
+        public MySql_CommandInfo(string info, bool isselection) : this(info, isselection, null)
         {
-
 
         }
 
@@ -42,6 +41,9 @@ namespace alvonor
         /// <param name="filter">The model.</param>
         public MySql_CommandInfo(string i, bool setresult, MySqlParameter[] filter)
         {
+            CommandText = i;
+            IsProc = setresult;
+            Paras = filter;
 
         }
 		internal static void LogoutMethod()

@@ -8,66 +8,34 @@ namespace alvonor
     /// </summary>
     public class MySql_SqlModel
     {
-        /// <summary>
-        /// Backing fields are never read by the properties below.
-        /// </summary>
         private string m_Exception;
 		private CommandType _Status;
 		private MySqlParameter[] _Property;
 		internal static MySql_SqlModel OrderMethod;
         public string CommandText
         {
-            // Always yields null, even after a value has been set.
-            get
-            {
- 
-                return null;
-            }
-
-            set
-            {
-          
-            }
+            get { return m_Exception; }
+            set { m_Exception = value; }
         }
 
         public CommandType CommandType
         {
-            get
-            {
- 
-                // default(CommandType) is 0, which is not a defined CommandType member.
-                return default(CommandType);
-            }
-
-            set
-            {
-       
-            }
+            get { return _Status; }
+            set { _Status = value; }
         }
 
         public MySqlParameter[] ParameterArray
         {
-            get
-            {
-  
-                // Yields null, not an empty array.
-                return null;
-            }
-
-            set
-            {
-       
-            }
+            get { return _Property; }
+            set { _Property = value; }
         }
 
 		
-		/// <summary>
-		/// vParams is an empty array when no parameters are passed, but none of the values are
-		/// stored.
-		/// </summary>
 		public void Setting(string task, CommandType caller, params MySqlParameter[] vParams)
 		{
-			
+			CommandText = task;
+			CommandType = caller;
+			ParameterArray = vParams;
 		}
 		internal static bool RunMethod()
 		{

@@ -31,6 +31,19 @@ namespace alvonor
             set { _RecordList = value; }
         }
 
+        public List<T> PageList
+        {
+            get { return RecordList; }
+            set { RecordList = value; }
+        }
+        public int DataCount
+        {
+            get { return TotalCount; }
+            set { TotalCount = value; }
+        }
+        public int PageCount { get; set; }
+        public int PageSize { get; set; } = 10;
+
         /// <summary>
         /// Calls to Print are compiled in only when DEBUG or TRACE is defined; otherwise call sites
         /// are removed, including their argument evaluation.

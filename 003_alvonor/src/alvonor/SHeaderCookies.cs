@@ -45,6 +45,10 @@ namespace alvonor
             set { this.m_Broadcaster = value; }
         }
 
+        /// <summary>排序列 / 方向</summary>
+        public string priName { get; set; }
+        public string seqName { get; set; }
+
         public void ClearCookies()
         {
             this.sSuperName = null;

@@ -17,7 +17,7 @@ namespace alvonor
         public static string GetStringValue(string connectionString, string comText, CommandType cmdtype, params SqlParameter[] cmdParms)
         {
             string val = "";
-            SqlCommand cmd = SqlToolHelper.CreateCommand();
+            SqlCommand cmd = SqlToolHelper.CreateCommand(connectionString);
             try
             {
                 PrepareCommand(cmd, comText, cmdtype, cmdParms);
@@ -164,7 +164,7 @@ namespace alvonor
         /// </summary>
         public static List<T> GetModelListBySql<T>(string connectionString,string selectSql, CommandType cmdtype, SqlParameter[] cmdParms, string selectWhereSql, out List<string> columnList)
         {
-            SqlCommand cmd = SqlToolHelper.CreateCommand();
+            SqlCommand cmd = SqlToolHelper.CreateCommand(connectionString);
             PrepareCommand(cmd, selectSql, cmdtype, cmdParms);
 
             SqlDataReader rd = cmd.ExecuteReader();
@@ -188,7 +188,7 @@ namespace alvonor
         /// </summary>
         public static List<T> GetModelListByProc<T>(string connectionString, string selectSql, CommandType cmdtype, SqlParameter[] cmdParms, string selectWhereSql, out List<string> columnList)
         {
-            SqlCommand cmd = SqlToolHelper.CreateCommand();
+            SqlCommand cmd = SqlToolHelper.CreateCommand(connectionString);
             PrepareCommand(cmd, selectSql, cmdtype, cmdParms); 
 
             SqlDataReader rd = cmd.ExecuteReader();
@@ -208,7 +208,7 @@ namespace alvonor
 
         public static T GetModelBySql<T>(string connectionString, string selectSql, CommandType cmdtype, SqlParameter[] cmdParms, string selectWhereSql, out List<string> columnList)
         {
-            SqlCommand cmd = SqlToolHelper.CreateCommand();
+            SqlCommand cmd = SqlToolHelper.CreateCommand(connectionString);
             PrepareCommand(cmd, selectSql, cmdtype, cmdParms);
             SqlDataReader rd = cmd.ExecuteReader();
             Type TConvert = typeof(T);

@@ -13,7 +13,9 @@ namespace alvonor
 	{
 		SqlServerDb = 1,
 		MySqlDb,
-		SQLite
+		SQLite,
+		Mssql = SqlServerDb,
+		Mysql = MySqlDb
 	}
 
 	/// <summary>
