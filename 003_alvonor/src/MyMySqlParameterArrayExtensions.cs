@@ -2,8 +2,8 @@ using MySql.Data.MySqlClient;
 using System.Collections.Generic;
 
 /// <summary>
-/// Extension helpers that read results from a MySqlParameter array after a stored-procedure call.
-/// As written, every body ignores its arguments and returns a fixed value.
+/// Extension helpers that read results from a MySqlParameter array after a stored-procedure call
+/// (names with or without '@', any case).
 /// </summary>
 public static class MyMySqlParameterArrayExtensions
 {
@@ -15,11 +15,14 @@ public static class MyMySqlParameterArrayExtensions
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void PrintCallParams(this List<MySqlParameter> list, string cfg)
     {
+        list.ToArray().PrintCallParams(cfg);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void PrintCallParams(this MySqlParameter[] instance, string ivk)
     {
+        foreach (MySqlParameter p in instance)
+            System.Diagnostics.Trace.WriteLine(ivk + " " + p.ParameterName + " = " + p.Value);
     }
 
     #endregion
@@ -28,57 +31,47 @@ public static class MyMySqlParameterArrayExtensions
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static bool GetReturnBool(this MySqlParameter[] first, string vis = MySqlParameterFactory.ReturnValueParam)
     {
-
-        // Returns true for any input, including a null or empty array. Callers cannot tell success
-        // from failure here.
-        return true;
+        return first.GetInt32Param(vis, 0) > 0;
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static string GetErrorInfo(this MySqlParameter[] ident, string result = MySqlParameterFactory.ErrorInfo)
     {
-
-        // Always null, even when the array holds an "@sError" entry. Callers must handle null
-        // error text.
-        return null;
+        return ident.GetStringParam(result);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static int GetReturnInt(this MySqlParameter[] task, string pred)
     {
-        
-        // Always 0, whatever name is asked for.
-        return 0;
+        return task.GetInt32Param(pred, 0);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static string GetReturnString(this MySqlParameter[] last, string col)
     {
-        
-        return null;
+        return last.GetStringParam(col);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static string GetStringParam(this MySqlParameter[] paras, string second, string control = "")
     {
-
-        // Always null. The control default of an empty string is never returned.
-        return null;
-
+        object v = paras.GetParam(second);
+        return v == null || v is System.DBNull ? control : v.ToString();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static int GetInt32Param(this MySqlParameter[] instance, string vis, int num_dic = -1)
     {
-        
-        // Always 0. The num_dic default of -1 is not returned, so 0 does not mean "found".
-        return 0;
+        object v = instance.GetParam(vis);
+        return v == null || v is System.DBNull ? num_dic : System.Convert.ToInt32(v);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static object GetParam(this MySqlParameter[] reference, string ivk)
     {
-        
+        foreach (MySqlParameter p in reference ?? new MySqlParameter[0])
+            if (string.Equals(p.ParameterName.TrimStart('@'), ivk.TrimStart('@'), System.StringComparison.OrdinalIgnoreCase))
+                return p.Value;
         return null;
     }
 

@@ -2,7 +2,7 @@ using System.Data.SqlClient;
 
 /// <summary>
 /// Extension helpers that read return codes, error text and custom output values from a
-/// SqlParameter array. As written, each body ignores its arguments and returns a fixed value.
+/// SqlParameter array (names with or without '@', any case).
 /// </summary>
 public static class SqlParameterArrayExtensions
 {
@@ -12,33 +12,25 @@ public static class SqlParameterArrayExtensions
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static bool GetReturnBool(this SqlParameter[] param, string result = SqlParameterFactory.ReturnValueParam)
     {
-        
-        // Returns true for any array, including null or empty, so a false result never occurs.
-        return true;
+        return param.GetReturnInt(result) > 0;
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static int GetReturnInt(this SqlParameter[] def, string name = SqlParameterFactory.ReturnValueParam)
     {
-        
-        // Always 0, whatever parameter holds.
-        return 0;
+        return def.GetInt32Param(name, 0);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static string GetReturnString(this SqlParameter[] spec, string visitor = SqlParameterFactory.ReturnValueParam)
     {
-        
-        // Always null, never a string form of the return value.
-        return null;
+        return spec.GetStringParam(visitor);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static string GetErrorInfo(this SqlParameter[] reference, string cont = SqlParameterFactory.ErrorInfo)
     {
-        
-        // Always null. An absent error and a real error read the same to callers.
-        return null;
+        return reference.GetStringParam(cont);
     }
     #endregion
     #endregion
@@ -48,23 +40,23 @@ public static class SqlParameterArrayExtensions
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static string GetStringParam(this SqlParameter[] config, string reg, string serv = "")
     {
-
-
-        return null;
+        object v = config.GetParam(reg);
+        return v == null || v is System.DBNull ? serv : v.ToString();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static int GetInt32Param(this SqlParameter[] ident, string counter, int comp_length = -1)
     {
-        
-        return 0;
+        object v = ident.GetParam(counter);
+        return v == null || v is System.DBNull ? comp_length : System.Convert.ToInt32(v);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static object GetParam(this SqlParameter[] param, string connection)
     {
-        
-        // Always null, so callers cannot distinguish a missing parameter from a DBNull value.
+        foreach (SqlParameter p in param ?? new SqlParameter[0])
+            if (string.Equals(p.ParameterName.TrimStart('@'), connection.TrimStart('@'), System.StringComparison.OrdinalIgnoreCase))
+                return p.Value;
         return null;
     }
     #endregion

@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 namespace alvonor
 {
     public class BQuery<T>
@@ -16,9 +17,13 @@ namespace alvonor
         #region Paging
         public PageModel<M> GetPagingListBySql<M>(string asset, string token, int dic_offset, int column_selection2, bool istask3 = false)
         {
-            // Always returns null, so callers get no page and must check for null before reading
-            // TotalCount or RecordList.
-            return null;
+            column_selection2 = column_selection2 == 0 ? 1 : column_selection2;
+            dic_offset = dic_offset == 0 ? 10 : dic_offset;
+            string where = " WHERE 1=1 " + Valid(EDataQueryType.ValidData) + token;
+            DataSet ds = SqlHelper.GetDataSet(Conn, "SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY " + Key + ") AS RowNumber FROM " + asset + where
+                + ") t WHERE RowNumber BETWEEN " + ((column_selection2 - 1) * dic_offset + 1) + " AND " + column_selection2 * dic_offset
+                + "; SELECT COUNT(*) AS DataCount FROM " + asset + where, CommandType.Text);
+            return DsToPageModel<M>(ds, "DataCount", dic_offset);
         }
 
         /// <summary>
@@ -28,15 +33,14 @@ namespace alvonor
         /// </summary>
         public PageModel<M> GetPagingListByProc<M>(string key, SqlParameter[] col, string state, out List<string> selection2)
         {
-            // The out list is always null, so callers must not enumerate it without a null check.
-            selection2 = null;
-            // Returns an empty page: TotalCount is 0 and RecordList is null, never an empty list.
-            return new PageModel<M>();
+            DataSet ds = SqlHelper.GetDataSet(Conn, key, CommandType.StoredProcedure, col);
+            selection2 = ds.Tables[0].Columns.Cast<DataColumn>().Select(x => x.ColumnName).ToList();
+            return DsToPageModel<M>(ds, state);
         }
 
         public PageModel<S> DsToPageModel<S>(DataSet var1, string caller)
         {
-            return null;
+            return DsToPageModel<S>(var1, caller, 10);
         }
         #endregion
 
@@ -44,10 +48,9 @@ namespace alvonor
         public SHeaderCookies HeaderCookies
         {
             get { return m_Wrapper; }
-            // Stores the reference as given; a null value is accepted and later read back as null.
             set
             {
-                m_Wrapper = value;
+                SetHeadCookies(value);
             }
         }
 
@@ -56,54 +59,54 @@ namespace alvonor
         /// </summary>
         public virtual bool SetHeadCookies(SHeaderCookies res)
         {
-            // Does not store the argument; use the HeaderCookies setter to change the held header
-            // data.
+            m_Wrapper = res;
             return true;
         }
 
         public void ClearHeaderCookies()
         {
+            m_Wrapper = null;
         }
         #endregion
         #region Query
 
         public DataTable GetList(string res, CommandType result, string comp, params SqlParameter[] paras)
         {
-            return null;
+            DataTable dt = SqlHelper.GetDataTable(Conn, res, result, paras);
+            dt.TableName = comp ?? "";
+            return dt;
         }
 
         public int GetCount(string init, SqlParameter[] second, EDataQueryType consumer = EDataQueryType.ValidData)
         {
-            return 0;
+            return SqlHelper.ExecuteScalar(Conn, "SELECT COUNT(*) FROM " + GetTableName() + " WHERE " + (string.IsNullOrWhiteSpace(init) ? "1=1" : init) + Valid(consumer), CommandType.Text, second).ToInt();
         }
 
         public bool ExistId(int min_item)
         {
-            // Always true whatever id is passed, so this check never reports an id as missing.
-            return true;
+            return GetCount(Key + " = @id", new[] { new SqlParameter("@id", min_item) }, EDataQueryType.AllData) > 0;
         }
 
         public bool Exist(string info, SqlParameter[] col, EDataQueryType c = EDataQueryType.ValidData)
         {
-            // Always true, so a caller using this to guard an insert never proceeds.
-            return true;
+            return GetCount(info, col, c) > 0;
         }
 
         public bool ExistByName(string first, string cfg, EDataQueryType serv = EDataQueryType.ValidData)
         {
-            return true;
+            return GetCount(first, new[] { new SqlParameter("@name", cfg) }, serv) > 0;
         }
 
         public bool ExistButIsDeleted(string ident, string vis)
         {
-            // Always true for any input, including nulls.
-            return true;
+            return GetCount(ident + " = @value", new[] { new SqlParameter("@value", vis) }, EDataQueryType.LogicDeletedData) > 0;
         }
 
         public EDataExistType GetExistType(string def, string second)
         {
-            // Returns the enum's zero value for every input.
-            return default(EDataExistType);
+            if (GetCount(def + " = @value", new[] { new SqlParameter("@value", second) }, EDataQueryType.AllData) == 0)
+                return EDataExistType.DataIsNoExisted;
+            return ExistButIsDeleted(def, second) ? EDataExistType.DataIsDeleted : EDataExistType.DataIsUseful;
         }
         #endregion
 
@@ -118,94 +121,118 @@ namespace alvonor
 
         public List<T> GetModelListByProc(string setup, CommandType second, SqlParameter[] c, string token2, out List<string> instance3)
         {
-            // Set to null on every call, so the out value carries no column names here.
-            instance3 = null;
-            // Returns a new empty list rather than null, unlike the other list methods in this
-            // class.
-            return new List<T>();
+            DataSet ds = SqlHelper.GetDataSet(Conn, setup, second, c);
+            using (var rd = ds.Tables[0].CreateDataReader())
+                return DataUtilities.EntityBase.GetEntityListByDataReader<T>(rd, typeof(T), out instance3);
         }
 
         public List<T> GetModelList(string first, string reg, string consumer, SqlParameter[] reference2, EDataQueryType t3 = EDataQueryType.ValidData)
         {
-            return null;
+            return SqlHelper.GetDataTable(Conn, reg + " " + consumer + " " + first + Valid(t3), CommandType.Text, reference2).ToList<T>();
         }
 
         public List<T> GetModelList(string info, EDataQueryType second = EDataQueryType.ValidData)
         {
-            return null;
+            return GetModelList(info, "SELECT * FROM " + GetTableName(), "WHERE 1=1", null, second);
         }
 
         public List<T> GetModelListByDirectSql(string config, string connection, SqlParameter[] filter)
         {
-            return null;
+            return SqlHelper.GetDataTable(Conn, connection + " " + config, CommandType.Text, filter).ToList<T>();
         }
 
         public List<T> GetModelListByReader(SqlDataReader setup, string token)
         {
-            return null;
+            return setup.ToList<T>();
         }
 
         public List<T> GetDeletedModelList(string info)
         {
-            return null;
+            return SqlHelper.GetDataTable(Conn, "SELECT * FROM " + GetTableName() + " WHERE " + Key + " IN (" + info + ")" + Valid(EDataQueryType.LogicDeletedData), CommandType.Text).ToList<T>();
         }
 
         public List<T> GetRowsModelList(string var1, string ord, SqlParameter[] third, EDataQueryType task2 = EDataQueryType.ValidData)
         {
-            return null;
+            return GetModelList(var1, ord, "", third, task2);
         }
 
 
         public T GetModelByProc(string asset, CommandType reg, SqlParameter[] serv, string pol2)
         {
-            // Returns null for reference-type T and the zero value for value types.
-            return default(T);
+            return SqlHelper.GetDataTable(Conn, asset, reg, serv).ToObject<T>();
         }
 
         public T GetModel(string key, string col, SqlParameter[] proc, EDataQueryType reg2 = EDataQueryType.ValidData)
         {
-            return default(T);
+            return GetModel<T>(key, col, proc, reg2);
         }
 
         public T GetLastModel(string spec, string second, string tag, SqlParameter[] connection2, EDataQueryType setup3 = EDataQueryType.ValidData)
         {
-            return default(T);
+            return GetModel<T>(spec, second, connection2, setup3, " ORDER BY " + tag + " DESC");
         }
 
         public M GetModel<M>(string v, string token, SqlParameter[] template, EDataQueryType reg2 = EDataQueryType.ValidData)
         {
-            return default(M);
+            return GetModel<M>(v, token, template, reg2, "");
         }
 
         public T GetModelById(int ID_v, string connection)
         {
-            return default(T);
+            return SqlHelper.GetDataTable(Conn, "SELECT " + (string.IsNullOrEmpty(connection) ? "*" : connection) + " FROM " + GetTableName() + " WHERE " + Key + " = @id", CommandType.Text, new SqlParameter("@id", ID_v)).ToObject<T>();
         }
 
         public T GetLogicDeletedModel(string spec, string attr, SqlParameter[] res)
         {
-            return default(T);
+            return GetModel(spec, attr, res, EDataQueryType.LogicDeletedData);
         }
         #endregion
         #region BaseMethod
         public string GetTableName()
         {
-            return null;
+            string table, schema;
+            CreateSql.ParseTableName(CreateSql._GetAttributesFromClass<T>().DataTableName, null, out table, out schema);
+            return table;
         }
 
         /// <summary>
-        /// 是否存在标记删除(IsDeleted)字段
+        /// 是否存在标记删除(IsValidate)字段
         /// </summary>
         public bool ExistIsDeletedColumn()
         {
-            // Always true, so callers treat every table as having an IsDeleted column.
-            return true;
+            return SqlHelper.ExecuteScalar(Conn, "SELECT COL_LENGTH(@t, 'IsValidate')", CommandType.Text, new SqlParameter("@t", GetTableName())) is short;
         }
 
         public object GetPrimaryKeyValue(T setup)
         {
-            return null;
+            return typeof(T).GetProperty(Key).GetValue(setup, null);
         }
         #endregion
+    
+        /// <summary>连接串取自 HeaderCookies.ConnectStr</summary>
+        protected string Conn => m_Wrapper?.ConnectStr;
+
+        protected string Key
+        {
+            get { var f = CreateSql._GetAttributesFromClass<T>(); return f.PKey ?? f.DefstrOfPKeyName; }
+        }
+
+        /// <summary>按查询类型附加 IsValidate 条件（表无此列则不加）</summary>
+        string Valid(EDataQueryType type)
+        {
+            if (type == EDataQueryType.AllData || !ExistIsDeletedColumn()) return "";
+            return type == EDataQueryType.LogicDeletedData ? " AND IsValidate <> 1" : " AND IsValidate = 1";
+        }
+
+        M GetModel<M>(string where, string select, SqlParameter[] prms, EDataQueryType type, string order)
+        {
+            return SqlHelper.GetDataTable(Conn, select + " " + where + Valid(type) + order, CommandType.Text, prms).ToObject<M>();
+        }
+
+        PageModel<S> DsToPageModel<S>(DataSet ds, string countColumn, int pageSize)
+        {
+            int count = ds.Tables[1].Rows[0][countColumn].ToInt();
+            return new PageModel<S> { PageList = ds.Tables[0].ToList<S>(), DataCount = count, PageSize = pageSize, PageCount = (count + pageSize - 1) / pageSize };
+        }
     }
 }

@@ -7,12 +7,17 @@ namespace alvonor
 {
     /// <summary>
     /// Generic add, update and delete operations for entity T, built on BQuery&lt;T&gt;. The string
-    /// argument names a stored procedure, table or function. Every method here returns a fixed
-    /// value and never calls _Stub, which is not assigned in this class.
+    /// argument names a stored procedure, table or function; the work is done by _Stub.
     /// </summary>
     public class BaseBLL<T> : BQuery<T> where T : class
     {
-        private BaseDAL<T> _Stub;
+        private BaseDAL<T> _Stub = new BaseDAL<T>();
+
+        public override bool SetHeadCookies(SHeaderCookies res)
+        {
+            _Stub.HeaderCookies = res;
+            return base.SetHeadCookies(res);
+        }
         private static object UpdateWriter;
 
         #region  添加
@@ -27,10 +32,7 @@ namespace alvonor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool Add(T first, string selection)
         {
-            
-            // Returns true without touching the item or the name, so an insert is reported as
-            // succeeding even for null input.
-            return true;
+            return _Stub.Add(first, selection) > 0;
         }
         #endregion
 
@@ -46,9 +48,7 @@ namespace alvonor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int Add<M>(M setup, string vis, ERetunType dic = ERetunType.ReturnNormal)
         {
-            
-
-            return 0;
+            return _Stub.Add(setup, vis, dic);
         }
         #endregion
 
@@ -62,9 +62,7 @@ namespace alvonor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int AddReturnId(T reference, string name)
         {
-            
-            // Always returns 0 instead of an Id. Callers should not treat 0 as a valid key.
-            return 0;
+            return _Stub.Add(reference, name) > 0 ? GetPrimaryKeyValue(reference).ToInt() : 0;
         }
         #endregion
         #endregion
@@ -80,9 +78,7 @@ namespace alvonor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool AddList(List<T> task, string map)
         {
-            
-
-            return true;
+            return _Stub.AddList(task, map);
         }
 
         #endregion
@@ -105,9 +101,7 @@ namespace alvonor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool Update(T config, string pred)
         {
-            
-            // Always true, regardless of whether any row matched.
-            return true;
+            return _Stub.Update(config, pred);
         }
 
         #endregion
@@ -122,9 +116,7 @@ namespace alvonor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool Update<M>(M reference, string token)
         {
-            
-            // Always true. The model is not read.
-            return true;
+            return _Stub.Update(reference, token);
         }
         #endregion
         #region 更新方式3  返回bool 附加SqlParameter[]
@@ -138,9 +130,7 @@ namespace alvonor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool Update(T param, string name, string control, params SqlParameter[] paras)
         {
-            
-            return true;
-
+            return _Stub.Update(param, name, control, paras);
         }
         #endregion
         #region 更新方式4  返回bool 附加SqlParameter[]
@@ -155,8 +145,7 @@ namespace alvonor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool Update<M>(M first, string pol, string role, params SqlParameter[] paras)
         {
-            
-            return true;
+            return _Stub.Update(first, pol, role, paras);
         }
         #endregion
         #endregion
@@ -165,9 +154,7 @@ namespace alvonor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UpdateList(List<T> value, string ord)
         {
-            
-            // Always true, even for an empty or null list.
-            return true;
+            return _Stub.UpdateList(value, ord);
         }
 
         #endregion
@@ -182,7 +169,7 @@ namespace alvonor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool Delete(int lengthlast)
         {
-            return true;
+            return _Stub.Delete(lengthlast);
         }
         #endregion
 

@@ -19,7 +19,7 @@ namespace alvonor
             string tmpUserName = attributes.UserName;
             if (reference == null)
             {
-                reference = linearSystemKey;
+                reference = linearSystemKey = attributes.DefstrOfPKeyName;
             }
             string priName = reference;
             PropertyInfo[] propertyInfoArray = typeof(T).GetProperties();
@@ -56,16 +56,16 @@ namespace alvonor
             }
             if (resultSql.Contains("@@tablename"))
             {
-                resultSql = resultSql.Replace("@@tablename", !string.IsNullOrEmpty(tmpUserName) ? "[" + tmpUserName + "]" + "." + "[" + mainTableName + "]" : "[" + tmpUserName + "]");
+                resultSql = resultSql.Replace("@@tablename", !string.IsNullOrEmpty(tmpUserName) ? "[" + tmpUserName + "]" + "." + "[" + mainTableName + "]" : "[" + mainTableName + "]");
             }
 
-            string num12 = "@End IFNULL((SELECT [" + priName + "], " + string.Join(", ", cd.Select(x => "[" + x + "]").ToArray())
+            string num12 = "@End SELECT [" + priName + "], " + string.Join(", ", cd.Select(x => "[" + x + "]").ToArray())
                         + " FROM(" + resultSql
-                        + ") as t1), 0)";
+                        + ") as t1";
             num12 = num12.Replace("@Begin", "").Replace("@End", "");
 
             EDataQueryType linearSystem;
-            if (WhereClauseEx.GetWhereClause<T>("s.w", EDataQueryType.NoWhere).Length > 0)
+            if (num12.ToUpper().Contains("WHERE "))
             {
                 linearSystem = EDataQueryType.HasWhere;
             }
@@ -159,7 +159,8 @@ namespace alvonor
                     if (attr.IsProAsParam == true)
                     {
                         proparams.Add(p.Name);
-                        prms.Add(new SqlParameter(cont + p.Name, p.GetValue(reference, null) ?? DBNull.Value));
+                        if (desttable.IsOnlyGet == true)
+                            prms.Add(new SqlParameter(cont + p.Name, p.GetValue(reference, null) ?? DBNull.Value));
                     }
                 }
             }
@@ -191,7 +192,7 @@ namespace alvonor
                     }
                     else if (c == ERetunType.ReturnRecord)
                     {
-                        strsql = "INSERT INTO @@tablename(" + priName + ", " + string.Join(", ", colnames.Select(x => x).ToArray()) + ") VALUES(@" + priName+", " + string.Join(", ", colnames.Select(x => cont + x).ToArray()) + ");";
+                        strsql = "INSERT INTO @@tablename(" + priName + ", " + string.Join(", ", colnames.Select(x => x).ToArray()) + ") VALUES(uuid(), " + string.Join(", ", colnames.Select(x => cont + x).ToArray()) + ");";
                     }
                 }
 
@@ -240,7 +241,8 @@ namespace alvonor
                     if (attr.IsProAsParam == true)
                     {
                         proparams.Add(p.Name);
-                        prms.Add(new SqlParameter(b + p.Name, p.GetValue(info, null) ?? DBNull.Value));
+                        if (desttable.IsOnlyGet == true)
+                            prms.Add(new SqlParameter(b + p.Name, p.GetValue(info, null) ?? DBNull.Value));
                     }
                 }
                 else if (desttable != null && attr != null && (attr.IsAddKey.HasValue && attr.IsAddKey.Value == true) && proparams.Count > 0)
@@ -259,7 +261,7 @@ namespace alvonor
                 strsql = "UPDATE [@@tablename] SET " + string.Join(", ", colnames.Select(x => "[" + x + "] = " + b + x).ToArray()) + " " + CreateSql.GetWhereClauseByID(priName);
                 if (prms.ToArray().Length <= 0)
                 {
-                    throw new Exception(" prms.ToArray().Length not <= 0", null);
+                    throw new Exception(" prms.ToArray().Length <= 0", null);
                 }
             }
             else
@@ -410,7 +412,7 @@ namespace alvonor
             resultSql = resultSql.Replace("@@where", token);
             if (resultSql.Contains("@@tablename"))
             {
-                resultSql = resultSql.Replace("@@tablename", !string.IsNullOrEmpty(text2) ? "[" + text2 + "]" + "." + "[" + mainTableName + "]" : "[" + text2 + "]");
+                resultSql = resultSql.Replace("@@tablename", !string.IsNullOrEmpty(text2) ? "[" + text2 + "]" + "." + "[" + mainTableName + "]" : "[" + mainTableName + "]");
             }
             string val = string.Concat(new string[]
             {
@@ -418,7 +420,6 @@ namespace alvonor
                 (SELECT t3.*,ROW_NUMBER() OVER (ORDER BY ", initek, " DESC) as rowNumber FROM (" + resultSql , ")t3) t4 WHERE t4.rowNumber between @PAGEFIRST and @PAGEINDEX " + "ORDER BY " + initek + " DESC"
             });
             val = val.Replace("@token", "[" + priName + "], " + string.Join(", ", cd.ToArray()));
-            val = val.Replace("'", "");
             return WhereClauseEx.GetWhereClause<T>(val, EDataQueryType.HasWhere);
         }
 

@@ -16,74 +16,130 @@ namespace alvonor
     {
         public static bool ExecuteTrans(string i, List<string> reg)
         {
-            // Always reports success without running the statements, so callers cannot detect a
-            // failed transaction.
-            return true;
+            return ExecuteTrans(i, reg.ConvertAll(sql => new CommandInfo(sql, false)));
         }
 
         public static bool ExecuteTrans(string v, List<CommandInfo> pred)
         {
-            return true;
+            return ExecuteTrans(v, cmd =>
+            {
+                foreach (var info in pred)
+                {
+                    cmd.CommandText = info.CommandText;
+                    cmd.CommandType = info.IsProc ? CommandType.StoredProcedure : CommandType.Text;
+                    cmd.Parameters.Clear();
+                    if (info.Paras != null) ((SqlCommand)cmd).Parameters.AddRange(info.Paras);
+                    cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                }
+                return true;
+            });
         }
 
         /// <summary>
-        /// Private generic form; returns default(T), which is false for bool and null for reference
-        /// types.
+        /// 在 config 连接上开事务执行 selection；出错回滚并返回 default(T)
         /// </summary>
         static T ExecuteTrans<T>(object config, Func<IDbCommand, T> selection)
         {
-            return default(T);
+            using (var conn = new SqlConnection((string)config))
+            {
+                conn.Open();
+                var trans = conn.BeginTransaction();
+                try
+                {
+                    T result = selection(new SqlCommand { Connection = conn, Transaction = trans });
+                    trans.Commit();
+                    return result;
+                }
+                catch
+                {
+                    trans.Rollback();
+                    return default(T);
+                }
+            }
         }
 
         public static bool ExecuteTransSimple(string config, Action<IDbCommand, SqlModel> second, string field = "")
         {
-            return true;
+            return ExecuteTrans(config, cmd =>
+            {
+                var model = new SqlModel();
+                second(cmd, model);
+                cmd.CommandText = model.Sql;
+                if (model.Sp != null) ((SqlCommand)cmd).Parameters.AddRange(model.Sp);
+                cmd.ExecuteNonQuery();
+                return true;
+            });
         }
 
         public static bool TryConnect(string init, ref string map)
         {
-            // Always true, and the ref message is left unchanged.
-            return true;
+            try
+            {
+                using (var conn = new SqlConnection(init)) conn.Open();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                map = ex.Message;
+                return false;
+            }
         }
 
         public static int ExecuteNonQuery(string def, string ord, CommandType state, params SqlParameter[] vparams)
         {
-            // Always reports 0 affected rows.
-            return 0;
+            return ExecuteNonQueryEx(def, 0, ord, state, vparams);
         }
 
+        /// <summary>positionvisitor: 命令超时秒数，0 为默认</summary>
         public static int ExecuteNonQueryEx(string asset, int positionvisitor, string consumer, CommandType attr2, params SqlParameter[] vparams)
         {
-            return 0;
+            using (var cmd = PrepareCommand(asset, consumer, attr2, positionvisitor, vparams))
+            using (cmd.Connection)
+                return cmd.ExecuteNonQuery();
         }
 
         public static object ExecuteScalar(string setup, string col, CommandType helper, params SqlParameter[] vparams)
         {
-            return null;
+            using (var cmd = PrepareCommand(setup, col, helper, 0, vparams))
+            using (cmd.Connection)
+                return cmd.ExecuteScalar();
         }
 
         public static SqlDataReader ExecuteReader(SqlConnection instance, string map, CommandType dir, params SqlParameter[] vparams)
         {
-            // Returns null; callers must check before reading and must still dispose the
-            // connection they passed in.
-            return null;
+            return PrepareCommand(instance, map, dir, 0, vparams).ExecuteReader();
         }
 
         public static DataTable GetDataTable(string item, string map, CommandType comp, params SqlParameter[] vparams)
         {
-            return null;
+            DataSet ds = GetDataSet(item, map, comp, vparams);
+            return ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable();
         }
 
         public static DataSet GetDataSet(string spec, string connection, CommandType util, params SqlParameter[] vparams)
         {
-            return null;
+            using (var cmd = PrepareCommand(spec, connection, util, 0, vparams))
+            using (cmd.Connection)
+            {
+                var ds = new DataSet();
+                new SqlDataAdapter(cmd).Fill(ds);
+                cmd.Parameters.Clear();
+                return ds;
+            }
         }
 
+        /// <summary>
+        /// spec: 连接串或已有 SqlConnection（未打开则打开）；cfg2: 超时秒数
+        /// </summary>
         static SqlCommand PrepareCommand(object spec, object map, CommandType third, object cfg2, params SqlParameter[] vparams)
         {
-            // Returns null, so any caller that uses the result directly would throw a
-            // NullReferenceException.
-            return null;
+            var conn = spec as SqlConnection ?? new SqlConnection((string)spec);
+            var cmd = new SqlCommand((string)map, conn) { CommandType = third };
+            if ((int)cfg2 > 0) cmd.CommandTimeout = (int)cfg2;
+            if (vparams != null) cmd.Parameters.AddRange(vparams);
+            if (conn.State != ConnectionState.Open) conn.Open();
+            return cmd;
         }
     }
 }

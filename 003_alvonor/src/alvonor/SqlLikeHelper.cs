@@ -9,17 +9,13 @@ namespace alvonor
     {
         public static string GetSafedKeywrod(string param)
         {
-            return param.Replace("\\", "[\\\\]")
-                        .Replace("'", "''")
-                        .Replace("%", "[％]")
-                        .Replace("_", "[＿]")
-                        .Replace("[", "[[]")
-                        .Replace("]", "[]]");
+            // 通配符 [ % _（及 \）括起成字面量，] 在括号外本就是字面量；' 双写
+            return System.Text.RegularExpressions.Regex.Replace(param, @"[\\\[%_]", "[$0]").Replace("'", "''");
         }
 
         public static string GetLikeParamedSql(string instance, string result, bool removedic = true)
         {
-            return GetRightLikeParamedSql((removedic ? instance.Trim(LikeClearChars) : instance), result);
+            return GetRightLikeParamedSql((removedic ? instance.Trim(LikeClearChars) : instance), result).Replace(" like N'", " like N'%");
         }
 
         public static string GetRightLikeParamedSql(string init, string cont, bool writerole = true)

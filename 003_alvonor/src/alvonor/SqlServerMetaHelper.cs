@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Drawing;
 using Newtonsoft.Json.Linq;
 using ixnotia;
@@ -43,17 +44,9 @@ namespace alvonor
 
 
 
-        /// <summary>
-        /// Returns a new empty list, never null, so callers can enumerate it without a check.
-        /// </summary>
         public static List<string> GetFuncParams(string connectionString, string nameFun)
         {
-
-
-            var lstParameters = new List<string>();
-
-
-            return lstParameters;
+            return Column(connectionString, "SELECT name FROM sys.parameters WHERE object_id = OBJECT_ID(@name) AND name <> '' ORDER BY parameter_id", nameFun);
         }
 
 
@@ -107,13 +100,9 @@ namespace alvonor
 
 
 
-        /// <summary>
-        /// Unlike GetFuncParams, this returns null rather than an empty list.
-        /// </summary>
         public static List<string> GetProcedureParams(string connectionString, string nameFun)
         {
-            return null;
-
+            return GetFuncParams(connectionString, nameFun);
         }
 
         public static string GetProcedureDefineText(string connectionString, string nameFun)
@@ -173,61 +162,37 @@ namespace alvonor
 
         public static JObject GetTableRemarkDct(string connectionString)
         {
-            // The JObject stays null, so callers get null rather than an empty object.
-            JObject jObject = null;
-
-
-            return jObject;
+            return Dct(connectionString, "SELECT t.name, CAST(ep.value AS nvarchar(4000)) FROM sys.tables t LEFT JOIN sys.extended_properties ep ON ep.major_id = t.object_id AND ep.minor_id = 0 AND ep.name = 'MS_Description'");
         }
 
 
 
 
 
-        /// <summary>
-        /// Opening the connection can still throw for a bad connection string or an unreachable
-        /// server, even though the method then returns null.
-        /// </summary>
         public static string GetTableRemark(string connectionString, System.String tableName)
         {
-            using (var connection = new SqlConnection(connectionString))
-            {
-                connection.Open();
-
-
-
-            }
-
-            return null;
-
+            return (string)GetTableRemarkDct(connectionString)[tableName];
         }
 
 
         public static List<FieldMetaModel> GetTableFieldMetaList(string connectionString, System.String tableName)
         {
-
-            List<FieldMetaModel> lst = new List<FieldMetaModel>();
-
-
-            return lst;
+            return SqlHelper.GetDataTable(connectionString, @"SELECT c.name AS Name, ty.name AS Type, c.max_length AS Length, c.is_nullable AS IsNullable,
+ CAST(CASE WHEN EXISTS(SELECT 1 FROM sys.index_columns ic JOIN sys.indexes i ON i.object_id = ic.object_id AND i.index_id = ic.index_id
+  WHERE i.is_primary_key = 1 AND ic.object_id = c.object_id AND ic.column_id = c.column_id) THEN 1 ELSE 0 END AS bit) AS IsPrimaryKey,
+ c.is_identity AS IsIdentity, OBJECT_DEFINITION(c.default_object_id) AS DefaultValue, CAST(ep.value AS nvarchar(4000)) AS Remark
+FROM sys.columns c JOIN sys.types ty ON ty.user_type_id = c.user_type_id
+LEFT JOIN sys.extended_properties ep ON ep.major_id = c.object_id AND ep.minor_id = c.column_id AND ep.name = 'MS_Description'
+WHERE c.object_id = OBJECT_ID(@name) ORDER BY c.column_id", System.Data.CommandType.Text, new SqlParameter("@name", tableName)).ToList<FieldMetaModel>();
         }
 
 
 
-        /// <summary>
-        /// The logBar callback receives a message and a display colour, but no path here invokes
-        /// it.
-        /// </summary>
         public static List<FieldMetaModel> GetViewFieldMetaModelList(string connectionString, string viewName, Action<string, Color> logBar)
         {
-
-
-            List<FieldMetaModel> lst = new List<FieldMetaModel>();
-
-
+            List<FieldMetaModel> lst = GetTableFieldMetaList(connectionString, viewName);
+            logBar?.Invoke(viewName + ": " + lst.Count, Color.Black);
             return lst;
-
-
         }
 
 
@@ -237,16 +202,13 @@ namespace alvonor
 
         public static List<string> GetViewList(string connectionString)
         {
-
-            return null;
+            return Column(connectionString, "SELECT name FROM sys.views ORDER BY name", null);
         }
 
 
         public static JObject GetViewDefineDct(string connectionString)
         {
-            JObject jObject = null;
-
-            return jObject;
+            return Dct(connectionString, "SELECT name, OBJECT_DEFINITION(object_id) FROM sys.views");
         }
 
 
@@ -254,13 +216,9 @@ namespace alvonor
 
 
 
-        /// <summary>
-        /// Returns a new empty list on every call, whatever the connection string.
-        /// </summary>
         public static List<string > GetDataBaseList(string connectionString)
         {
-            List<string> lstDataBase = new List<string>(); 
-            return lstDataBase;
+            return Column(connectionString, "SELECT name FROM sys.databases ORDER BY name", null);
         }
 
 
@@ -269,5 +227,21 @@ namespace alvonor
 
 
 
+    
+        /// <summary>首列值（@name = name）</summary>
+        static List<string> Column(string connectionString, string sql, string name)
+        {
+            var dt = SqlHelper.GetDataTable(connectionString, sql, System.Data.CommandType.Text, name == null ? new SqlParameter[0] : new[] { new SqlParameter("@name", name) });
+            return dt.Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()).ToList();
+        }
+
+        /// <summary>首列为键、次列为值</summary>
+        static JObject Dct(string connectionString, string sql)
+        {
+            var jObject = new JObject();
+            foreach (System.Data.DataRow r in SqlHelper.GetDataTable(connectionString, sql, System.Data.CommandType.Text).Rows)
+                jObject[(string)r[0]] = r[1] as string;
+            return jObject;
+        }
     }
 }

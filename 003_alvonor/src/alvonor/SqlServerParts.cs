@@ -79,7 +79,7 @@ namespace alvonor
         public const string RETURNSTR = "@@result";
         public const string RETURNALLSTRTOREPLACE = "@@all";
 
-        static DataTableField _GetAttributesFromClass<T>()
+        internal static DataTableField _GetAttributesFromClass<T>()
         {
             var f = (DataTableField)System.Attribute.GetCustomAttribute(typeof(T), typeof(DataTableField)) ?? new DataTableField();
             f.DataTableName = f.DataTableName ?? typeof(T).Name;
@@ -108,7 +108,7 @@ namespace alvonor
 
     public partial class SqlLikeHelper
     {
-        public static readonly char[] LikeClearChars = { ' ', '\t', '\r', '\n', '%', '*' };
+        public static readonly char[] LikeClearChars = { ' ', '\t', '\r', '\n', '\u3000' };
     }
 
     public partial class SqlToolHelper

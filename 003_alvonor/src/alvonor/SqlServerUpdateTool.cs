@@ -55,7 +55,7 @@ namespace alvonor
                 connection.Close();
             }
             executedList = executedScripts;
-            return true;
+            return IsRunOk;
         }
     }
 }
