@@ -104,12 +104,8 @@ namespace alvonor
 		/// </summary>
         public static string ConnectStr
         {
-            // The getter always yields null no matter what was assigned to the setter.
-            get { return null; }
-            set
-            {
-				
-            }
+            get { return _Object; }
+            set { _Object = value; }
 		}
 		/// <summary>
 		/// 试连 info；失败时 caller 为错误信息

@@ -57,6 +57,7 @@ namespace alvonor
             result.PageList = performance1_Smart.Tables[0].ToList<M>();
             result.PageCount = (performance1_Smart.Tables[1].Rows[0][0].ToInt() % max_caller2 == 0) ? (performance1_Smart.Tables[1].Rows[0][0].ToInt() / max_caller2) : (performance1_Smart.Tables[1].Rows[0][0].ToInt() / max_caller2 + 1);
             result.DataCount = performance1_Smart.Tables[1].Rows[0][0].ToInt();
+            result.PageSize = max_caller2;
             return result;
         }
 
@@ -114,7 +115,7 @@ namespace alvonor
             {
                 info += " AND iSys_IsDeleted=1 ";
             }
-            return GetModel(info, pol, filter);
+            return GetModel(info, pol, filter, EDataQueryType.LogicDeletedData);
         }
 
         public T GetModelByProc(string item, CommandType b, MySqlParameter[] dir, string ivk2)
@@ -129,7 +130,7 @@ namespace alvonor
 
         public T GetModel(string spec, string map, MySqlParameter[] template, EDataQueryType init2 = EDataQueryType.ValidData)
         {
-            if (IsNeedAddLogicDeleteFeature())
+            if (init2 != EDataQueryType.LogicDeletedData && IsNeedAddLogicDeleteFeature())
             {
                 spec += " AND iSys_IsDeleted=0";
             }
@@ -230,7 +231,7 @@ namespace alvonor
             {
                 return new List<T>();
             }
-            return r26_R.Tables[value2].ToList<T>();
+            return r26_R.Tables[0].ToList<T>();
         }
 
         public List<T> GetModelList(string key, string counter, string dir, MySqlParameter[] x2, EDataQueryType var13 = EDataQueryType.ValidData)
@@ -258,7 +259,7 @@ namespace alvonor
         }
         public List<T> GetModelList(string config, EDataQueryType reg = EDataQueryType.ValidData)
         {
-            return GetModelList(config, "  ", "", null, reg);
+            return GetModelList(config, "SELECT * FROM " + GetTableName(), "WHERE 1=1", null, reg);
         }
 
         public List<T> GetModelListByDirectSql(string def, string selection, MySqlParameter[] filter)
@@ -305,20 +306,17 @@ namespace alvonor
         public List<T> GetDeletedModelList(string key)
         {
             bool flag = IsExistColunmInDB("iSys_IsActived");
+            string where = "";
             if (IsConsiderVerificationCode())
             {
                 MySqlParameter canonicalConsumer = GetCanonicalConsumer();
-                key = key + " AND " + canonicalConsumer.ParameterName + "=" + canonicalConsumer.Value;
-            }
-            if (IsNeedAddLogicDeleteFeature())
-            {
-                key += " AND iSys_IsDeleted=0";
+                where = where + " AND " + canonicalConsumer.ParameterName + "=" + canonicalConsumer.Value;
             }
             if (flag)
             {
-                key += " AND iSys_IsActived=1 ";
+                where += " AND iSys_IsActived=1 ";
             }
-            DataSet result = MySqlHelper.ExecuteDataset(DbHelperMySql.connectionString, CommandType.Text, "  SELECT *  FROM " + GetTableName() + " WHERE  iSys_IsDeleted=1 and  id in (" + key + " ) ", null);
+            DataSet result = MySqlHelper.ExecuteDataset(DbHelperMySql.connectionString, CommandType.Text, "  SELECT *  FROM " + GetTableName() + " WHERE  iSys_IsDeleted=1 and  id in (" + key + " ) " + where, null);
             return result.ToList<T>();
         }
 
@@ -369,9 +367,11 @@ namespace alvonor
         public DataTable GetList(string last, CommandType ivk, string consumer, params MySqlParameter[] paras)
         {
             DataTable result = new DataTable();
-            if (MySqlHelper.ExecuteDataset(DbHelperMySql.connectionString, ivk, last, paras).Tables.Count > 0)
+            DataSet ds = MySqlHelper.ExecuteDataset(DbHelperMySql.connectionString, ivk, last, paras);
+            if (ds.Tables.Count > 0)
             {
-                result = MySqlHelper.ExecuteDataset(DbHelperMySql.connectionString, ivk, consumer, paras).Tables[0];
+                result = ds.Tables[0];
+                result.TableName = consumer ?? "";
             }
             return result;
         }
@@ -391,7 +391,7 @@ namespace alvonor
                 MySqlParameter canonicalConsumer = GetCanonicalConsumer();
                 config = config + " AND " + canonicalConsumer.ParameterName + "=" + canonicalConsumer.Value;
             }
-            if (IsNeedAddLogicDeleteFeature())
+            if (helper != EDataQueryType.LogicDeletedData && IsNeedAddLogicDeleteFeature())
             {
                 config += " AND iSys_IsDeleted=0";
             }
@@ -447,22 +447,18 @@ namespace alvonor
                 return GetCount(spec + "=@value AND iSys_IsDeleted=1 ", new MySqlParameter[1]
                 {
                 new MySqlParameter("value", token)
-                }) > 0;
+                }, EDataQueryType.LogicDeletedData) > 0;
             }
             return GetCount(spec + "=@value AND iSys_IsDeleted=1", new MySqlParameter[1]
             {
             new MySqlParameter("value", token)
-            }) > 0;
+            }, EDataQueryType.LogicDeletedData) > 0;
         }
 
         public EDataExistType GetExistType(string config, string cont)
         {
-            if (ExistIsDeletedColumn())
+            if (ExistIsDeletedColumn() && ExistButIsDeleted(config, cont))
             {
-                if (!ExistButIsDeleted(config, cont))
-                {
-                    return EDataExistType.DataIsNoExisted;
-                }
                 return EDataExistType.DataIsDeleted;
             }
             if (!Exist(config + "=@value", new MySqlParameter[1]

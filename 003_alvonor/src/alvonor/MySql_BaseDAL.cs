@@ -33,7 +33,7 @@ namespace alvonor
                 f = f,
                 l = l
             }).ToArray()
-                                                        where !IsAutoIncrease(s.f) && (!sign || !(s.l.Name.ToLower() == "slicode")) && !IsAttrPrimaryKey(s.f) && !s.l.PropertyType.IsGenericType
+                                                        where !IsAutoIncrease(s.f) && (!sign || !(s.l.Name.ToLower() == "slicode")) && !IsAttrPrimaryKey(s.f) && (!s.l.PropertyType.IsGenericType || Nullable.GetUnderlyingType(s.l.PropertyType) != null)
                                                         select new MySqlParameter(s.l.Name, s.f.GetValue(config, null));
             strSql.Append("INSERT INTO " + objTableName + " (");
             string pri = "";
@@ -52,7 +52,7 @@ namespace alvonor
             {
                 strSql.Append(strSql3.ToString());
             }
-            object obj = DbHelperMySql.GetSingle(strSql.ToString(), source2_Index.ToArray());
+            object obj = helper == ERetunType.ReturnLastID ? DbHelperMySql.GetSingle(strSql.ToString(), source2_Index.ToArray()) : DbHelperMySql.ExecuteSql(strSql.ToString(), source2_Index.ToArray());
             if (obj == null)
             {
                 return 0;
@@ -87,7 +87,7 @@ namespace alvonor
                 f = f,
                 l = l
             }).ToArray()
-                                                 where !IsAutoIncrease(s.f) && !IsAttrPrimaryKey(s.f) && !s.l.PropertyType.IsGenericType
+                                                 where !IsAutoIncrease(s.f) && !IsAttrPrimaryKey(s.f) && (!s.l.PropertyType.IsGenericType || Nullable.GetUnderlyingType(s.l.PropertyType) != null)
                                                  select new MySqlParameter(s.l.Name, s.f.GetValue(last, null));
             strSql.Append("INSERT INTO " + objTableName + " (");
             string pri = "";
@@ -106,7 +106,7 @@ namespace alvonor
             {
                 strSql.Append(strSql2.ToString());
             }
-            object obj = DbHelperMySql.GetSingle(strSql.ToString(), source.ToArray());
+            object obj = field == ERetunType.ReturnLastID ? DbHelperMySql.GetSingle(strSql.ToString(), source.ToArray()) : DbHelperMySql.ExecuteSql(strSql.ToString(), source.ToArray());
             if (obj == null)
             {
                 return 0;
@@ -121,9 +121,13 @@ namespace alvonor
 
         public bool AddList(List<T> init, string result)
         {
+            if (init.Count == 0)
+            {
+                return false;
+            }
             StringBuilder strSql = new StringBuilder();
             strSql.Append("INSERT INTO " + GetTableName() + " (");
-            List<MySqlParameter[]> values = init.Select((T temp) => typeof(T).GetProperties().Where((PropertyInfo i) => !i.GetMethod.IsVirtual).Select((PropertyInfo pi) => new MySqlParameter(pi.Name, pi.GetValue(temp, default(object[])))).ToArray()).ToList();
+            List<MySqlParameter[]> values = init.Select((T temp) => temp.ToModel2Mysql().ToArray()).ToList();
             strSql.Append(init.First<T>().ToModel2Mysql().Select((MySqlParameter f) => f.ParameterName).Join<string>(" , "));
             strSql.Append(") values( ");
             strSql.Append(init.First<T>().ToModel2Mysql().Select((MySqlParameter f) => "@" + f.ParameterName).Join<string>(" , "));
@@ -140,9 +144,10 @@ namespace alvonor
             IEnumerable<PropertyInfo> info1_Como = from w in properties1_Z
                                                    where w.Name.ToLower() != "a_type" && w.Name.ToLower() != "b_color" && w.Name.ToLower() != "restnum" && w.Name.ToLower() != "iscancel"
                                                    select w;
-            string value4_Info = info1_Como.Where((PropertyInfo p) => p.Name.ToLower() != "id").Select((PropertyInfo p) => p.Name + "=@" + p.Name).Join<string>(" , ");
+            string pk = ReflectionModelAttr.GetPriName(typeof(T));
+            string value4_Info = info1_Como.Where((PropertyInfo p) => p.Name != pk).Select((PropertyInfo p) => p.Name + "=@" + p.Name).Join<string>(" , ");
             strSql.Append(value4_Info);
-            strSql.Append(" where id= @id");
+            strSql.Append(" where " + pk + "= @" + pk);
             MySqlParameter[] paras = info1_Como.Select((PropertyInfo p) => new MySqlParameter(p.Name, p.GetValue(item, null))).ToArray();
             return DbHelperMySql.ExecuteSql(strSql.ToString(), paras) > 0;
         }
@@ -169,12 +174,13 @@ namespace alvonor
                 return false;
             }
             int exist = 0;
+            bool ok = true;
             List<string> exist2 = new List<string>();
             List<T> exist3 = new List<T>();
             foreach (T item in config)
             {
                 string existStr = ResultData.GetExistStr(GetType().Namespace + ".Exist", item, exist);
-                prio_Item = Convert.ToInt32(typeof(T).GetProperty("id").GetValue(item, null).ToString());
+                prio_Item = GetPrimaryKeyValue(item).ToInt();
                 if (string.IsNullOrWhiteSpace(existStr))
                 {
                     if (Update(item, cfg, util))
@@ -184,12 +190,14 @@ namespace alvonor
                     else
                     {
                         exist2.Add("确实存在，但更新数据失败");
+                        ok = false;
                     }
                 }
                 else if (existStr == "0")
                 {
                     exist2.Add("此数据不存在，id=" + prio_Item);
                     exist3.Add(item);
+                    ok = false;
                 }
                 else if (Update(item, cfg, util))
                 {
@@ -198,16 +206,17 @@ namespace alvonor
                 else
                 {
                     exist2.Add("更新数据失败" + prio_Item);
+                    ok = false;
                 }
                 exist++;
                 base.OnDataProcessing("UpdateList_Item", prio_Item, exist2);
             }
-            return true;
+            return ok;
         }
 
         public bool Delete(int value_start, EDeleteType map = EDeleteType.LogicalDelete)
         {
-            return Delete(" AND id=" + value_start, null, map);
+            return Delete(" AND " + ReflectionModelAttr.GetPriName(typeof(T)) + "=@id", new[] { new MySqlParameter("id", value_start) }, map);
         }
 
         public bool Delete(string spec, MySqlParameter[] visitor, EDeleteType field = EDeleteType.LogicalDelete)

@@ -1,3 +1,5 @@
+using System.Data;
+using System.Linq;
 using MySql.Data.MySqlClient;
 
 namespace alvonor
@@ -55,7 +57,10 @@ namespace alvonor
         /// <returns></returns>
         public static string GetSelectSql<T>(string asset, string counter)
         {
-            return null;
+            // asset 为空则 SELECT @fd1 FROM 表；@fd1 换成全部列，counter 为条件
+            string sql = string.IsNullOrEmpty(asset) ? "SELECT @fd1 FROM " + ReflectionModelAttr.GetTableName(typeof(T)) : asset;
+            sql = sql.Replace("@fd1", string.Join(", ", typeof(T).GetProperties().Select(p => p.Name)));
+            return string.IsNullOrWhiteSpace(counter) ? sql : sql + " WHERE " + counter;
         }
 		
         /// <summary>
@@ -65,7 +70,13 @@ namespace alvonor
         public static MySql_SqlModel GetInsertSqlModel<T>(T task, string col,
                                                             ERetunType third = ERetunType.ReturnNormal)
         {
-            return null;
+            // col 为参数前缀（如 "@"）；主键（自增）以外的列；ReturnLastId 时取回新 id
+            string pk = ReflectionModelAttr.GetPriName(typeof(T));
+            var prms = SetStub(col, task).Where(p => p.ParameterName != col + pk).ToArray();
+            var model = new MySql_SqlModel();
+            model.Setting("INSERT INTO " + ReflectionModelAttr.GetTableName(typeof(T)) + " (" + string.Join(", ", prms.Select(p => p.ParameterName.Substring(col.Length)))
+                + ") VALUES (" + string.Join(", ", prms.Select(p => p.ParameterName)) + ")" + (third == ERetunType.ReturnLastId ? "; SELECT LAST_INSERT_ID();" : ""), CommandType.Text, prms);
+            return model;
         }
 		
         /// <summary>
@@ -75,8 +86,13 @@ namespace alvonor
 		/// <param name="first">执行的更新对象</param>
         public static MySql_SqlModel GetUpdateSqlModel<T>(T first, string pol, string temp)
         {
-			
-            return null;
+            // temp 为条件，空则按主键
+            string pk = ReflectionModelAttr.GetPriName(typeof(T));
+            var prms = SetStub(pol, first);
+            var model = new MySql_SqlModel();
+            model.Setting("UPDATE " + ReflectionModelAttr.GetTableName(typeof(T)) + " SET " + string.Join(", ", typeof(T).GetProperties().Where(p => p.Name != pk).Select(p => p.Name + " = " + pol + p.Name))
+                + " WHERE " + (string.IsNullOrWhiteSpace(temp) ? pk + " = " + pol + pk : temp), CommandType.Text, prms);
+            return model;
         }
 
         /// <summary>
@@ -84,7 +100,8 @@ namespace alvonor
         /// </summary>
         public static string GetDeleteSql<T>(string setup)
         {
-            return null;
+            // setup 为条件，空则按主键 @id
+            return "DELETE FROM " + ReflectionModelAttr.GetTableName(typeof(T)) + " WHERE " + (string.IsNullOrWhiteSpace(setup) ? ReflectionModelAttr.GetPriName(typeof(T)) + " = @id" : setup);
         }
         /// <summary>
         /// 获取逻辑删除语句
@@ -95,7 +112,10 @@ namespace alvonor
         /// <returns></returns>
         public static MySql_SqlModel GetLogicDeleteSqlModel<T>(int rowres, int indexOf_attr = 1)
         {
-            return null;
+            var model = new MySql_SqlModel();
+            model.Setting("UPDATE " + ReflectionModelAttr.GetTableName(typeof(T)) + " SET iSys_IsDeleted = @flag WHERE " + ReflectionModelAttr.GetPriName(typeof(T)) + " = @id",
+                CommandType.Text, new MySqlParameter("@flag", indexOf_attr), new MySqlParameter("@id", rowres));
+            return model;
         }
         /// <summary>
         ///     分页Select语句
@@ -106,8 +126,9 @@ namespace alvonor
         /// <returns></returns>
         public static string GetRowsSelectSql<T>(string setup, string cfg)
         {
-            
-            return null;
+            // 第 @PAGEFIRST 至 @PAGEINDEX 行（按主键倒序）
+            return "SELECT * FROM (SELECT t3.*, ROW_NUMBER() OVER (ORDER BY " + ReflectionModelAttr.GetPriName(typeof(T)) + " DESC) AS rowNumber FROM ("
+                + GetSelectSql<T>(setup, cfg) + ") t3) t4 WHERE t4.rowNumber BETWEEN @PAGEFIRST AND @PAGEINDEX";
         }
         
         /// <summary>
@@ -119,9 +140,7 @@ namespace alvonor
         /// <returns></returns>
         static MySqlParameter[] SetStub<T>(object first, T connection)
         {
-           
-
-            return null;
+            return connection.ToModel2Mysql((string)first).ToArray();
         }
 		
 
