@@ -46,7 +46,7 @@ namespace alvonor
 
         public static string GetPureFunctionText(string res)
         {
-            return res.Replace(CreateSql.RETURNSTR, "SELECT @" + Guid.NewGuid().ToString());
+            return res.Replace(CreateSql.RETURNSTR, "SELECT @" + Guid.NewGuid().ToString("N"));
         }
 
         public static string GetContentMd5(string v, bool isvisitor = true)

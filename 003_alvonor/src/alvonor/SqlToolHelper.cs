@@ -27,7 +27,7 @@ namespace alvonor
             catch { }
             finally
             {
-                cmd = null;
+                cmd.Connection.Dispose();
             }
             return val;
 
@@ -167,7 +167,7 @@ namespace alvonor
             SqlCommand cmd = SqlToolHelper.CreateCommand(connectionString);
             PrepareCommand(cmd, selectSql, cmdtype, cmdParms);
 
-            SqlDataReader rd = cmd.ExecuteReader();
+            SqlDataReader rd = cmd.ExecuteReader(CommandBehavior.CloseConnection);
              
             Type TConvert = typeof(T);
                
@@ -191,7 +191,7 @@ namespace alvonor
             SqlCommand cmd = SqlToolHelper.CreateCommand(connectionString);
             PrepareCommand(cmd, selectSql, cmdtype, cmdParms); 
 
-            SqlDataReader rd = cmd.ExecuteReader();
+            SqlDataReader rd = cmd.ExecuteReader(CommandBehavior.CloseConnection);
 
             Type TConvert = typeof(T);
 
@@ -210,7 +210,7 @@ namespace alvonor
         {
             SqlCommand cmd = SqlToolHelper.CreateCommand(connectionString);
             PrepareCommand(cmd, selectSql, cmdtype, cmdParms);
-            SqlDataReader rd = cmd.ExecuteReader();
+            SqlDataReader rd = cmd.ExecuteReader(CommandBehavior.CloseConnection);
             Type TConvert = typeof(T);
              
             List<T> list = DataUtilities.EntityBase.GetEntityListByDataReader<T>(rd, TConvert, out columnList);
