@@ -122,6 +122,14 @@ namespace tests.alvonor_
             Assert.Equal(EDataExistType.DataIsNoExisted, q.GetExistType("id", "9"));
             Assert.Equal(5, q.GetLastId());
             Assert.Throws<MySqlException>(() => q.GetCount("no_such_column = 1", null));
+            MySqlHelperEx.ExecuteNonQuery("DROP PROCEDURE IF EXISTS alv_page", CommandType.Text);
+            MySqlHelperEx.ExecuteNonQuery("CREATE PROCEDURE alv_page(IN n INT) BEGIN SELECT id, name FROM alv_item LIMIT n; SELECT COUNT(*) AS total FROM alv_item; END", CommandType.Text);
+            List<string> cols;
+            PageModel<Item> byProc = q.GetPagingListByProc<Item>("alv_page", new[] { new MySqlParameter("n", 2) }, "total", out cols);
+            Assert.Equal(new[] { "id", "name" }, cols);
+            Assert.Equal(2, byProc.PageList.Count);
+            Assert.Equal(5, byProc.DataCount);
+            Assert.Equal(1, byProc.PageCount);
         }
     }
 }
