@@ -370,7 +370,7 @@ namespace DevExpress.XtraLayout
                 var cell = new Rectangle(r.X + cols.Take(c).Sum(), r.Y + rows.Take(rw).Sum(),
                     cols.Skip(c).Take(t.ColumnSpan).Sum(), rows.Skip(rw).Take(t.RowSpan).Sum());
                 if (i is LayoutControlGroup sub) Arrange(sub, cell);
-                else Place(i, new Rectangle(cell.X + 2, cell.Y + 2, cell.Width - 4, cell.Height - 4), 0);
+                else Place(i, new Rectangle(cell.X + 2, cell.Y, cell.Width - 4, cell.Height), 0);
                 i.bounds = cell;
             }
             return rows.Sum();
