@@ -52,7 +52,12 @@ namespace DevExpress.XtraGrid
         public object DataSource
         {
             get => dataSource;
-            set { dataSource = value; mainView?.DataSourceChanged(); }
+            set
+            {
+                dataSource = value;
+                if (mainView == null) MainView = new Views.Grid.GridView();
+                else mainView.DataSourceChanged();
+            }
         }
 
         public void RefreshDataSource() => mainView?.RefreshData();
