@@ -4,44 +4,20 @@ using System.Resources;
 
 namespace dalmetia.Properties
 {
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "15.0.0.0")]
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class Resources
+    internal partial class Resources
     {
-        private static global::System.Resources.ResourceManager m_SchemaModel;
-        private static global::System.Globalization.CultureInfo _InfoModel;
-
-        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
-        internal Resources()
+        // 图片作为嵌入资源 Images/*.png 随程序集发布
+        static global::System.Drawing.Bitmap Image(string name)
         {
-        }
-
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Resources.ResourceManager ResourceManager
-        {
-            get
-            {
-                return null;
-            }
-        }
-
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Globalization.CultureInfo Culture
-        {
-            get
-            {
-                return null;
-            }
-            set
-            {
-            }
+            var st = typeof(Resources).Assembly.GetManifestResourceStream("dalmetia.Properties.Images." + name + ".png");
+            return st == null ? null : new global::System.Drawing.Bitmap(st);
         }
 
         internal static global::System.Drawing.Bitmap date
         {
             get
             {
-                return null;
+                return Image("date");
             }
         }
 
@@ -49,7 +25,7 @@ namespace dalmetia.Properties
         {
             get
             {
-                return null;
+                return Image("home_hot_03");
             }
         }
 
@@ -57,7 +33,7 @@ namespace dalmetia.Properties
         {
             get
             {
-                return null;
+                return Image("home_nor_03");
             }
         }
 
@@ -65,7 +41,7 @@ namespace dalmetia.Properties
         {
             get
             {
-                return null;
+                return Image("icon_dot");
             }
         }
 
@@ -73,7 +49,7 @@ namespace dalmetia.Properties
         {
             get
             {
-                return null;
+                return Image("NULL_16x16");
             }
         }
 
@@ -81,7 +57,7 @@ namespace dalmetia.Properties
         {
             get
             {
-                return null;
+                return Image("Search_16x16");
             }
         }
 
@@ -89,7 +65,7 @@ namespace dalmetia.Properties
         {
             get
             {
-                return null;
+                return Image("status_bk_0");
             }
         }
 
@@ -97,7 +73,7 @@ namespace dalmetia.Properties
         {
             get
             {
-                return null;
+                return Image("status_sep_0");
             }
         }
 
@@ -105,7 +81,7 @@ namespace dalmetia.Properties
         {
             get
             {
-                return null;
+                return Image("White_16x16");
             }
         }
 
@@ -113,7 +89,7 @@ namespace dalmetia.Properties
         {
             get
             {
-                return null;
+                return Image("期初完成");
             }
         }
 
@@ -121,7 +97,7 @@ namespace dalmetia.Properties
         {
             get
             {
-                return null;
+                return Image("期初未完成");
             }
         }
     }
