@@ -44,5 +44,11 @@ namespace dalmetia
 
         [Description("纯白样式")]
         Pure,
+
+        [Description("使用背景色")]
+        UseBackColor,
+
+        [Description("不使用背景色")]
+        UnUseBackColor,
     }
 }

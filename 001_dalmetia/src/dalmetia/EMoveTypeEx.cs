@@ -20,6 +20,11 @@ namespace dalmetia
         /// <summary>
         /// 外部
         /// </summary>
-        Outside = 1
+        Outside = 1,
+
+        /// <summary>
+        /// 父级
+        /// </summary>
+        Parent = 2
     }
 }
