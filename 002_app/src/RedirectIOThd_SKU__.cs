@@ -9,6 +9,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace app
@@ -42,13 +43,13 @@ namespace app
             {
                 // Clearing IsRunning pauses the loop without ending it; queued entries wait until
                 // it is set again.
-                if (!IsRunning) { Thread.Sleep(900); continue; }
+                if (!IsRunning) { await Task.Delay(900); continue; }
 
                 // The concurrent queue lets PushData run on other threads while this loop drains
                 // it.
                 if (_ResData.TryDequeue(out var ret))
                 {
-                    var params_ = -ret.NO;
+                    var params_ = ret.NO;
                     try
                     {
                         await bll.GetSku(-1, params_, null, (s, isnew) =>
@@ -66,7 +67,7 @@ namespace app
                         Logger.Error(e.Message);
                     }
                 }
-                else Thread.Sleep(9);
+                else await Task.Delay(9);
             }
         }
     }

@@ -87,10 +87,11 @@ namespace app
             InitializeComponent();
             SubFormJdSku.Current = this;
             // The continuation follows the task started here, and that task ends when CollectSkus
-            // reaches its first await, not when collection finishes.
+            // reaches its first await, not when collection finishes. Both run on the UI thread.
+            var ui = TaskScheduler.FromCurrentSynchronizationContext();
             _ = Task.Factory
-                .StartNew(() => this.CollectSkus(null,null))
-                .ContinueWith(t => this.RefreshGrid());
+                .StartNew(() => this.CollectSkus(null,null), CancellationToken.None, TaskCreationOptions.None, ui)
+                .ContinueWith(t => this.RefreshGrid(), ui);
             this.Text = FormConfig.FormTitle;
         }
         
@@ -213,9 +214,9 @@ namespace app
                 {
                     try
                     {
-                        // A missing argument, or one that is not a JdLinkModel, ends in the catch,
-                        // so the page receives the exception message as the result.
-                        var _ret = args.FirstOrDefault() as JdLinkModel;
+                        // The argument is the link as JSON text; a missing or bad one ends in the
+                        // catch, so the page receives the exception message as the result.
+                        var _ret = JsonConvert.DeserializeObject<JdLinkModel>((string)args.FirstOrDefault());
                         return _ret.img;
                     }
                     catch (Exception ex)
@@ -331,6 +332,7 @@ namespace app
             bst.SubF_CefBrowser pageLoading = null;
             while ( intPos < 5)
             {
+                pageLoading?.Dispose();
                 switch (intPos)
                 {
                     case 0:
@@ -379,6 +381,7 @@ namespace app
 
         private void ShowSkus(List<JdSkuModel> models)
         {
+            gridControl1.DataSource = models;
             FilterGrid();
         }
 
@@ -577,7 +580,7 @@ namespace app
 
         private int GetLoginState()
         {
-            return 0;
+            return this.skuBll.LoginAccount().Result ? 2 : -2;
         }
 
         private void ShowSource()

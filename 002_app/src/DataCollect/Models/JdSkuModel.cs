@@ -112,5 +112,25 @@ namespace DataCollect.Models
 
         [ComeFrom("JdSku"), ComeField("sDebugFlag"), HasNewName(false), Remark("调试标记"), CharsCountLimit(100), DataMember]
         public virtual string sDebugFlag { get; set; }
+
+        [DataMember] public virtual string sku { get; set; }
+        [DataMember] public virtual string id { get; set; }
+        [DataMember] public virtual string cid1 { get; set; }
+        [DataMember] public virtual string cid2 { get; set; }
+        [DataMember] public virtual string cid3 { get; set; }
+        [DataMember] public virtual string searchurl { get; set; }
+        /// <summary> SKU 编号 </summary>
+        [DataMember] public virtual long NO { get; set; }
+        [DataMember] public virtual string brand_code { get; set; }
+        [DataMember] public virtual string rule_con { get; set; }
+        [DataMember] public virtual string delivery_place { get; set; }
+        [DataMember] public virtual string comment_count { get; set; }
+        [DataMember] public virtual string good_count { get; set; }
+        [DataMember] public virtual string general_count { get; set; }
+        [DataMember] public virtual string rule_count { get; set; }
+        [DataMember] public virtual string rule_display { get; set; }
+        [DataMember] public virtual string experience_report { get; set; }
+        /// <summary> 店铺 </summary>
+        public string JM_SHOP => sShopName;
     }
 }
