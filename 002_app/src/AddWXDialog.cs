@@ -5,7 +5,7 @@ namespace app
     /// <summary>
     /// 添加微信对话框
     /// </summary>
-    public class AddWXDialog : DevExpress.XtraEditors.XtraForm
+    public partial class AddWXDialog : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
         /// Backing field for CrossPageData; it stays null until a caller assigns it.
@@ -102,6 +102,7 @@ namespace app
         /// </summary>
         public AddWXDialog()
         {
+            InitializeComponent();
         }
 
         /// <summary>
@@ -110,6 +111,9 @@ namespace app
         /// </summary>
         private async void SetSerializer(object sender, System.EventArgs e)
         {
+            m_Reg.Text = CrossPageData.SoftName;
+            m_Attribute.Text = CrossPageData.nSoftId.ToString();
+            product.Image = CrossPageData.WxPayImage;
         }
 
         void SetupSerializer()
@@ -122,6 +126,11 @@ namespace app
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (@class != null))
+            {
+                @class.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         void SelectSerializer()

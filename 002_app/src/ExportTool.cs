@@ -57,15 +57,14 @@ namespace app
                         // The workbook is written only if the file is new or the user answered
                         // Yes. No leaves the existing file untouched.
                         if (!File.Exists(dlgSaveExcel.FileName) || (DialogResult.Yes == dlgResult2))
-                            await PrintDescriptor(strExtName, null, null, dlgSaveExcel.FileName);
+                            await PrintDescriptor(strExtName, string.IsNullOrEmpty(strShowFieldList) ? null : strShowFieldList.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).ToList(), null, dlgSaveExcel.FileName);
                     }
                 }
             }
         }
 
         /// <summary>
-        /// The export runs on a BackgroundWorker. The only completion signal is the green log line
-        /// sent at 100 percent.
+        /// The export runs on a BackgroundWorker; the task ends when the file is written.
         /// </summary>
         private async Task PrintDescriptor(string strExtName, List<string> ShowFieldList, JObject jsnCaptionConf, string strSaveFile)
         {
@@ -83,6 +82,8 @@ namespace app
                 // same order Import writes, so each header sits above its data.
                 if (null == ShowFieldList)
                     ShowFieldList = dtLink.Columns.Cast<DataColumn>().Select(col => col.ColumnName).ToList();
+                else
+                    dtLink = dtLink.DefaultView.ToTable(false, ShowFieldList.ToArray());
                 JObject jsnCaptions = jsnCaptionConf ?? CrossPageData.jsnCaptions;
 
                 Workbook workbook = new Workbook();
@@ -92,9 +93,9 @@ namespace app
                 for (int idx = 0; idx < ShowFieldList.Count; idx++)
                 {
                     var strKey = ShowFieldList[idx];
-                    // If there is no caption object or no entry for a key, the raw column name
-                    // becomes the header.
-                    var strCaption = jsnCaptions?[strKey]?.Value<string>() ?? strKey;
+                    // The caption is "Caption" of the key's ".Data" entry, as ExportTool_Sku reads it;
+                    // with no entry the raw column name becomes the header.
+                    var strCaption = jsnCaptions?[strKey + ".Data"]?["Caption"]?.Value<string>() ?? strKey;
 
                     worksheet.Rows[0][idx].SetValue(strCaption);
                 }
@@ -139,7 +140,7 @@ namespace app
 
                     // This uses integer percent, e.g. row 50 of 200 gives 25. The state is an int,
                     // so these reports log nothing.
-                    worker.ReportProgress((lsv + 1) * 100 / nTotal, lsv + 1);
+                    worker.ReportProgress((lsv + 1) * 100 / dtLink.Rows.Count, lsv + 1);
                 }
                 workbook.EndUpdate();
 
@@ -154,7 +155,10 @@ namespace app
                 if (100 == mye.ProgressPercentage && mye.UserState is string)
                     CrossPageData.actLog(mye.UserState.ToString() + " 件数据已成功导出", Color.Green);
             };
+            var done = new TaskCompletionSource<bool>();
+            worker.RunWorkerCompleted += (o, mye) => { if (mye.Error != null) done.SetException(mye.Error); else done.SetResult(true); };
             worker.RunWorkerAsync();
+            await done.Task;
         }
 
 		public ExportTool()

@@ -47,14 +47,41 @@ namespace app
             // final separator.
             List<string> showFieldList = strShowFieldList.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).ToList();
             bstlib.AppSole._SoleCode.Show("正在保存文件...");
-            await ComputeSerializer(res, showFieldList, this.CrossPageData.jsnCaptions, strExtName);
-            bstlib.AppSole._SoleCode.Hide();
+            try
+            {
+                await ComputeSerializer(res, showFieldList, this.CrossPageData.jsnCaptions, strExtName);
+            }
+            finally
+            {
+                bstlib.AppSole._SoleCode.Hide();
+            }
             LogHelper.AddLog("保存文件完成");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ExportTool_Sku()
         {
+            skuBll = new JdSkuBLL();
+        }
+
+        /// <summary>
+        /// 把选中的SKU字段写入 strSaveFile：第一行是各字段 ".Data" 项的 Caption，其下是数据
+        /// </summary>
+        private Task ComputeSerializer(string strSaveFile, List<string> showFieldList, JObject jsnCaptions, string strExtName)
+        {
+            return Task.Run(() =>
+            {
+                DataTable dt = skuBll.Select(null, 999999, 10000, alvonor.EDataQueryType.Normal).DefaultView.ToTable(false, showFieldList.ToArray());
+                using (var workbook = new DevExpress.Spreadsheet.Workbook())
+                {
+                    workbook.LoadDocument(Application.StartupPath + @"\dat\单据cell.xlsx");
+                    var worksheet = workbook.Worksheets[0];
+                    for (int idx = 0; idx < showFieldList.Count; idx++)
+                        worksheet.Rows[0][idx].SetValue(jsnCaptions[showFieldList[idx] + ".Data"]["Caption"]?.Value<string>() ?? showFieldList[idx]);
+                    worksheet.Import(dt, false, 1, 0);
+                    workbook.SaveDocument(strSaveFile, DevExpress.Spreadsheet.DocumentFormat.Xlsx);
+                }
+            });
         }
 
         public class SCrossPageData

@@ -94,8 +94,8 @@ namespace app
 
 
         /// <summary>
-        /// The form is not closed here and SaveConf is not called. The callback decides what
-        /// follows.
+        /// The settings are kept by SaveConf; the form is not closed here. The callback decides
+        /// what follows.
         /// </summary>
         private void BtnOk_Click(object sender, EventArgs e)
         {
@@ -137,6 +137,7 @@ namespace app
             // string cast depends on this.
             obj[JdLinkSpider_ConfNameSpace.checked_options] = this.SerializeOptions(checkedOpts);
 
+            SaveConf();
             if (CrossPageData != null && CrossPageData.actParamJsn != null)
                 CrossPageData.actParamJsn(obj, obj.ToString());
         }
@@ -179,8 +180,8 @@ namespace app
         }
 
         /// <summary>
-        /// Refills the controls from confText. In the constructor confText is still null, so the
-        /// designer values stay.
+        /// Refills the controls from confText, read from the conf file that SaveConf writes. With no
+        /// file the designer values stay.
         /// </summary>
         public bool LoadConf()
         {
@@ -194,6 +195,8 @@ namespace app
 
             string checkOpts = JdLinkSpider_ConfNameSpace.checked_options;
 
+            if (confText == null && System.IO.File.Exists(ConfFile))
+                confText = System.IO.File.ReadAllText(ConfFile);
             if (string.IsNullOrEmpty(confText))
                 return true;
 
@@ -231,8 +234,10 @@ namespace app
             return true;
         }
 
+        public static string ConfFile = System.IO.Path.Combine(Application.StartupPath, "conf", "FrmImportKeywordInput.json");
+
         /// <summary>
-        /// Writes only to the in-memory confText that LoadConf reads and always returns true.
+        /// Writes confText and the conf file that LoadConf reads, and always returns true.
         /// </summary>
         public bool SaveConf()
         {
@@ -273,13 +278,14 @@ namespace app
 
             obj[JdLinkSpider_ConfNameSpace.checked_options] = this.SerializeOptions(optsArr);
             confText = obj.ToString();
+            System.IO.File.WriteAllText(ConfFile, confText);
             return true;
         }
 
         /// <summary>
         /// i is split on single spaces and needs at least eight fields: category index, keyword
         /// index, start page, end page, two fields not read here, sort index and sort direction.
-        /// For example "0 1 1 3 x x 3 1" builds category row 0, the second keyword, page 3 and
+        /// For example "0 1 1 3 x x 3 1" builds category row 0, the second keyword, page 1 and
         /// "sort_price_asc".
         /// </summary>
         public static string GetTargetUrl(string i, JObject cont)
@@ -338,11 +344,9 @@ namespace app
 
             string[] catPram = cat[Convert.ToInt32(arr[0])];
 
-            // "{1}" is a composite-format placeholder that the final string.Format fills. Any
-            // other brace added to usl before that call changes how the format is read.
             usl += catPram[0] + "," + catPram[1] +
                     "," + catPram[2] +
-                    "&page={1}" + "&sort=sort_";
+                    "&page=" + startPageNum + "&sort=sort_";
 
             string key = "";
 
@@ -390,37 +394,24 @@ namespace app
 
             usl += "&ev=";
 
-            // This tests whether any entry equals 1, so a single checked box of any position adds
-            // this filter.
-            if (optCheckeds.Contains(1))
+            // Box 1 is the system, boxes 2-4 the cores, boxes 5-7 the memory; the values of one
+            // group are joined with "||".
+            if (optCheckeds[0] == 1)
             {
                 usl += "4_安卓" + ",";
             }
 
-            if (optCheckeds.Contains(2))
+            if (optCheckeds.Skip(1).Take(3).Contains(1))
             {
                 usl += 5 + "_"
-                        + (optCheckeds[2] == 1 ? "六核"
-                        : optCheckeds[3] == 1 ? "四核"
-                        : optCheckeds[4] == 1 ? "双核" : "");
+                        + string.Join("||", new[] { "六核", "四核", "双核" }.Where((s, k) => optCheckeds[1 + k] == 1));
                 usl += ",";
             }
 
-            if (optCheckeds.Contains(3))
+            if (optCheckeds.Skip(4).Contains(1))
             {
                 usl += 6 + "_"
-                        + (optCheckeds[5] == 1 ? "16G"
-                        : optCheckeds[6] == 1 ? "8G"
-                        : optCheckeds[7] == 1 ? "4G" : "");
-                usl += ",";
-            }
-
-            if (optCheckeds.Contains(4))
-            {
-                usl += 3 + "_"
-                        + (optCheckeds[8] == 1 ? "全网通5G"
-                        : optCheckeds[9] == 1 ? "联通/电信"
-                        : optCheckeds[10] == 1 ? "移动" : "");
+                        + string.Join("||", new[] { "16G", "8G", "4G" }.Where((s, k) => optCheckeds[4 + k] == 1));
                 usl += ",";
             }
 
@@ -466,9 +457,7 @@ namespace app
             usl += string.Format("&s={0}", jsc);
             usl += "&click=0";
             usl += "&delivery";
-            // Only "{1}" is in the template, so the page number comes from the fourth field of i.
-            // The third field is parsed but never appears in the URL.
-            string resultUsl = string.Format(usl, startPageNum, endPageNum);
+            string resultUsl = usl;
 
             return resultUsl;
 

@@ -62,9 +62,8 @@ namespace app
         /// </summary>
         public async Task DoDollectByKeywordAsync()
         {
-            // dat.keyword must be a JSON array of strings. If the token is absent, SelectToken
-            // gives null and ToObject throws before any keyword runs.
-            var lstStrKeyword = CrossPageData.jsnInputParams.SelectToken("dat.keyword").ToObject<List<string>>();
+            // The keyword dialog's comma-separated keywords (FrmImportKeywordInput).
+            var lstStrKeyword = CrossPageData.jsnInputParams[JdLinkSpider_ConfNameSpace.sKeyword].ToString().Split(',').ToList();
             foreach (string strKeyword in lstStrKeyword)  
             {
                 int i=0;                

@@ -95,9 +95,13 @@ namespace app
         public PayDialog()
         {
             InitializeComponent();
+            InitWindow();
         }
         protected void InitWindow()
         {
+            SoftPrice = settings.SOFT_PRICE;
+            ZfbPayImage = AssemblyHelper.GetImage("img.zfb.png");
+            WxPayImage = AssemblyHelper.GetImage("img.wx.png");
         }
 
         /// <summary>

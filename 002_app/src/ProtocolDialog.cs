@@ -3,7 +3,7 @@ namespace app
     /// <summary>
     /// 协议对话框
     /// </summary>
-    public class ProtocolDialog : DevExpress.XtraEditors.XtraForm
+    public partial class ProtocolDialog : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
         /// Backing field for CrossPageData; it stays null until a caller assigns it.
@@ -82,10 +82,12 @@ namespace app
 
         public ProtocolDialog()
         {
+            InitializeComponent();
         }
 
         private void EnableSerializer(object sender, System.EventArgs e)
         {
+            attr.Text = CrossPageData.sProtocolText;
         }
 
         void DestroySerializer()
@@ -94,6 +96,11 @@ namespace app
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (m_Proxy != null))
+            {
+                m_Proxy.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         void ForgotSerializer()

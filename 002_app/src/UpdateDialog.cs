@@ -48,6 +48,11 @@ namespace app
             InitializeComponent();
         }
 
+        private void UpdateDialog_Load(object sender, System.EventArgs e)
+        {
+            memoUpdateLog.Text = CrossPageData.sUpdateLogText;
+        }
+
         /// <summary>
         /// 控件内存释放
         /// </summary>
