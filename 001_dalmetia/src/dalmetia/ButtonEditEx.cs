@@ -222,7 +222,7 @@ namespace dalmetia
         /// <param name="e"></param>
         protected override void OnPaint(PaintEventArgs e)
         {
-            e.Graphics.SetGDIHighQuality();
+            e.Graphics.SetGDIHigh2();
             if (ButtonEditEx.NewClient())
             {
                 // Width-1 and Height-1 are used because DrawRectangle covers one pixel more than

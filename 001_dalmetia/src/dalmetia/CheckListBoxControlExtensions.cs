@@ -23,7 +23,7 @@ namespace dalmetia
             AddRange(pol.Select(i => new CheckedListBoxItem
             {
                 Value= i,
-                Description=i.Text,
+                Description=i.sText,
                 CheckState=CheckState.Unchecked
             }).ToArray()
             );

@@ -430,8 +430,8 @@ namespace dalmetia
             };
             // Only the first button is resized, and only when the editor already has at least one
             // button. Dock Fill makes the 69x20 size a starting value only.
-            if (metadata.Properties.Buttons.Count > 0)
-                metadata.Properties.Buttons[0].Width = c;
+            if (metadata.ButtonEditControl.Properties.Buttons.Count > 0)
+                metadata.ButtonEditControl.Properties.Buttons[0].Width = c;
             return metadata;
         }
         /// <summary>
@@ -608,7 +608,7 @@ namespace dalmetia
             uiJoint.MinSize = new Size(20, 25);
             uiJoint.MaxSize = new Size(200, 25);
             uiJoint.TextVisible = false;
-            helper.ExSetTextToDefault();
+            helper.ResetText();
             return uiJoint;
         }
 

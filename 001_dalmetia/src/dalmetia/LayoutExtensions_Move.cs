@@ -52,7 +52,7 @@ namespace dalmetia
                     case EMoveTypeEx.Inside:
                         // Inside places the item directly beside the anchor, on the side given by
                         // insertType.
-                        layoutItemSource.AddItem(layoutItem, layoutItemSource, insertType);
+                        layoutItemSource.Parent.AddItem(layoutItem, layoutItemSource, insertType);
                         break;
                     case EMoveTypeEx.Parent:
                         // Parent inserts the item relative to the anchor's parent group instead of
@@ -113,7 +113,7 @@ namespace dalmetia
                     case EMoveTypeEx.Inside:
                         // The source item is removed first, then inserted beside the destination
                         // item on the side given by insertType.
-                        layoutItemDestination.AddItem(layoutItemSource, layoutItemDestination, insertType);
+                        layoutItemDestination.Parent.AddItem(layoutItemSource, layoutItemDestination, insertType);
                         break;
                     case EMoveTypeEx.Parent:
                         // Parent inserts the item relative to the destination's parent group.

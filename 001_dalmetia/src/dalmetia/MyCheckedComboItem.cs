@@ -36,6 +36,8 @@ namespace dalmetia
         /// <summary>
         /// 选中开关
         /// </summary>
+        public System.Drawing.Color BackColor { get; set; }
+
         public bool bChecked
         {
             get

@@ -139,8 +139,7 @@ namespace dalmetia
                 // default colours.
                 if (e.Index >= 0 && e.Index < def.Items.Count && def.Items[e.Index] is MyComboColorItem colorItem)
                 {
-                    e.Appearance.ForeColor = colorItem.forecolor;
-                    e.Appearance.BackColor = colorItem.backcolor;
+                    e.Appearance.ForeColor = colorItem.ColorObj;
                 }
             };
         }
