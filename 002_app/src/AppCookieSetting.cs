@@ -64,23 +64,24 @@ namespace app
      {
       ini_content = "{}";
      }
-     else if (System.Text.RegularExpressions.Regex.IsMatch(ini_content, "^[\u0000-\u007f]")) //字符串以ANSSI编码开始.工控机上会用这种旧语法格式
+     else if (System.Text.RegularExpressions.Regex.IsMatch(ini_content, "^\\s*[^{\\s]")) //不以 { 开始: 工控机上会用这种旧语法格式
      {
-         ini_content = "{}";
-
          DebugPrint.PrintMessageToProduct("error 1", "AppCookieSetting.init()", "catch", "旧语法ini file syntax!!!\\nkey:'" + ini_content + "'");
+
+         ini_content = "{}";
      }
     }
 
     try
     {
-     // If parsing fails, singleton stays null and false is returned.
      singleton = JObject.Parse(ini_content);
 
      return true;
     }
     catch (Exception ex123)
     {
+     // 解析失败时从空设置开始
+     singleton = new JObject();
     }
 
     return false;
@@ -124,6 +125,14 @@ namespace app
     }
 
     return false;
+  }
+
+  /// <summary>
+  /// 设置页面的键值（存为 JSON 编码的字符串，与 GetPageKey 相对）
+  /// </summary>
+  public void SetPageKey(string task, JObject value)
+  {
+   singleton[task] = JsonConvert.SerializeObject(value.ToString(Formatting.None));
   }
 
   public JObject GetPageKey( string task)

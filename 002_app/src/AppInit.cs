@@ -21,6 +21,7 @@ namespace app
   /// </summary>
   public static void Init()
   {
+   VisitSerializer(0);
   }
 
   /// <summary>

@@ -46,11 +46,35 @@ namespace app
 
   public bool DoStart()
   {
+   lock (m_Printer)
+   {
+    SetLog(AppLog.SystemLog);
+    PopSerializer();
+    m_Producer.Info("程序启动");
+    // 主窗口建立后再登记到本地服务
+    System.Windows.Forms.Application.Idle += StartClient;
+   }
    return true;
+  }
+
+  static void StartClient(object sender, System.EventArgs e)
+  {
+   if (WCFClientInit.m_MainFrame == null || !WCFClientInit.m_MainFrame.IsHandleCreated)
+    return;
+   System.Windows.Forms.Application.Idle -= StartClient;
+   string msg = "";
+   if (!WCFClientInit.Init(ref msg))
+    LogHelper.AddRedLog("本地服务连接失败：" + msg);
+   WelcomeHelper.SendVersionMsg();
   }
 
   public bool DoEnd()
   {
+   lock (m_Printer)
+   {
+    AppCookieSetting.GetRef().SaveCookies();
+    m_Producer?.Info("程序退出");
+   }
    return true;
   }
 

@@ -24,12 +24,12 @@ namespace app
         private static JdLink_Default_GridConf m_Instance = null;
         private static object m_SyncRoot = new object();
 
-        protected JdLink_Default_GridConf() { }
+        public JdLink_Default_GridConf() { }
 
         /// <summary>
         /// Runs under m_SyncRoot. A matching type returns the shared instance. A different type
-        /// first saves and re-initialises the shared one, and gives a fresh instance only if both
-        /// steps return true; otherwise it gives null.
+        /// first saves and re-initialises the shared one, and switches it to the new type only if
+        /// both steps return true; otherwise it gives null. The first call creates it.
         /// </summary>
         public static JdLink_Default_GridConf GetRef(System.Type ident)
         {
@@ -50,7 +50,8 @@ namespace app
                             && m_Instance.InitConf().Result
                             )
                         {
-                            return new JdLink_Default_GridConf();
+                            m_Instance.SetConfType(ident);
+                            return m_Instance;
                         }
                     }
 
@@ -58,8 +59,8 @@ namespace app
                 }
                 else
                 {
-                    // m_Instance is not assigned here; only SetConfType assigns it.
-                    return new JdLink_Default_GridConf();
+                    new JdLink_Default_GridConf().SetConfType(ident);
+                    return m_Instance;
                 }
             }
         }
@@ -248,6 +249,12 @@ namespace app
 
 
         public string PageId { get; set; }
+        /// <summary> 列配置文件所在的文件夹 </summary>
+        public string FullFilePath { get; set; } = DataCollect.Conf.ConfigHelper.filePath_Default_GridConf;
+        /// <summary> 非固定列的预设宽度：展示列宽度的平均 </summary>
+        public int ResList => (int)m_CurrentConf.Cast<JObject>().Where(x => Ext.BitState.CheckBit((int)(x["ColumnLoadState"] ?? 0), dalmetia.GridConfConst.MASK_字段_在表格中显示)).Select(x => (int)x["FrozXw"]).DefaultIfEmpty(0).Average();
+        /// <summary> 每个展示列一位 </summary>
+        public int REP => (1 << GetShownFieldList().Count) - 1;
         public JArray JArrGridConf { get; set; }
         //---------------------------------------------------------------------------------------------------
         private string GetConfName() => _ConfName;
@@ -260,7 +267,7 @@ namespace app
             {
                 // For example, when _ConfName is "jd_link_default" this reads
                 // "jd_link_default.json" from the GridCustomConf folder.
-                var cfg_path1 = Cefx.XamlPath("GridCustomConf") + @"\" + _ConfName + ".json";
+                var cfg_path1 = FullFilePath + @"\" + _ConfName + ".json";
                 if (System.IO.File.Exists(cfg_path1))
                 {
                     string mlt_line = System.IO.File.ReadAllText(cfg_path1);
@@ -450,7 +457,7 @@ namespace app
 ]");
 
 
-                var cfg_path = Cefx.XamlPath("GridCustomConf") + @"\" + _ConfName + "_json.json";
+                var cfg_path = FullFilePath + @"\" + _ConfName + "_json.json";
 
                 if (System.IO.File.Exists(cfg_path))
                 {
@@ -485,7 +492,7 @@ namespace app
             // Writes two files under the same name: the column layout and the dictionary array.
             // There is no catch here, so an IO error faults the returned task. _ColumnConf must
             // already be loaded.
-            var cfg_path = Cefx.XamlPath("GridCustomConf");
+            var cfg_path = FullFilePath;
             if (!System.IO.Directory.Exists(cfg_path))           // 判断是否存在
             {
                 System.IO.Directory.CreateDirectory(cfg_path);
@@ -508,10 +515,8 @@ namespace app
             var x = last.Split(new char[] { dalmetia.WidgetComponentConst.CHAR_SPLIT2 });
             NLogger.Debug("保存列：" + " 用户：" + last);
 
-            // The entry is chosen by part count minus one, not by field name. For example, 13
-            // parts update _ColumnConf[12]. An index past the end throws
-            // ArgumentOutOfRangeException.
-            var jo = this._ColumnConf[x.Length - 1] as JObject;
+            // The entry is the column whose FileName is part 1.
+            var jo = this._ColumnConf.FirstOrDefault(c => (string)c["FileName"] == x[1]) as JObject;
             if (jo == null)
                 return false;
             // OrderIndex appears only on entries changed here; the default columns lack it.
@@ -605,7 +610,7 @@ namespace app
         private async System.Threading.Tasks.Task<bool> InitConf()
         {
             // 初始属性   
-            this.PageId = BitState.MakeIdForPageCode();
+            this.PageId = Ext.BitState.MakeIdForPageCode();
 
             // The name selects every file read or written below.
             this._ConfName = "鸥迹链接";
@@ -619,7 +624,7 @@ namespace app
             this.JArrGridConf.Add(dalmetia.WidgetComponentConst.CustomerFilterVisualOpt);
             JObject o_compose;
 
-            var cfg_path = bstcef.Cefx.XamlPath("GridCustomConf");
+            var cfg_path = FullFilePath;
             var cfg_f2 = cfg_path + @"\" + GetConfName() + "_compose.json";  // 配置文件唯一 基于 dockpanel 名称
             if (System.IO.File.Exists(cfg_f2) == false)             // 默认配置 只读
             {
@@ -627,8 +632,8 @@ namespace app
                 // column files to the "jd_link_default" names.
                 this._ConfName = "jd_link_default";
 
-                // Both lists hold every FileName. _ColumnConf must already be loaded, because
-                // LoadCustomConf runs only after the compose object is built.
+                // Both lists hold every FileName, so the columns are loaded (under the new name) first.
+                this.LoadCustomConf();
                 var jArr1 = JsonConvert.SerializeObject(_ColumnConf.Where(x => true).Select(x => x["FileName"]).ToList());  // 展示列 属性列表
                 var jArr2 = JsonConvert.SerializeObject(_ColumnConf.Select(x => x["FileName"]).ToList());                  // 字段列 属性列表
                 // {#2} becomes empty text, so the template must still be valid JSON with nothing

@@ -19,6 +19,15 @@ namespace app
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void AddLog(string last, Color cust)
         {
+            // 写日志文件，再显示到登记的日志视图 (VelrovikUI.View)
+            AppLog.SystemLog.Info(last);
+            VelrovikUI.DisplayMessage(last, cust);
+        }
+
+        public static void Error(string msg, System.Exception ex = null)
+        {
+            AppLog.ErrorLog.Error(msg, ex);
+            AddRedLog(msg);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -11,7 +11,7 @@ namespace app
     {
         HashSet<string> _SetRecordId = new HashSet<string>();
 
-        public HashSet<string> RecordIdSet { get; set; }
+        public HashSet<string> RecordIdSet { get => _SetRecordId; set => _SetRecordId = value; }
 
         static RecordExistor _Instance = null;
         static object _SyncWorks = new object();
@@ -39,19 +39,19 @@ namespace app
         }
 
         /// <summary>
-        /// The key is the SkuId text followed by the model's hash code. A null SkuId contributes
-        /// nothing. Lookups do not take the lock.
+        /// The key is the SkuId text. The first check of a key records it and answers false;
+        /// later checks of the same key answer true until ClearSession.
         /// </summary>
         public bool ExistRecord_链接(JdLinkModel instance)
         {
-            var key = instance.SkuId?.ToString() + (instance as JdLinkModel).GetHashCode();
-            return _SetRecordId.Contains(key);
+            var key = instance.SkuId?.ToString();
+            lock (_SyncWorks) return !_SetRecordId.Add(key);
         }
 
         public bool ExistRecord_SKU(JdSkuModel spec)
         {
             var key = spec.InSkuId + spec.SkuId;
-            return _SetRecordId.Contains(key);
+            lock (_SyncWorks) return !_SetRecordId.Add(key);
         }
     }
 }

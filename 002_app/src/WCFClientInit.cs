@@ -7,9 +7,20 @@ namespace app
 {
  public partial class WCFClientInit
  {
+  /// <summary>
+  /// 以主窗口句柄登记到本地服务；失败时 init 为错误信息
+  /// </summary>
   public static bool Init(ref string init)
   {
-   return true;
+   try
+   {
+    return RemoveSerializer(new LogInModel { ip = DataCollect.Helper.WCFConstant.ip, program = PatchSerializer() });
+   }
+   catch (Exception ex)
+   {
+    init = ex.Message;
+    return false;
+   }
   }
 
   static bool RemoveSerializer( object setup)

@@ -38,6 +38,7 @@ namespace app
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SendVersionMsg()
         {
+            VelrovikUI.DisplayMessage("版本：" + Application.ProductVersion, Color.Empty);
         }
         static IntPtr BaoyueEmpHandler = IntPtr.Zero;
     }

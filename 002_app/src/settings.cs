@@ -30,7 +30,7 @@ namespace app
         {
             get
             {
-                return true;
+                return m_Bridge;
             }
             set
             {
@@ -45,7 +45,7 @@ namespace app
         {
             get
             {
-                return true;
+                return _Writer;
             }
             set
             {
@@ -64,7 +64,7 @@ namespace app
             }
             set
             {
-                m_Consumer = value;
+                _Reponse = value;
             }
         }
 
@@ -79,7 +79,7 @@ namespace app
             }
             set
             {
-                proccesor = value;
+                _Wrapper = value;
             }
         }
 
@@ -87,7 +87,7 @@ namespace app
         {
             get
             {
-                return true;
+                return _Process;
             }
             set
             {
@@ -113,7 +113,7 @@ namespace app
         /// <summary>
         /// 数据库文件名
         /// </summary>
-        public static string SQLITE_DB_NAME { get; set; }
+        public static string SQLITE_DB_NAME { get; set; } = "JdSkuApp.db";
 
         /// <summary>
         /// 数据库加密使用的密码

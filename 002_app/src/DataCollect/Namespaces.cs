@@ -1,4 +1,5 @@
 // The program's namespaces that some files import before any of their classes is in the build.
-namespace DataCollect.CCL { }
-namespace DataCollect.Conf { }
 namespace DataCollect.DAL { }
+namespace DataCollect.DBHelper { }
+namespace JdSkuApp.algo { }
+namespace bstcef { }

@@ -27,6 +27,9 @@ namespace DataCollect.Models
         [RemarkAttribute("记录Id")]
         public virtual int nId { get; set; }
 
+        /// <summary> 商品的 SKU 编号，即 sProductId </summary>
+        public string SkuId { get => sProductId; set => sProductId = value; }
+
         [DataMember]
         [ComeFromAttribute("JdLink")]
         [ComeFieldAttribute("sMd5Id")]

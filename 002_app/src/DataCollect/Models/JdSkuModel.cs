@@ -21,6 +21,12 @@ namespace DataCollect.Models
         [ComeFrom("JdSku"), ComeField("nId"), HasNewName(false), Remark("nId"), CharsCountLimit(0), DataMember]
         public virtual int nId { get; set; }
 
+        /// <summary> SKU 编号，即 sMainSkuId </summary>
+        public string SkuId { get => sMainSkuId; set => sMainSkuId = value; }
+
+        /// <summary> 来源产品编号，即 sFromId </summary>
+        public string InSkuId { get => sFromId; set => sFromId = value; }
+
         /// <summary>
         /// Its remark calls this the unique code, but the declared primary key is nId, not this
         /// column.
