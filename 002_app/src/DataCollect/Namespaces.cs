@@ -2,4 +2,3 @@
 namespace DataCollect.DAL { }
 namespace DataCollect.DBHelper { }
 namespace JdSkuApp.algo { }
-namespace bstcef { }

@@ -40,7 +40,7 @@ namespace DataCollect.Conf
         public static string AreaName => (string)Xml.Root.Element("AreaName") ?? "";
 
         /// <summary> 表格列配置文件夹 </summary>
-        public static string filePath_Default_GridConf => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "conf", "GridCustomConf");
+        public static string filePath_Default_GridConf => bstcef.Cefx.XamlPath("GridCustomConf");
 
         /// <summary> 丢弃已读的配置，下次使用时重新读文件 </summary>
         public static void ReSetXml()
