@@ -40,3 +40,26 @@ namespace JdSkuApp.Properties
         }
     }
 }
+
+namespace JdSkuApp.DAL
+{
+    public static class JdDB
+    {
+        public static class Data
+        {
+            /// <summary>
+            /// 产品与 SKU 的对照（本地 SQLite 库的 ProductData 表）
+            /// </summary>
+            public static class ProductData
+            {
+                public static void ProductDataBulkCopy(System.Collections.Generic.List<Cross.Models.JdUs.ProductData> list)
+                {
+                    var bll = new alvonor.SQLite_BaseBLL<Cross.Models.JdUs.ProductData>(DataCollect.CCL.GlobalInfo.DbInstance);
+                    bll.ExcuteNonQuery("CREATE TABLE IF NOT EXISTS ProductData(productid TEXT, sku TEXT)");
+                    foreach (var m in list)
+                        bll.Add(new object[,] { { "@productid", m.productid }, { "@sku", m.sku } });
+                }
+            }
+        }
+    }
+}
