@@ -53,6 +53,15 @@ namespace tests.app_support
             });
         }
 
+        /// <summary> P15: the start sets up the system log and TLS 1.2. </summary>
+        [Fact]
+        public void StartSetsUpLogAndTls()
+        {
+            Assert.True(AppStart.GetRef().DoStart());
+            Assert.True((System.Net.ServicePointManager.SecurityProtocol & SecurityProtocolType.Tls12) != 0);
+            Assert.Contains("程序启动", ReadShared(AppGlobal.SystemLogFile));
+        }
+
         /// <summary> LogHelper.Error goes to the error log and shows red. </summary>
         [Fact]
         public void ErrorReachesErrorLog()
@@ -145,6 +154,7 @@ namespace tests.app_support
         {
             var dir = Path.Combine(Application.StartupPath, "conf");
             var file = Path.Combine(dir, "AppCookieSetting.ini");
+            bool made = !Directory.Exists(dir);
             Directory.CreateDirectory(dir);
             var field = typeof(AppCookieSetting).GetField("m_Method", BindingFlags.NonPublic | BindingFlags.Static);
             try
@@ -164,6 +174,7 @@ namespace tests.app_support
             {
                 field.SetValue(null, null);
                 File.Delete(file);
+                if (made) Directory.Delete(dir, true);
             }
         }
     }
