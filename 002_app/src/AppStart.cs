@@ -49,6 +49,10 @@ namespace app
    lock (m_Printer)
    {
     SetLog(AppLog.SystemLog);
+    // 其余 log4net 日志（按类型取的 logger）写到运行日志
+    var repo = (log4net.Repository.Hierarchy.Hierarchy)LogManager.GetRepository(typeof(AppStart).Assembly);
+    foreach (var a in ((log4net.Repository.Hierarchy.Logger)AppLog.RLog.Logger).Appenders)
+     if (!repo.Root.Appenders.Contains(a)) repo.Root.AddAppender(a);
     PopSerializer();
     m_Producer.Info("程序启动");
     // 主窗口建立后再登记到本地服务

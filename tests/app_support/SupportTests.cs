@@ -60,6 +60,9 @@ namespace tests.app_support
             Assert.True(AppStart.GetRef().DoStart());
             Assert.True((System.Net.ServicePointManager.SecurityProtocol & SecurityProtocolType.Tls12) != 0);
             Assert.Contains("程序启动", ReadShared(AppGlobal.SystemLogFile));
+            var text = "运行 " + Guid.NewGuid();
+            log4net.LogManager.GetLogger(typeof(SupportTests)).Info(text);
+            Assert.Contains(text, ReadShared(AppGlobal.RLogFile));
         }
 
         /// <summary> LogHelper.Error goes to the error log and shows red. </summary>
