@@ -51,7 +51,6 @@ namespace DevExpress.Utils
         public bool UseBackColor { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseBorderColor { get; set; }
-        public bool UseFont { get; set; }
         public bool UseTextOptions { get; set; }
     }
 
@@ -64,7 +63,7 @@ namespace DevExpress.Utils
         public Color BackColor { get => back; set { back = value; Options.UseBackColor = true; Changed?.Invoke(); } }
         public Color ForeColor { get => fore; set { fore = value; Options.UseForeColor = true; Changed?.Invoke(); } }
         public Color BorderColor { get => border; set { border = value; Options.UseBorderColor = true; Changed?.Invoke(); } }
-        public Font Font { get => font; set { font = value; Options.UseFont = true; Changed?.Invoke(); } }
+        public Font Font { get => font; set { font = value; Changed?.Invoke(); } }
         public int FontSizeDelta { get => delta; set { delta = value; Changed?.Invoke(); } }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
@@ -138,8 +137,7 @@ namespace DevExpress.Skins
 {
     public static class SkinManager
     {
-        public static bool AllowFormSkins { get; private set; }
-        public static void EnableFormSkins() { AllowFormSkins = true; }
+        public static void EnableFormSkins() { }
     }
 }
 
@@ -147,8 +145,7 @@ namespace DevExpress.UserSkins
 {
     public static class BonusSkins
     {
-        public static bool Registered { get; private set; }
-        public static void Register() { Registered = true; }
+        public static void Register() { }
     }
 }
 
@@ -180,11 +177,9 @@ namespace DevExpress.XtraWaitForm
             FormBorderStyle = FormBorderStyle.FixedSingle; ControlBox = false; ShowInTaskbar = false; TopMost = true;
             StartPosition = FormStartPosition.CenterScreen; ClientSize = new Size(240, 64);
             Controls.Add(description); Controls.Add(caption);
-            SetCaption(WaitFormLocalizer.Active.GetLocalizedString(WaitFormStringId.Caption));
-            SetDescription(WaitFormLocalizer.Active.GetLocalizedString(WaitFormStringId.Description));
+            caption.Text = WaitFormLocalizer.Active.GetLocalizedString(WaitFormStringId.Caption);
+            description.Text = WaitFormLocalizer.Active.GetLocalizedString(WaitFormStringId.Description);
         }
-        public virtual void SetCaption(string text) => caption.Text = text;
-        public virtual void SetDescription(string text) => description.Text = text;
     }
 }
 
@@ -194,18 +189,14 @@ namespace DevExpress.XtraSplashScreen
     public static class SplashScreenManager
     {
         static Form shown;
-        public static bool IsSplashFormVisible => shown != null && !shown.IsDisposed;
-        public static void ShowWaitForm() => ShowForm(typeof(DevExpress.XtraWaitForm.WaitForm));
-        public static void ShowForm(Type formType)
+        public static void ShowWaitForm()
         {
             CloseForm();
-            shown = (Form)Activator.CreateInstance(formType);
+            shown = new DevExpress.XtraWaitForm.WaitForm();
             shown.Show();
             shown.Refresh();
         }
-        public static void CloseForm() { if (IsSplashFormVisible) shown.Close(); shown = null; }
-        public static void SetWaitFormCaption(string text) => (shown as DevExpress.XtraWaitForm.WaitForm)?.SetCaption(text);
-        public static void SetWaitFormDescription(string text) => (shown as DevExpress.XtraWaitForm.WaitForm)?.SetDescription(text);
+        public static void CloseForm() { if (shown != null && !shown.IsDisposed) shown.Close(); shown = null; }
     }
 }
 

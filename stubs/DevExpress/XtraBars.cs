@@ -17,12 +17,10 @@ namespace DevExpress.XtraBars
     }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
-
     /// <summary>A command; each link to it is a menu item that follows its caption, enabled and visible state.</summary>
     public class BarItem : Component
     {
-        string caption = ""; bool enabled = true; BarItemVisibility vis;
+        string caption = ""; bool enabled = true;
         internal readonly List<ToolStripMenuItem> shown = new List<ToolStripMenuItem>();
 
         public string Name { get; set; }
@@ -31,7 +29,6 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
         public string Caption { get => caption; set { caption = value ?? ""; Sync(); } }
         public bool Enabled { get => enabled; set { enabled = value; Sync(); } }
-        public BarItemVisibility Visibility { get => vis; set { vis = value; Sync(); } }
         public event ItemClickEventHandler ItemClick;
 
         public void PerformClick() => OnClick(null);
@@ -45,7 +42,7 @@ namespace DevExpress.XtraBars
 
         void Sync()
         {
-            foreach (var m in shown) { m.Text = caption; m.Enabled = enabled; m.Visible = vis != BarItemVisibility.Never; }
+            foreach (var m in shown) { m.Text = caption; m.Enabled = enabled; }
         }
     }
 
@@ -59,21 +56,12 @@ namespace DevExpress.XtraBars
     {
         internal BarItemLink(BarItem item) { Item = item; }
         public BarItem Item { get; }
-        public bool BeginGroup { get; set; }
     }
 
     public class BarButtonItemLink : BarItemLink
     {
         internal BarButtonItemLink(BarButtonItem item) : base(item) { }
         public new BarButtonItem Item => (BarButtonItem)base.Item;
-    }
-
-    public class LinkPersistInfo
-    {
-        public LinkPersistInfo(BarItem item) : this(item, false) { }
-        public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
-        public BarItem Item { get; }
-        public bool BeginGroup { get; }
     }
 
     public class BarItemLinkCollection : IEnumerable
@@ -85,11 +73,9 @@ namespace DevExpress.XtraBars
         public BarItemLink this[int index] => links[index];
         public IEnumerator GetEnumerator() => links.GetEnumerator();
 
-        public BarItemLink Add(BarItem item) => Add(item, false);
-        public BarItemLink Add(BarItem item, bool beginGroup)
+        public BarItemLink Add(BarItem item)
         {
             var link = item is BarButtonItem b ? new BarButtonItemLink(b) : new BarItemLink(item);
-            link.BeginGroup = beginGroup;
             links.Add(link);
             menu.AddEntry(link);
             return link;
@@ -109,8 +95,6 @@ namespace DevExpress.XtraBars
         public BarManager(IContainer container) { container?.Add(this); }
         public Control Form { get; set; }
         public List<BarItem> Items { get; } = new List<BarItem>();
-        public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
-        public int MaxItemId { get; set; }
         public event ItemClickEventHandler ItemClick;
         internal void RaiseItemClick(ItemClickEventArgs e) => ItemClick?.Invoke(this, e);
         public void BeginInit() { }
@@ -122,9 +106,8 @@ namespace DevExpress.XtraBars
     /// <summary>Edge strip of a BarManager; holds no bars here, so it takes no room.</summary>
     public class BarDockControl : Control
     {
-        BarManager manager;
         public BarDockControl() { Size = Size.Empty; }
-        public BarManager Manager { get => manager; set { manager = value; value?.DockControls.Add(this); } }
+        public BarManager Manager { get; set; }
     }
 
     public class PopupMenu : ContextMenuStrip, ISupportInitialize
@@ -134,25 +117,17 @@ namespace DevExpress.XtraBars
         public PopupMenu(BarManager manager) : this() { Manager = manager; }
         public BarManager Manager { get; set; }
         public BarItemLinkCollection ItemLinks { get; }
-        public LinkPersistInfo[] LinksPersistInfo
-        {
-            set { foreach (var l in value) ItemLinks.Add(l.Item, l.BeginGroup); }
-        }
-        public void AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) => ItemLinks.AddRange(items);
 
         internal void AddEntry(BarItemLink link)
         {
-            if (link.BeginGroup && Items.Count > 0) Items.Add(new ToolStripSeparator());
             var it = link.Item;
-            var m = new ToolStripMenuItem(it.Caption) { Enabled = it.Enabled, Visible = it.Visibility != BarItemVisibility.Never };
+            var m = new ToolStripMenuItem(it.Caption) { Enabled = it.Enabled };
             m.Click += (s, e) => it.OnClick(link);
             it.shown.Add(m);
             Items.Add(m);
         }
 
         public void ShowPopup(Point screenPoint) => Show(screenPoint);
-        public void HidePopup() => Close();
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -163,9 +138,6 @@ namespace DevExpress.XtraBars
         ToolStripDropDown drop;
         public PopupControlContainer() { Visible = false; }
         public BarManager Manager { get; set; }
-        public bool ShowCloseButton { get; set; }
-        public bool ShowSizeGrip { get; set; }
-        public Control Ribbon { get; set; }
 
         public void ShowPopup(Point screenPoint)
         {
@@ -178,7 +150,6 @@ namespace DevExpress.XtraBars
             }
             drop.Show(screenPoint);
         }
-        public void HidePopup() => drop?.Close();
         protected override void Dispose(bool disposing) { if (disposing) drop?.Dispose(); base.Dispose(disposing); }
     }
 }

@@ -36,10 +36,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class GroupControl : GroupBox
-    {
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-    }
+    public class GroupControl : GroupBox { }
 
     public class SimpleButton : Button
     {
@@ -53,7 +50,6 @@ namespace DevExpress.XtraEditors
     {
         const int Arrow = 16;
         public object DropDownControl { get; set; }
-        public event EventHandler ArrowButtonClick;
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -69,9 +65,8 @@ namespace DevExpress.XtraEditors
             base.OnClick(e);
         }
 
-        public void ShowDropDown()
+        void ShowDropDown()
         {
-            ArrowButtonClick?.Invoke(this, EventArgs.Empty);
             var at = PointToScreen(new Point(0, Height));
             if (DropDownControl is XtraBars.PopupMenu m) m.ShowPopup(at);
             else if (DropDownControl is XtraBars.PopupControlContainer p) p.ShowPopup(at);
@@ -91,7 +86,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public LabelAutoSizeMode AutoSizeMode { get => mode; set { mode = value; ApplyAppearance(); } }
-        public bool AllowHtmlString { get; set; }
 
         void ApplyAppearance()
         {
@@ -106,16 +100,14 @@ namespace DevExpress.XtraEditors
 
     public class HyperlinkLabelControl : LinkLabel
     {
-        public HyperlinkLabelControl() { AutoSize = true; LinkClicked += (s, e) => HyperlinkClick?.Invoke(this, e); }
+        public HyperlinkLabelControl() { AutoSize = true; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public Repository.ConnectionType ConnectionType { get; set; }
         public bool AllowFocused { get => TabStop; set => TabStop = value; }
-        public event LinkLabelLinkClickedEventHandler HyperlinkClick;
     }
 
     public enum SplitPanelVisibility { Both, Panel1, Panel2 }
-    public enum SplitFixedPanel { None, Panel1, Panel2 }
 
     /// <summary>Panel of a SplitContainerControl; fills its WinForms splitter panel.</summary>
     public class SplitGroupPanel : Panel
@@ -124,7 +116,6 @@ namespace DevExpress.XtraEditors
         int min;
         public SplitGroupPanel() { Dock = DockStyle.Fill; }
         public int MinSize { get => min; set { min = value; MinSizeSet?.Invoke(value); } }
-        public bool ShowCaption { get; set; }
     }
 
     public class SplitContainerControl : SplitContainer, ISupportInitialize
@@ -141,7 +132,6 @@ namespace DevExpress.XtraEditors
         public new SplitGroupPanel Panel2 { get; } = new SplitGroupPanel();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool Horizontal { get => Orientation == Orientation.Vertical; set => Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
-        public SplitFixedPanel FixedPanel { get => (SplitFixedPanel)(int)base.FixedPanel; set => base.FixedPanel = (FixedPanel)(int)value; }
         public SplitPanelVisibility PanelVisibility
         {
             get => vis;
@@ -169,12 +159,7 @@ namespace DevExpress.XtraEditors
 
     public static class XtraMessageBox
     {
-        public static DialogResult Show(string text) => MessageBox.Show(text);
         public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
-        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
-        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
     }
 }

@@ -20,7 +20,6 @@ namespace DevExpress.XtraEditors.Controls
     public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze, StretchHorizontal, StretchVertical }
     public enum CameraMenuItemVisibility { Auto, Always, Never }
     public enum CheckBoxStyle { Default, Custom, SvgCheckBox1, SvgToggle1, SvgStar1, SvgXPStyle }
-    public enum CheckStyles { Standard, Radio, UserDefined }
 
     public class EditorButton
     {
@@ -70,14 +69,6 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void CustomDisplayTextEventHandler(object sender, CustomDisplayTextEventArgs e);
 
-    public class ChangingEventArgs : CancelEventArgs
-    {
-        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-        public object OldValue { get; }
-        public object NewValue { get; set; }
-    }
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
-
     public class RadioGroupItem
     {
         internal Action Changed;
@@ -101,11 +92,10 @@ namespace DevExpress.XtraEditors.Controls
         public object Value { get; set; }
         public string Description { get; set; }
         public CheckState CheckState { get; set; }
-        public bool Enabled { get; set; } = true;
         public override string ToString() => Description ?? Convert.ToString(Value);
     }
 
-    public enum StringId { None, OK, Cancel, Apply, CaptionError, InvalidValueText, CheckChecked, CheckUnchecked, CheckIndeterminate, DateEditToday, DateEditClear, PictureEditMenuCut, PictureEditMenuCopy, PictureEditMenuPaste, PictureEditMenuDelete, PictureEditMenuLoad, PictureEditMenuSave, TextEditMenuCopy, TextEditMenuCut, TextEditMenuPaste, TextEditMenuSelectAll, TextEditMenuDelete, TextEditMenuUndo, XtraMessageBoxOkButtonText, XtraMessageBoxCancelButtonText, XtraMessageBoxYesButtonText, XtraMessageBoxNoButtonText }
+    public enum StringId { None, OK, Cancel, CaptionError, InvalidValueText, CheckChecked, CheckUnchecked }
 
     public class Localizer : DevExpress.Utils.Localization.XtraLocalizer<StringId> { }
 }
@@ -120,7 +110,6 @@ namespace DevExpress.XtraEditors.Mask
         public bool ShowPlaceHolders { get; set; } = true;
         public char PlaceHolder { get; set; } = '_';
         public bool UseMaskAsDisplayFormat { get; set; }
-        public bool BeepOnError { get; set; }
 
         /// <summary>True when text is acceptable under the mask.</summary>
         internal bool Accepts(string text)
@@ -161,8 +150,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool AllowFocused { get => allowFocused; set { allowFocused = value; Changed(); } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
@@ -170,18 +157,9 @@ namespace DevExpress.XtraEditors.Repository
         BorderStyles border = BorderStyles.Default;
         public object Tag { get; set; }
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
         internal void RaiseEditValueChanged(object sender) => EditValueChanged?.Invoke(sender, EventArgs.Empty);
-        internal bool RaiseEditValueChanging(object sender, object oldValue, object newValue)
-        {
-            var e = new ChangingEventArgs(oldValue, newValue);
-            EditValueChanging?.Invoke(sender, e);
-            return !e.Cancel;
-        }
         public void BeginInit() { }
         public void EndInit() { Changed(); }
-        public void BeginUpdate() { }
-        public void EndUpdate() { Changed(); }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -189,11 +167,8 @@ namespace DevExpress.XtraEditors.Repository
         string prompt = ""; int maxLength; char pwd; CharacterCasing casing; TextEditStyles style;
         public RepositoryItemTextEdit() { Mask = new MaskProperties(); }
         public string NullValuePrompt { get => prompt; set { prompt = value ?? ""; Changed(); } }
-        public bool NullValuePromptShowForEmptyValue { get; set; }
-        public string NullText { get; set; } = "";
         public int MaxLength { get => maxLength; set { maxLength = value; Changed(); } }
         public char PasswordChar { get => pwd; set { pwd = value; Changed(); } }
-        public bool UseSystemPasswordChar { get; set; }
         public CharacterCasing CharacterCasing { get => casing; set { casing = value; Changed(); } }
         public TextEditStyles TextEditStyle { get => style; set { style = value; Changed(); } }
         public PaintStyles PaintStyle { get; set; }
@@ -208,12 +183,6 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseButtonClick(object sender, EditorButton b) => ButtonClick?.Invoke(sender, new ButtonPressedEventArgs(b));
     }
 
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
-    {
-        public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
-        public bool WordWrap { get; set; } = true;
-    }
-
     public class ListBoxDrawItemEventArgs : EventArgs
     {
         public ListBoxDrawItemEventArgs(Graphics g, int index, object item, Rectangle bounds)
@@ -223,7 +192,6 @@ namespace DevExpress.XtraEditors.Repository
         public object Item { get; }
         public Rectangle Bounds { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool Handled { get; set; }
     }
     public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
 
@@ -231,21 +199,11 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemComboBox() { Items.Changed = Changed; Buttons[0].Kind = ButtonPredefines.Combo; }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
-        public int DropDownRows { get; set; } = 7;
         public event ListBoxDrawItemEventHandler DrawItem;
         internal bool HasDrawItem => DrawItem != null;
         internal void RaiseDrawItem(object sender, ListBoxDrawItemEventArgs e) => DrawItem?.Invoke(sender, e);
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object sender) => SelectedIndexChanged?.Invoke(sender, EventArgs.Empty);
-    }
-
-    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
-    {
-        decimal min, max = 100, inc = 1;
-        public decimal MinValue { get => min; set { min = value; Changed(); } }
-        public decimal MaxValue { get => max; set { max = value; Changed(); } }
-        public decimal Increment { get => inc; set { inc = value; Changed(); } }
-        public bool IsFloatValue { get; set; } = true;
     }
 
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit
@@ -254,8 +212,6 @@ namespace DevExpress.XtraEditors.Repository
         public DefaultBoolean AllowNullInput { get; set; }
         RepositoryItemTimeEdit cal;
         public RepositoryItemTimeEdit CalendarTimeProperties => cal ??= new RepositoryItemTimeEdit();
-        public DateTime MinValue { get; set; }
-        public DateTime MaxValue { get; set; }
     }
 
     public class RepositoryItemTimeEdit : RepositoryItemDateEdit { }
@@ -268,15 +224,12 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueChecked { get; set; } = true;
         public object ValueUnchecked { get; set; } = false;
         public object ValueGrayed { get; set; }
-        public bool AllowGrayed { get; set; }
-        public CheckStyles CheckStyle { get; set; }
         public CheckBoxOptions CheckBoxOptions { get; } = new CheckBoxOptions();
-        public HorzAlignment GlyphAlignment { get; set; }
         public event EventHandler CheckedChanged;
         internal void RaiseCheckedChanged(object sender) => CheckedChanged?.Invoke(sender, EventArgs.Empty);
 
         internal CheckState StateOf(object v) =>
-            Equals(v, ValueChecked) ? CheckState.Checked : AllowGrayed && Equals(v, ValueGrayed) ? CheckState.Indeterminate : CheckState.Unchecked;
+            Equals(v, ValueChecked) ? CheckState.Checked : Equals(v, ValueGrayed) ? CheckState.Indeterminate : CheckState.Unchecked;
         internal object ValueOf(CheckState s) => s == CheckState.Checked ? ValueChecked : s == CheckState.Indeterminate ? ValueGrayed : ValueUnchecked;
     }
 
@@ -293,7 +246,6 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get => mode; set { mode = value; Changed(); } }
         public bool ShowMenu { get; set; } = true;
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
-        public HorzAlignment PictureAlignment { get; set; }
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem

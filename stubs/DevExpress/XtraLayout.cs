@@ -29,11 +29,9 @@ namespace DevExpress.XtraLayout
     public class OptionsTableLayoutItem
     {
         internal Action Changed;
-        int col, row, colSpan = 1, rowSpan = 1;
+        int col, row;
         public int ColumnIndex { get => col; set { col = value; Changed?.Invoke(); } }
         public int RowIndex { get => row; set { row = value; Changed?.Invoke(); } }
-        public int ColumnSpan { get => colSpan; set { colSpan = Math.Max(1, value); Changed?.Invoke(); } }
-        public int RowSpan { get => rowSpan; set { rowSpan = Math.Max(1, value); Changed?.Invoke(); } }
         public bool IsFocusable { get; set; } = true;
     }
 
@@ -72,8 +70,6 @@ namespace DevExpress.XtraLayout
         public Size Size { get => bounds.Size; set { wanted = value; bounds.Size = value; Changed(); } }
         public int Width { get => bounds.Width; set { wanted.Width = value; bounds.Width = value; Changed(); } }
         public int Height { get => bounds.Height; set { wanted.Height = value; bounds.Height = value; Changed(); } }
-        public Padding Padding { get; set; }
-        public Padding Spacing { get; set; }
         internal bool Shown => visibility == LayoutVisibility.Always || visibility == LayoutVisibility.OnlyInRuntime;
         internal bool ShowsCaption => textVisible && text.Length > 0;
         public void BeginInit() { }
@@ -113,8 +109,6 @@ namespace DevExpress.XtraLayout
     {
         public SimpleSeparator() { wanted.Height = 2; }
     }
-
-    public class SimpleLabelItem : BaseLayoutItem { }
 
     public class ColumnDefinition
     {
@@ -177,8 +171,6 @@ namespace DevExpress.XtraLayout
             return item;
         }
 
-        public LayoutControlGroup AddGroup() => (LayoutControlGroup)AddItem(new LayoutControlGroup());
-
         public void Remove(BaseLayoutItem item)
         {
             if (!Items.Remove(item)) return;
@@ -195,8 +187,6 @@ namespace DevExpress.XtraLayout
         internal IEnumerable<BaseLayoutItem> AllItems() =>
             Items.SelectMany(i => i is LayoutControlGroup g ? new[] { i }.Concat(g.AllItems()) : new[] { i });
     }
-
-    public class TabbedControlGroup : LayoutControlGroup { }
 
     /// <summary>Places the controls of its items: one row per item, caption column on the left; table groups by cell.</summary>
     public class LayoutControl : Panel, ISupportInitialize, ILayoutControl
@@ -241,7 +231,6 @@ namespace DevExpress.XtraLayout
             return item;
         }
         public BaseLayoutItem AddItem(BaseLayoutItem item) => root.AddItem(item);
-        public LayoutControlGroup AddGroup() => root.AddGroup();
 
         public void Remove(BaseLayoutItem item) => item.Parent?.Remove(item);
 
@@ -368,7 +357,7 @@ namespace DevExpress.XtraLayout
                 var t = i.OptionsTableLayout;
                 int c = Math.Min(t.ColumnIndex, nc - 1), rw = Math.Min(t.RowIndex, nr - 1);
                 var cell = new Rectangle(r.X + cols.Take(c).Sum(), r.Y + rows.Take(rw).Sum(),
-                    cols.Skip(c).Take(t.ColumnSpan).Sum(), rows.Skip(rw).Take(t.RowSpan).Sum());
+                    cols[c], rows[rw]);
                 if (i is LayoutControlGroup sub) Arrange(sub, cell);
                 else Place(i, new Rectangle(cell.X + 2, cell.Y, cell.Width - 4, cell.Height), 0);
                 i.bounds = cell;

@@ -13,9 +13,6 @@ namespace DevExpress.XtraTab
     {
         public XtraTabPage() { }
         public XtraTabPage(string text) : base(text) { }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public DefaultBoolean ShowCloseButton { get; set; }
-        public bool PageVisible { get; set; } = true;
     }
 
     public class XtraTabControl : TabControl
@@ -36,16 +33,8 @@ namespace DevExpress.XtraTab
             }
         }
 
-        public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
         public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
         public event EventHandler CloseButtonClick;
-        public event TabPageChangedEventHandler SelectedPageChanged;
-
-        protected override void OnSelectedIndexChanged(EventArgs e)
-        {
-            base.OnSelectedIndexChanged(e);
-            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(null, SelectedTabPage));
-        }
 
         bool HasClose(int i) =>
             closeMode == ClosePageButtonShowMode.InAllTabPageHeaders || closeMode == ClosePageButtonShowMode.InAllTabPagesAndTabControlHeader
@@ -88,13 +77,6 @@ namespace DevExpress.XtraTab
         public object Page { get; }
     }
 
-    public class TabPageChangedEventArgs : EventArgs
-    {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; }
-        public XtraTabPage Page { get; }
-    }
-    public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 }
 
 namespace DevExpress.XtraTab.ViewInfo
