@@ -74,7 +74,7 @@ namespace DevExpress.Utils
             if (c == null) return;
             if (!back.IsEmpty) c.BackColor = back;
             if (!fore.IsEmpty) c.ForeColor = fore;
-            var f = font ?? c.Font;
+            var f = font ?? Control.DefaultFont;
             if (font != null || delta != 0) c.Font = delta == 0 ? f : new Font(f.FontFamily, Math.Max(1f, f.Size + delta), f.Style);
         }
     }

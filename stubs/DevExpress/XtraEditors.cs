@@ -121,8 +121,10 @@ namespace DevExpress.XtraEditors
     public class SplitContainerControl : SplitContainer, ISupportInitialize
     {
         SplitPanelVisibility vis;
+        int wanted = -1;
         public SplitContainerControl()
         {
+            base.FixedPanel = FixedPanel.Panel1;
             base.Panel1.Controls.Add(Panel1);
             base.Panel2.Controls.Add(Panel2);
             Panel1.MinSizeSet = v => Panel1MinSize = v;
@@ -137,16 +139,22 @@ namespace DevExpress.XtraEditors
             get => vis;
             set { vis = value; Panel1Collapsed = value == SplitPanelVisibility.Panel2; Panel2Collapsed = value == SplitPanelVisibility.Panel1; }
         }
+        /// <summary>Width (height) of Panel1; kept and applied again once the control is large enough.</summary>
         public int SplitterPosition
         {
             get => SplitterDistance;
-            set
-            {
-                int max = (Orientation == Orientation.Vertical ? Width : Height) - Panel2MinSize - SplitterWidth;
-                int v = Math.Max(Panel1MinSize, Math.Min(value, max));
-                if (v >= Panel1MinSize && v <= max) SplitterDistance = v;
-            }
+            set { wanted = value; ApplyPosition(); }
         }
+
+        void ApplyPosition()
+        {
+            int max = (Orientation == Orientation.Vertical ? Width : Height) - Panel2MinSize - SplitterWidth;
+            int v = Math.Max(Panel1MinSize, Math.Min(wanted, max));
+            if (wanted >= 0 && v >= Panel1MinSize && v <= max && v != SplitterDistance) SplitterDistance = v;
+            if (v == wanted) wanted = -1;
+        }
+
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (wanted >= 0) ApplyPosition(); }
         public void BeginInit() { }
         public void EndInit() { }
     }

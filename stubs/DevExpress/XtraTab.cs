@@ -61,7 +61,15 @@ namespace DevExpress.XtraTab
                 if (HasClose(i) && CloseRect(i).Contains(e.Location)) { CloseButtonClick?.Invoke(this, new ClosePageButtonEventArgs(TabPages[i])); return; }
         }
 
-        protected override void OnMouseDoubleClick(MouseEventArgs e) { base.OnMouseDoubleClick(e); OnDoubleClick(e); }
+        bool dblRaised;
+        protected override void OnDoubleClick(EventArgs e) { dblRaised = true; base.OnDoubleClick(e); }
+        // Raises DoubleClick where the platform's TabControl does not.
+        protected override void OnMouseDoubleClick(MouseEventArgs e)
+        {
+            base.OnMouseDoubleClick(e);
+            if (!dblRaised) base.OnDoubleClick(e);
+            dblRaised = false;
+        }
 
         public XtraTabHitInfo CalcHitInfo(Point pt)
         {
