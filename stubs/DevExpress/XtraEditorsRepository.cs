@@ -273,10 +273,4 @@ namespace DevExpress.XtraEditors.Repository
             return e.DisplayText;
         }
     }
-
-
-    public class RepositoryItemCollection : Collection<RepositoryItem>
-    {
-        public void AddRange(RepositoryItem[] items) { foreach (var i in items) Add(i); }
-    }
 }
