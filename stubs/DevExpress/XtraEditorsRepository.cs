@@ -250,10 +250,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemRadioGroup : RepositoryItem
     {
-        int columns;
         public RepositoryItemRadioGroup() { Items.Changed = Changed; }
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
-        public int Columns { get => columns; set { columns = value; Changed(); } }
     }
 
     public class RepositoryItemProgressBar : RepositoryItem
