@@ -199,9 +199,11 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemComboBox() { Items.Changed = Changed; Buttons[0].Kind = ButtonPredefines.Combo; }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
-        public event ListBoxDrawItemEventHandler DrawItem;
-        internal bool HasDrawItem => DrawItem != null;
-        internal void RaiseDrawItem(object sender, ListBoxDrawItemEventArgs e) => DrawItem?.Invoke(sender, e);
+        ListBoxDrawItemEventHandler drawItem;
+        /// <summary>Subscribing makes an owning ComboBoxEdit draw its items through this event.</summary>
+        public event ListBoxDrawItemEventHandler DrawItem { add { drawItem += value; Changed(); } remove { drawItem -= value; Changed(); } }
+        internal bool HasDrawItem => drawItem != null;
+        internal void RaiseDrawItem(object sender, ListBoxDrawItemEventArgs e) => drawItem?.Invoke(sender, e);
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object sender) => SelectedIndexChanged?.Invoke(sender, EventArgs.Empty);
     }
@@ -229,7 +231,7 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseCheckedChanged(object sender) => CheckedChanged?.Invoke(sender, EventArgs.Empty);
 
         internal CheckState StateOf(object v) =>
-            Equals(v, ValueChecked) ? CheckState.Checked : Equals(v, ValueGrayed) ? CheckState.Indeterminate : CheckState.Unchecked;
+            Equals(v, ValueChecked) ? CheckState.Checked : v != null && Equals(v, ValueGrayed) ? CheckState.Indeterminate : CheckState.Unchecked;
         internal object ValueOf(CheckState s) => s == CheckState.Checked ? ValueChecked : s == CheckState.Indeterminate ? ValueGrayed : ValueUnchecked;
     }
 

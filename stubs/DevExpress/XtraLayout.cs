@@ -63,8 +63,9 @@ namespace DevExpress.XtraLayout
         public ILayoutControl Owner => Parent != null ? Parent.Owner : rootOwner;
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public OptionsTableLayoutItem OptionsTableLayout { get; } = new OptionsTableLayoutItem();
-        public Size MinSize { get; set; }
-        public Size MaxSize { get; set; }
+        Size min, max;
+        public Size MinSize { get => min; set { min = value; Changed(); } }
+        public Size MaxSize { get => max; set { max = value; Changed(); } }
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public Point Location { get => bounds.Location; set => bounds.Location = value; }
         public Size Size { get => bounds.Size; set { wanted = value; bounds.Size = value; Changed(); } }
@@ -112,16 +113,12 @@ namespace DevExpress.XtraLayout
 
     public class ColumnDefinition
     {
-        public ColumnDefinition() { }
-        public ColumnDefinition(double width, SizeType sizeType) { Width = width; SizeType = sizeType; }
         public SizeType SizeType { get; set; } = SizeType.Percent;
         public double Width { get; set; } = 100;
     }
 
     public class RowDefinition
     {
-        public RowDefinition() { }
-        public RowDefinition(double height, SizeType sizeType) { Height = height; SizeType = sizeType; }
         public SizeType SizeType { get; set; } = SizeType.AutoSize;
         public double Height { get; set; } = 100;
     }
@@ -166,6 +163,7 @@ namespace DevExpress.XtraLayout
             if (at < 0) Items.Add(item);
             else Items.Insert(insertType == InsertType.Left || insertType == InsertType.Top ? at : at + 1, item);
             item.Parent = this;
+            if (item is LayoutItem li && li.Control != null && item.Shown) li.Control.Visible = true;
             Owner?.Owner.Adopt(item);
             Changed();
             return item;
