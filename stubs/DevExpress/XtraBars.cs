@@ -25,20 +25,12 @@ namespace DevExpress.XtraBars
 
         public string Name { get; set; }
         public int Id { get; set; }
-        public object Tag { get; set; }
         public BarManager Manager { get; set; }
         public string Caption { get => caption; set { caption = value ?? ""; Sync(); } }
         public bool Enabled { get => enabled; set { enabled = value; Sync(); } }
         public event ItemClickEventHandler ItemClick;
 
-        public void PerformClick() => OnClick(null);
-
-        internal void OnClick(BarItemLink link)
-        {
-            var e = new ItemClickEventArgs(this, link);
-            ItemClick?.Invoke(this, e);
-            Manager?.RaiseItemClick(e);
-        }
+        internal void OnClick(BarItemLink link) => ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
 
         void Sync()
         {
@@ -46,11 +38,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarButtonItem : BarItem
-    {
-        public BarButtonItem() { }
-        public BarButtonItem(BarManager manager, string caption) { Manager = manager; Caption = caption; manager?.Items.Add(this); }
-    }
+    public class BarButtonItem : BarItem { }
 
     public class BarItemLink
     {
@@ -69,8 +57,6 @@ namespace DevExpress.XtraBars
         readonly PopupMenu menu;
         readonly List<BarItemLink> links = new List<BarItemLink>();
         internal BarItemLinkCollection(PopupMenu menu) { this.menu = menu; }
-        public int Count => links.Count;
-        public BarItemLink this[int index] => links[index];
         public IEnumerator GetEnumerator() => links.GetEnumerator();
 
         public BarItemLink Add(BarItem item)
@@ -80,13 +66,6 @@ namespace DevExpress.XtraBars
             menu.AddEntry(link);
             return link;
         }
-        public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
-        public void Clear()
-        {
-            foreach (var l in links) l.Item.shown.RemoveAll(m => m.Owner == menu);
-            links.Clear();
-            menu.Items.Clear();
-        }
     }
 
     public class BarManager : Component, ISupportInitialize
@@ -95,12 +74,8 @@ namespace DevExpress.XtraBars
         public BarManager(IContainer container) { container?.Add(this); }
         public Control Form { get; set; }
         public List<BarItem> Items { get; } = new List<BarItem>();
-        public event ItemClickEventHandler ItemClick;
-        internal void RaiseItemClick(ItemClickEventArgs e) => ItemClick?.Invoke(this, e);
         public void BeginInit() { }
         public void EndInit() { }
-        public void BeginUpdate() { }
-        public void EndUpdate() { }
     }
 
     /// <summary>Edge strip of a BarManager; holds no bars here, so it takes no room.</summary>
@@ -114,7 +89,6 @@ namespace DevExpress.XtraBars
     {
         public PopupMenu() { ItemLinks = new BarItemLinkCollection(this); }
         public PopupMenu(IContainer container) : this() { container?.Add(this); }
-        public PopupMenu(BarManager manager) : this() { Manager = manager; }
         public BarManager Manager { get; set; }
         public BarItemLinkCollection ItemLinks { get; }
 

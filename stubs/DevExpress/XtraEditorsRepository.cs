@@ -24,15 +24,12 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButton
     {
         internal Action Changed;
-        string caption = ""; int width = -1; bool visible = true, enabled = true;
+        string caption = ""; int width = -1;
         public EditorButton() : this(ButtonPredefines.Ellipsis) { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
         public ButtonPredefines Kind { get; set; }
         public string Caption { get => caption; set { caption = value; Changed?.Invoke(); } }
         public int Width { get => width; set { width = value; Changed?.Invoke(); } }
-        public bool Visible { get => visible; set { visible = value; Changed?.Invoke(); } }
-        public bool Enabled { get => enabled; set { enabled = value; Changed?.Invoke(); } }
-        public object Tag { get; set; }
     }
 
     /// <summary>A list that tells its owner of every change.</summary>
@@ -50,8 +47,6 @@ namespace DevExpress.XtraEditors.Controls
     public class ComboBoxItemCollection : NotifyList<object>
     {
         public void AddRange(object[] items) => base.AddRange(items);
-        public void BeginUpdate() { }
-        public void EndUpdate() { }
     }
 
     public class ButtonPressedEventArgs : EventArgs
@@ -72,11 +67,10 @@ namespace DevExpress.XtraEditors.Controls
     public class RadioGroupItem
     {
         internal Action Changed;
-        bool enabled = true; string desc;
-        public RadioGroupItem() { }
-        public RadioGroupItem(object value, string description) { Value = value; desc = description; }
-        public object Value { get; set; }
-        public string Description { get => desc; set { desc = value; Changed?.Invoke(); } }
+        bool enabled = true;
+        public RadioGroupItem(object value, string description) { Value = value; Description = description; }
+        public object Value { get; }
+        public string Description { get; }
         public bool Enabled { get => enabled; set { enabled = value; Changed?.Invoke(); } }
     }
     public class RadioGroupItemCollection : NotifyList<RadioGroupItem>
@@ -86,9 +80,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public class CheckedListBoxItem
     {
-        public CheckedListBoxItem() { }
-        public CheckedListBoxItem(object value) { Value = value; }
-        public CheckedListBoxItem(object value, string description) { Value = value; Description = description; }
         public object Value { get; set; }
         public string Description { get; set; }
         public CheckState CheckState { get; set; }
@@ -155,7 +146,6 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public BorderStyles BorderStyle { get => border; set { border = value; Changed(); } }
         BorderStyles border = BorderStyles.Default;
-        public object Tag { get; set; }
         public event EventHandler EditValueChanged;
         internal void RaiseEditValueChanged(object sender) => EditValueChanged?.Invoke(sender, EventArgs.Empty);
         public void BeginInit() { }
@@ -185,12 +175,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class ListBoxDrawItemEventArgs : EventArgs
     {
-        public ListBoxDrawItemEventArgs(Graphics g, int index, object item, Rectangle bounds)
-        { Graphics = g; Index = index; Item = item; Bounds = bounds; }
-        public Graphics Graphics { get; }
+        public ListBoxDrawItemEventArgs(int index) { Index = index; }
         public int Index { get; }
-        public object Item { get; }
-        public Rectangle Bounds { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
     public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
