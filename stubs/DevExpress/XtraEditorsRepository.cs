@@ -259,4 +259,7 @@ namespace DevExpress.XtraEditors.Repository
             return e.DisplayText;
         }
     }
+
+    /// <summary>Editors kept by a grid or tree for its columns.</summary>
+    public class RepositoryItemCollection : Collection<RepositoryItem> { }
 }
