@@ -162,7 +162,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public string Name { get; set; }
         public GridControl GridControl { get; set; }
         public virtual int RowCount => 0;
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public event EventHandler DoubleClick;
         protected void RaiseDoubleClick() => DoubleClick?.Invoke(this, EventArgs.Empty);
 
@@ -192,7 +191,7 @@ namespace DevExpress.XtraGrid.Views.Base
         protected bool DrawEmptyForeground(Graphics g, Rectangle bounds)
         {
             if (CustomDrawEmptyForeground == null || RowCount != 0) return false;
-            var e = new CustomDrawEventArgs(g, bounds, Appearance);
+            var e = new CustomDrawEventArgs(g, bounds, new AppearanceObject { Font = ViewControl.Font });
             CustomDrawEmptyForeground(this, e);
             return e.Handled;
         }

@@ -63,7 +63,6 @@ namespace DevExpress.XtraGrid.Views.Tile
             if (DrawEmptyForeground(e.Graphics, panel.ClientRectangle)) return;
             int perRow = Math.Max(1, (panel.ClientSize.Width - Gap) / (Tile.Width + Gap));
             var columns = VisibleColumns.ToArray();
-            Font font = Appearance.Font;
             for (int i = 0; i < RowCount; i++)
             {
                 var r = new Rectangle(Gap + i % perRow * (Tile.Width + Gap), Gap + i / perRow * (Tile.Height + Gap) + panel.AutoScrollPosition.Y, Tile.Width, Tile.Height);
@@ -71,7 +70,7 @@ namespace DevExpress.XtraGrid.Views.Tile
                 e.Graphics.FillRectangle(SystemBrushes.Control, r);
                 e.Graphics.DrawRectangle(SystemPens.ControlDark, r);
                 string text = string.Join("\n", columns.Select(c => Convert.ToString(GetRowCellValue(i, c))));
-                e.Graphics.DrawString(text, font, SystemBrushes.ControlText, Rectangle.Inflate(r, -4, -4));
+                e.Graphics.DrawString(text, panel.Font, SystemBrushes.ControlText, Rectangle.Inflate(r, -4, -4));
             }
         }
 
