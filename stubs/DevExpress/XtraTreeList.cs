@@ -88,7 +88,7 @@ namespace DevExpress.XtraTreeList
         public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
         public TreeListOptionsView OptionsView { get; }
         public TreeListAppearanceCollection Appearance { get; } = new TreeListAppearanceCollection();
-        public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public event NodeEventHandler NodeCheckChanged;
         public event CustomDrawNodeCheckBoxEventHandler CustomDrawNodeCheckBox;
 
