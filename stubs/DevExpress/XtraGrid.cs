@@ -8,6 +8,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
@@ -102,8 +103,9 @@ namespace DevExpress.XtraGrid.Columns
         public bool Visible
         {
             get => visibleIndex >= 0;
-            set { if (value != Visible) VisibleIndex = value ? (view?.Columns.Count(c => c.Visible) ?? 0) : -1; }
+            set { if (value != Visible) VisibleIndex = value ? (view?.Columns.Count(c => c.Visible) ?? AtEnd) : -1; }
         }
+        internal const int AtEnd = int.MaxValue;
         public int Width { get => width; set { width = value; view?.LayoutChanged(); } }
         public RepositoryItem ColumnEdit { get; set; }
         public ColumnFilterMode FilterMode { get; set; }
@@ -114,6 +116,7 @@ namespace DevExpress.XtraGrid.Columns
         }
         internal void SetFilter(ColumnFilterInfo f) => filter = f;
         internal void SetWidth(int w) => width = w;
+        internal void SetVisibleIndex(int i) => visibleIndex = i;
         public void ClearFilter() => FilterInfo = ColumnFilterInfo.Empty;
     }
 
@@ -126,9 +129,14 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName) ?? this.FirstOrDefault(c => c.Name == fieldName);
 
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
-        public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName }; Add(c); return c; }
 
-        protected override void InsertItem(int index, GridColumn item) { item.view = view; base.InsertItem(index, item); view.LayoutChanged(); }
+        protected override void InsertItem(int index, GridColumn item)
+        {
+            if (item.VisibleIndex == GridColumn.AtEnd) item.SetVisibleIndex(this.Count(c => c.Visible));
+            item.view = view;
+            base.InsertItem(index, item);
+            view.LayoutChanged();
+        }
         protected override void RemoveItem(int index) { this[index].view = null; base.RemoveItem(index); view.LayoutChanged(); }
         protected override void ClearItems() { foreach (var c in this) c.view = null; base.ClearItems(); view.LayoutChanged(); }
     }
@@ -255,7 +263,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public override void RefreshData()
         {
             IList src = watched ?? (GridControl?.DataSource is IListSource ls ? ls.GetList() : GridControl?.DataSource as IList);
-            string filter = ActiveFilterString;
+            // Like compares the text of a value, whatever the field's type.
+            string filter = Regex.Replace(ActiveFilterString, @"\[([^\]]+)\](?=\s+Like\s)", m =>
+                Fields.Find(m.Groups[1].Value, true) is PropertyDescriptor p && p.PropertyType != typeof(string) ? $"Convert({m.Value}, 'System.String')" : m.Value, RegexOptions.IgnoreCase);
             if (src is DataView dv) { dv.RowFilter = filter; rows = dv; }
             else rows = src == null ? new object[0] : Filter(src, Fields, filter);
             LayoutChanged();

@@ -189,7 +189,7 @@ namespace DevExpress.XtraTreeList.Columns
         public bool Visible
         {
             get => visibleIndex >= 0;
-            set { if (value != Visible) VisibleIndex = value ? (owner?.Columns.Count(c => c.Visible) ?? 0) : -1; }
+            set { if (value != Visible) VisibleIndex = value ? (owner?.Columns.Count(c => c.Visible) ?? int.MaxValue) : -1; }
         }
         public int Width { get; set; } = 75;
         public Data.UnboundColumnType UnboundType { get; set; }
@@ -207,7 +207,13 @@ namespace DevExpress.XtraTreeList.Columns
         /// <summary>By FieldName (then Name); null when no column has it.</summary>
         public TreeListColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName) ?? this.FirstOrDefault(c => c.Name == fieldName);
 
-        protected override void InsertItem(int index, TreeListColumn item) { item.owner = owner; base.InsertItem(index, item); owner.ColumnsChanged(); }
+        protected override void InsertItem(int index, TreeListColumn item)
+        {
+            if (item.VisibleIndex == int.MaxValue) item.VisibleIndex = this.Count(c => c.Visible);
+            item.owner = owner;
+            base.InsertItem(index, item);
+            owner.ColumnsChanged();
+        }
         protected override void RemoveItem(int index) { this[index].owner = null; base.RemoveItem(index); owner.ColumnsChanged(); }
     }
 }
