@@ -19,7 +19,7 @@ namespace DevExpress.XtraGrid.Views.Tile
         public int GroupId { get; set; }
     }
 
-    public class TileView : ColumnView
+    public partial class TileView : ColumnView
     {
         static readonly Size Tile = new Size(200, 72);
         const int Gap = 8;
@@ -46,6 +46,7 @@ namespace DevExpress.XtraGrid.Views.Tile
             panel.Paint += Draw;
             panel.Resize += (s, e) => UpdateViewControl();
             panel.DoubleClick += (s, e) => RaiseDoubleClick();
+            panel.MouseDown += (s, e) => { var h = CalcHitInfo(e.Location); if (h.InItem) FocusedRowHandle = h.RowHandle; };
             return panel;
         }
 

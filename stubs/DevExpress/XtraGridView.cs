@@ -19,11 +19,13 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsCustomization
     {
         public bool AllowColumnsFiltering { get; set; } = true;
+        public bool AllowColumnMoving { get; set; } = true;
     }
 
     public class GridOptionsSelection
     {
         public bool MultiSelect { get; set; }
+        public GridMultiSelectMode MultiSelectMode { get; set; }
     }
 
     public class GridOptionsView
@@ -36,7 +38,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
     }
 
-    public class GridView : ColumnView
+    public partial class GridView : ColumnView
     {
         DataGridView grid;
         Label filterPanel;
@@ -104,6 +106,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CurrentCellChanged += (s, e) => { if (!syncing && grid.CurrentCell != null) FocusedRowHandle = grid.CurrentCell.RowIndex; };
             grid.ColumnWidthChanged += (s, e) => { if (!syncing && e.Column.Index < shown.Length) shown[e.Column.Index].SetWidth(e.Column.Width); };
             grid.DoubleClick += (s, e) => RaiseDoubleClick();
+            grid.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
             grid.Paint += (s, e) =>
             {
                 int top = grid.ColumnHeadersVisible ? grid.ColumnHeadersHeight : 0;
@@ -128,8 +131,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                     foreach (GridColumn c in shown)
                         grid.Columns.Add(new DataGridViewTextBoxColumn { Name = c.FieldName, HeaderText = c.Caption, Width = c.Width, SortMode = DataGridViewColumnSortMode.NotSortable });
                 }
+                int rowHeight = RowHeight > 0 ? RowHeight : 22;
+                if (grid.RowTemplate.Height != rowHeight) { grid.RowCount = 0; grid.RowTemplate.Height = rowHeight; }
                 grid.RowCount = shown.Length == 0 ? 0 : RowCount;
                 grid.MultiSelect = OptionsSelection.MultiSelect;
+                grid.SelectionMode = OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
+                grid.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
+                grid.ColumnHeadersHeightSizeMode = ColumnPanelRowHeight > 0 ? DataGridViewColumnHeadersHeightSizeMode.DisableResizing : DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
+                if (ColumnPanelRowHeight > 0) grid.ColumnHeadersHeight = ColumnPanelRowHeight;
                 grid.RowHeadersVisible = OptionsView.ShowIndicator;
                 grid.AlternatingRowsDefaultCellStyle.BackColor = OptionsView.EnableAppearanceOddRow ? Color.FromArgb(240, 244, 250) : Color.Empty;
                 string filter = ActiveFilterString;

@@ -18,7 +18,7 @@ namespace DevExpress.XtraTab
         public bool PageVisible { get; set; } = true;
     }
 
-    public class XtraTabControl : TabControl
+    public partial class XtraTabControl : TabControl
     {
         const int CloseW = 14;
         ClosePageButtonShowMode closeMode;

@@ -43,5 +43,17 @@ namespace bstcs
                     form.Size = new Size(w, h);
             }
         }
+
+        /// <summary>
+        /// Writes the form's size as the line "key=width,height" of config.ini, replacing that key's line.
+        /// </summary>
+        public static void SaveSettingSize(Form form, string key)
+        {
+            var path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.ini");
+            var lines = new System.Collections.Generic.List<string>(File.Exists(path) ? File.ReadAllLines(path) : new string[0]);
+            lines.RemoveAll(l => l.Split('=')[0].Trim() == key);
+            lines.Add(key + "=" + form.Width + "," + form.Height);
+            File.WriteAllLines(path, lines);
+        }
     }
 }

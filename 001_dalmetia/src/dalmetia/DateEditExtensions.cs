@@ -64,7 +64,7 @@ namespace dalmetia
         }
         public static void ReadOnly(this DateEdit DateEdit1, bool TF)
         {
-            DateEdit1.Properties.Appearance.BackColor = System.Drawing.Color.LightGray;
+            DateEdit1.Properties.Appearance.BackColor = TF ? System.Drawing.Color.LightGray : System.Drawing.Color.Empty;
             DateEdit1.Properties.ReadOnly = TF;
         }
 

@@ -15,7 +15,7 @@ namespace dalmetia
         /// <returns></returns>
         public static bool IsTrue(this DialogResult dialogResult)
         {
-            return true;
+            return dialogResult == DialogResult.OK || dialogResult == DialogResult.Yes;
         }
 
         /// <summary>
@@ -25,7 +25,7 @@ namespace dalmetia
         /// <returns></returns>
         public static bool IsFalse(this DialogResult dialogResult)
         {
-            return true;
+            return !dialogResult.IsTrue();
         }
     }
 }

@@ -13,7 +13,7 @@ namespace dalmetia
     public static class FormExtensions
     {
         /// <summary>
-        /// Escapeが押された時のアクション
+        /// Enterが押された時のアクション
         /// </summary>
         /// <param name="form"></param>
         /// <param name="action"></param>
@@ -23,9 +23,9 @@ namespace dalmetia
             form.KeyPreview = true;
             form.KeyDown += (sender, e) =>
             {
-                // KeyData must equal Escape exactly, so Shift+Escape or Ctrl+Escape does not run
+                // KeyData must equal Enter exactly, so Shift+Enter or Ctrl+Enter does not run
                 // the action.
-                if (e.KeyData == Keys.Escape)
+                if (e.KeyData == Keys.Enter)
                 {
                     action();
                 }
@@ -104,6 +104,9 @@ namespace dalmetia
             // The size is applied in Load, before the form is first shown.
             form.Load += (sender, e) =>
             {
+                // 既定は作業領域の comp x col2
+                Rectangle area = Screen.FromControl(form).WorkingArea;
+                form.Size = new Size((int)(area.Width * comp), (int)(area.Height * col2));
                 //フォームの推奨サイズをユーザー設定から取得（config.ini）
                 bconf.GetSettingSize(form, cont);
             };
@@ -117,8 +120,8 @@ namespace dalmetia
         {
             form.Closed += (sender, e) =>
             {
-                //フォームの推奨サイズをユーザー設定から取得（config.ini）
-                bconf.GetSettingSize(form, cont);
+                //フォームの推奨サイズをユーザー設定に保存（config.ini）
+                bconf.SaveSettingSize(form, cont);
             };
         }
 

@@ -15,6 +15,10 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetGDIHigh2(this Graphics setup)
         {
+            setup.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+            setup.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+            setup.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
+            setup.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
         }
         #endregion
         #region Static Query

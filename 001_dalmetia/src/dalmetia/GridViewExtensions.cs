@@ -15,6 +15,7 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void UnselectAll(this GridView config)
         {
+            config.ClearSelection();
         }
         #endregion
 
@@ -22,17 +23,22 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void AutoAddStatColumn(this GridView res)
         {
+            // 行号指示列 (统计行数)
+            res.OptionsView.ShowIndicator = true;
         }
         #endregion
 
         #region Val0-3
         /// <summary>
-        /// filter_counter is -1 when the caller omits it. pred is typed object, so any value or
-        /// null compiles here.
+        /// pred: 新数据源 (null 时只刷新); filter_counter: 刷新后聚焦的行, -1 保持原焦点行
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BestRefreshDataSource(this GridView info, object pred, int filter_counter = -1)
         {
+            int row = info.FocusedRowHandle;
+            if (pred != null) info.GridControl.DataSource = pred;
+            else info.GridControl.RefreshDataSource();
+            info.FocusedRowHandle = System.Math.Min(filter_counter >= 0 ? filter_counter : row, info.RowCount - 1);
         }
         #endregion
 

@@ -14,24 +14,24 @@ using dalmetia.Managers;
 namespace dalmetia
 {
     /// <summary>
-    /// TileView overload of the GridView method below. The action passed in is neither called nor
-    /// stored here.
+    /// TileView overload of the GridView method below.
     /// </summary>
     public static class TileViewExtensions_BindEvent_AjaxDataRequest
     {
         public static void BindEvent_AjaxDataRequest(this TileView asset, Action pred)
         {
+            asset.FocusedRowChanged += (s, e) => { if (e.FocusedRowHandle == asset.RowCount - 1) pred(); };
         }
     }
 
     public static class GridViewExtensions_BindEvent_AjaxDataRequest
     {
         /// <summary>
-        /// The action is not invoked by this method, so callers cannot rely on it having run when
-        /// the call returns.
+        /// 分页请求: 焦点到达最后一行时调用 cont 加载下一页
         /// </summary>
         public static void BindEvent_AjaxDataRequest(this GridView reference, Action cont)
         {
+            reference.FocusedRowChanged += (s, e) => { if (e.FocusedRowHandle == reference.RowCount - 1) cont(); };
         }
     }
 }

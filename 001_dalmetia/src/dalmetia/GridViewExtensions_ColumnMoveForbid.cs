@@ -15,8 +15,8 @@ namespace dalmetia
         /// </summary>
         public static bool ColumnMoveForbid(this GridView item)
         {
-            // Always reports true, so a caller branching on the result never takes the false path.
-            return true;
+            item.OptionsCustomization.AllowColumnMoving = false;
+            return !item.OptionsCustomization.AllowColumnMoving;
         }
     }
 }

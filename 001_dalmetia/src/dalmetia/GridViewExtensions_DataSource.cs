@@ -2,6 +2,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
 
 
 namespace dalmetia
@@ -26,6 +28,17 @@ namespace dalmetia
         /// </summary>
         public const string _refresh_time = nameof(_refresh_time);
 
+        // 每个 GridView 的 实表/虚表/刷新时间
+        static readonly ConditionalWeakTable<GridView, Dictionary<string, object>> m_Bags = new ConditionalWeakTable<GridView, Dictionary<string, object>>();
+
+        static Dictionary<string, object> Bag(GridView view) => m_Bags.GetOrCreateValue(view);
+
+        static void OnUi(XtraForm form, Action act)
+        {
+            if (form != null && form.InvokeRequired) form.Invoke(act);
+            else act();
+        }
+
 
         /// <summary>
         /// 把真实数据保存起来
@@ -35,6 +48,9 @@ namespace dalmetia
         /// <param name="selection"></param>
         public static void XC_SetRealDataSourceObj<T>(this GridView task, List<T> selection)
         {
+            Bag(task)[_real_data_source] = selection;
+            Bag(task)[_refresh_time] = DateTime.Now;
+            task.GridControl.DataSource = selection;
         }
 
 
@@ -45,6 +61,7 @@ namespace dalmetia
         /// <typeparam name="T"></typeparam>
         public static void XC_BestShowRecord<T>(this GridView info, T ivk, XtraForm field, Action<int> reference2 = null) where T : new()
         {
+            info.XC_BestShowRecordList(new List<T> { ivk }, field, 1, reference2);
         }
 
 
@@ -52,8 +69,17 @@ namespace dalmetia
         /// 在 XtraForm 界面展示一批记录
         /// </summary>
         /// <typeparam name="T"></typeparam>
+        /// <param name="size_var12">无记录时虚表的空行数</param>
+        /// <param name="value3">展示后回调记录数</param>
         public static void XC_BestShowRecordList<T>(this GridView init, List<T> cfg, XtraForm template, int size_var12 = 1, Action<int> value3 = null) where T : new()
         {
+            OnUi(template, () =>
+            {
+                Bag(init)[_empty_data_source] = Enumerable.Range(0, size_var12).Select(i => new T()).ToList();
+                init.XC_SetRealDataSourceObj(cfg);
+                if (cfg.Count == 0) init.GridControl.DataSource = Bag(init)[_empty_data_source];
+                value3?.Invoke(cfg.Count);
+            });
         }
 
         /// <summary>
@@ -63,6 +89,11 @@ namespace dalmetia
         /// <param name="connection"></param>
         public static void XC_BestRefreshDataSource<T>(this GridView spec, XtraForm connection)
         {
+            OnUi(connection, () =>
+            {
+                Bag(spec)[_refresh_time] = DateTime.Now;
+                spec.GridControl.RefreshDataSource();
+            });
         }
 
         /// <summary>
@@ -71,6 +102,10 @@ namespace dalmetia
         /// <param name="var1"></param>
         public static void XC_SwitchDataSource<T>(this GridView var1) where T : new()
         {
+            List<T> real = var1.XC_GetRealDataSource<T>();
+            if (var1.GridControl.DataSource != real) { var1.GridControl.DataSource = real; return; }
+            if (!Bag(var1).ContainsKey(_empty_data_source)) Bag(var1)[_empty_data_source] = new List<T> { new T() };
+            var1.GridControl.DataSource = Bag(var1)[_empty_data_source];
         }
 
         /// <summary>
@@ -81,9 +116,7 @@ namespace dalmetia
         /// <returns></returns>
         public static List<T> XC_GetRealDataSource<T>(this GridView item)
         {
-            // Returns null rather than an empty list. Callers must check for null before
-            // iterating, counting or indexing.
-            return null;
+            return Bag(item).TryGetValue(_real_data_source, out object list) ? (List<T>)list : (List<T>)(Bag(item)[_real_data_source] = new List<T>());
         }
 
         /// <summary>
@@ -94,9 +127,7 @@ namespace dalmetia
         /// <returns></returns>
         public static List<T> XC_GetEmptyDataSource<T>(this GridView last)
         {
-            // Like the real-table getter, this yields null rather than an empty list, so test for
-            // null first.
-            return null;
+            return Bag(last).TryGetValue(_empty_data_source, out object list) ? (List<T>)list : new List<T>();
         }
     }
 }

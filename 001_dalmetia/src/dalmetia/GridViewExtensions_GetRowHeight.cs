@@ -17,9 +17,9 @@ namespace dalmetia
         /// <returns></returns>
         public static int GetRowHeight(this GridView item, int minord = 0, int flags_pool = 0x15)
         {
-            // Returns 0 whatever row number and flags are passed, including the default 0x15.
-            // Never divide by the result.
-            return 0;
+            // 未设定高度时按 flags_pool 计
+            int height = minord == 0 ? item.ColumnPanelRowHeight : item.RowHeight;
+            return height > 0 ? height : flags_pool;
         }
     }
 }

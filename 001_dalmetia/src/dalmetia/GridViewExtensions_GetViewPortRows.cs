@@ -18,9 +18,8 @@ namespace dalmetia
         /// <returns></returns>
         public static int GetViewPortRows(this GridView i)
         {
-            // Reports 0 visible rows, so loops bounded by this count do nothing, and dividing by
-            // it throws.
-            return 0;
+            int rows = (i.GridControl.ClientSize.Height - i.GetRowHeight(0, 22)) / i.GetRowHeight(1, 22);
+            return System.Math.Max(0, rows);
         }
     }
 

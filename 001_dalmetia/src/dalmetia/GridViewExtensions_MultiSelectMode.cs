@@ -13,6 +13,8 @@ namespace dalmetia
         /// </summary>
         public static void SetMultiCellSelectMode(this GridView param)
         {
+            param.OptionsSelection.MultiSelect = true;
+            param.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CellSelect;
         }
 
         /// <summary>
@@ -20,6 +22,8 @@ namespace dalmetia
         /// </summary>
         public static void SetMultiRowSelectMode(this GridView reference)
         {
+            reference.OptionsSelection.MultiSelect = true;
+            reference.OptionsSelection.MultiSelectMode = GridMultiSelectMode.RowSelect;
         }
     }
 }

@@ -10,7 +10,9 @@ namespace dalmetia
 	{
 		public static bool IsHitInRowEx(this GridView v, EventArgs ivk)
 		{
-			return true;
+			// 非鼠标事件取当前鼠标位置
+			var pt = ivk is System.Windows.Forms.MouseEventArgs me ? me.Location : v.GridControl.PointToClient(System.Windows.Forms.Control.MousePosition);
+			return v.CalcHitInfo(pt).InRow;
 		}
 	}
 }

@@ -13,6 +13,7 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteSuccInfo(this LabelControl setup, string ivk)
         {
+            setup.WriteTipInfo(ivk, "Green");
         }
         #endregion
 
@@ -20,13 +21,18 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteFailedInfo(this LabelControl task, string ord)
         {
+            task.WriteTipInfo(ord, "Red");
         }
         #endregion
 
         #region Val0-6
+        /// <param name="control">颜色名称</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteTipInfo(this LabelControl ident, string reg, string control)
         {
+            ident.Appearance.ForeColor = System.Drawing.Color.FromName(control);
+            ident.Appearance.Options.UseForeColor = true;
+            ident.Text = reg;
         }
         #endregion
 
@@ -34,6 +40,7 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ClearInfo(this LabelControl config)
         {
+            config.Text = string.Empty;
         }
         #endregion
 
@@ -41,6 +48,8 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetCenterVerticalStyle(this LabelControl def)
         {
+            def.AutoSizeMode = LabelAutoSizeMode.None;
+            def.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
         }
         #endregion
 

@@ -57,7 +57,7 @@ namespace dalmetia
                     case EMoveTypeEx.Parent:
                         // Parent inserts the item relative to the anchor's parent group instead of
                         // the anchor itself.
-                        layoutItemSource.Parent.AddItem(layoutItem, layoutItemSource.Parent, insertType);
+                        layoutItemSource.Parent.Parent.AddItem(layoutItem, layoutItemSource.Parent, insertType);
                         break;
                 }
 
@@ -117,7 +117,7 @@ namespace dalmetia
                         break;
                     case EMoveTypeEx.Parent:
                         // Parent inserts the item relative to the destination's parent group.
-                        layoutItemDestination.Parent.AddItem(layoutItemSource, layoutItemDestination.Parent, insertType);
+                        layoutItemDestination.Parent.Parent.AddItem(layoutItemSource, layoutItemDestination.Parent, insertType);
                         break;
                 }
 

@@ -58,11 +58,8 @@ namespace dalmetia
                 {
                     if (item is LayoutControlGroup)
                     {
-                        // Each nested group is printed at nLevel + 1, and the counter is then set
-                        // to 0, so later sibling groups print at level 1.
-                        nLevel += 1;
-                        calculate(item as LayoutControlGroup, nLevel);
-                        nLevel = 0;
+                        // Each nested group is printed at nLevel + 1.
+                        calculate(item as LayoutControlGroup, nLevel + 1);
                     }
                     else
                     {
@@ -124,9 +121,7 @@ namespace dalmetia
                 {
                     if (item is LayoutControlGroup)
                     {
-                        nLevel += 1;
-                        calculate(item as LayoutControlGroup, nLevel);
-                        nLevel = 0;
+                        calculate(item as LayoutControlGroup, nLevel + 1);
                     }
                     else
                     {

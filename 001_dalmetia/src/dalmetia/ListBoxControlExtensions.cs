@@ -12,6 +12,7 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ClearAllItems(this ListBoxControl config)
         {
+            config.Items.Clear();
         }
         #endregion
 

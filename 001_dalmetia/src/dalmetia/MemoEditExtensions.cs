@@ -19,13 +19,12 @@ namespace dalmetia
     {
         #region Val0-10
         /// <summary>
-        /// Returns null, never an empty list, so callers must null-check before counting or
-        /// iterating.
+        /// 非空行列表
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<string> GetContentList(this MemoEdit last)
         {
-            return null;
+            return new List<string>(last.Text.Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries));
         }
         #endregion
 
@@ -33,6 +32,7 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetContentList(this MemoEdit setup, List<string> vis)
         {
+            setup.Text = string.Join(Environment.NewLine, vis);
         }
         #endregion
 
@@ -44,6 +44,7 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BindEvent_DragFile(this MemoEdit config, Func<string, bool> vis, Action<string> proc)
         {
+            TextEdit_Extensions.BindEvent_DragFile(config, vis, proc);
         }
         #endregion
 
@@ -55,6 +56,9 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BindEvent_DragFileList(this MemoEdit def, Func<List<string>, bool> vis, Action<List<string>> rule)
         {
+            var handler = new DragFileListHandler { _RoleSingleton = vis, _PolicySingleton = rule };
+            def.DragEnter += handler.FlushMapping;
+            def.DragDrop += handler.RevertMapping;
         }
         #endregion
         #region Static Query
@@ -453,6 +457,7 @@ namespace dalmetia
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void FlushMapping(object sender, DragEventArgs e)
             {
+                if (e.Data.GetDataPresent(DataFormats.FileDrop)) e.Effect = DragDropEffects.Copy;
             }
             #endregion
 
@@ -460,6 +465,10 @@ namespace dalmetia
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void RevertMapping(object sender, DragEventArgs e)
             {
+                // 全部文件路径逐行写入, 验证通过后交给处理
+                var files = new List<string>((string[])e.Data.GetData(DataFormats.FileDrop));
+                ((MemoEdit)sender).SetContentList(files);
+                if (_RoleSingleton(files)) _PolicySingleton(files);
             }
             #endregion
             #region Static Query

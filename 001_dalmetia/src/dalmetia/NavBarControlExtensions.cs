@@ -13,6 +13,7 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ShowIt(this NavBarControl spec)
         {
+            spec.Visible = true;
         }
         #endregion
 
@@ -20,6 +21,7 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void HideIt(this NavBarControl config)
         {
+            config.Visible = false;
         }
         #endregion
         #region Static Query

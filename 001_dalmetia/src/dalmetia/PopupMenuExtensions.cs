@@ -6,10 +6,20 @@ namespace dalmetia
     public static class PopupMenuExtensions
     {
         /// <summary>
-        /// Always returns false, so the key event is reported as not handled.
+        /// 按菜单项标题中的助记键 (如 "保存(&amp;S)") 找到可用项并点击; 找到返回 true, 按键标为已处理
         /// </summary>
         public static bool AutoSeekShortcut(this PopupMenu key, KeyEventArgs visitor)
         {
+            string mnemonic = "&" + (char)visitor.KeyCode;
+            foreach (BarItemLink link in key.ItemLinks)
+            {
+                if (link.Item.Enabled && link.Item.Caption.ToUpperInvariant().Contains(mnemonic))
+                {
+                    link.Item.PerformClick();
+                    visitor.Handled = true;
+                    return true;
+                }
+            }
             return false;
         }
 

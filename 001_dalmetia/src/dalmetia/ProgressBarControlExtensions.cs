@@ -21,9 +21,8 @@ namespace dalmetia
                 // Percent text shows only strictly between the bounds. For example, with Minimum 0
                 // and Maximum 100, Positions 0 and 100 hide it and 50 shows it.
                 setup.Properties.PercentView = !(setup.Position == setup.Properties.Minimum || setup.Position == setup.Properties.Maximum);
-               
-
-            }; 
+            };
+            setup.Properties.CustomDisplayText += (x, e) => e.DisplayText = selection + " " + e.DisplayText;
         }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

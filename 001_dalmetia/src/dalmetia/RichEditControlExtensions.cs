@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Drawing.Text;
 using System.Runtime.CompilerServices;
@@ -12,24 +13,29 @@ namespace dalmetia
     {
         #region Val0-24
         /// <summary>
-        /// Omitting the color passes default(Color), which equals Color.Empty. Both bools default
-        /// to true.
+        /// 追加一行; Color.Empty 为默认前景色, isvalue2 行首加时间, outputinstance3 滚动到末尾
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void AddLine(this RichEditControl spec, string ivk, Color state = default(Color),
             bool isvalue2 = true, bool outputinstance3 = true)
         {
+            spec.AddText((isvalue2 ? DateTime.Now.ToString("HH:mm:ss ") : "") + ivk + Environment.NewLine, state, 0F, outputinstance3);
         }
         #endregion
 
         #region Val0-25
         /// <summary>
-        /// When omitted, info2 defaults to 0F and the color to Color.Empty.
+        /// 追加文本; info2 字号 (0 为默认), wanttask3 滚动到末尾
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void AddText(this RichEditControl spec, string map, Color dir = default(Color), float info2 = 0F,
             bool wanttask3 = true)
         {
+            spec.Select(spec.TextLength, 0);
+            spec.SelectionColor = dir.IsEmpty ? spec.ForeColor : dir;
+            spec.SelectionFont = info2 > 0 ? new Font(spec.Font.FontFamily, info2) : spec.Font;
+            spec.SelectedText = map;
+            if (wanttask3) spec.ScrollToLastEx();
         }
         #endregion
 
@@ -38,6 +44,7 @@ namespace dalmetia
         public static void AddLog(this RichEditControl init, string selection, Color template = default(Color),
             bool writeselection2 = true)
         {
+            init.AddLine(selection, template, true, writeselection2);
         }
         #endregion
 
@@ -49,6 +56,9 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetBackColorEx(this RichEditControl asset, int visitorX, int role_counter, Color reg2)
         {
+            asset.Select(visitorX, role_counter);
+            asset.SelectionBackColor = reg2;
+            asset.Select(asset.TextLength, 0);
         }
         #endregion
 
@@ -60,6 +70,9 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetForeColorEx(this RichEditControl control, int col_X, int rule, Color token2)
         {
+            control.Select(col_X, rule);
+            control.SelectionColor = token2;
+            control.Select(control.TextLength, 0);
         }
         #endregion
 
@@ -67,6 +80,7 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ClearBackColor(this RichEditControl control)
         {
+            control.SetBackColorEx(0, control.TextLength, control.BackColor);
         }
         #endregion
 
@@ -74,6 +88,7 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ClearForeColor(this RichEditControl asset)
         {
+            asset.SetForeColorEx(0, asset.TextLength, asset.ForeColor);
         }
         #endregion
 
@@ -81,6 +96,8 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ScrollToLastEx(this RichEditControl init)
         {
+            init.Select(init.TextLength, 0);
+            init.ScrollToCaret();
         }
         #endregion
 

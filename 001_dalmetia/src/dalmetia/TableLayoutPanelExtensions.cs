@@ -14,6 +14,9 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BetterSupportScroll(this TableLayoutPanel reference)
         {
+            // 纵向滚动条留出位置, 不出横向滚动条
+            reference.AutoScroll = true;
+            reference.Padding = new Padding(0, 0, SystemInformation.VerticalScrollBarWidth, 0);
         }
         #endregion
         #region Static Queries
@@ -41,6 +44,12 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void PrintInfo(this TableLayoutPanel reference)
         {
+            System.Console.WriteLine(reference.Name + " Columns:" + reference.ColumnCount + " Rows:" + reference.RowCount);
+            foreach (Control c in reference.Controls)
+            {
+                var pos = reference.GetCellPosition(c);
+                System.Console.WriteLine("   " + c.Name + " [" + pos.Column + "," + pos.Row + "] " + c.Width + "x" + c.Height);
+            }
         }
         #endregion
         #region Static Query

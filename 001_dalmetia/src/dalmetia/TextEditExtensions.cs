@@ -13,6 +13,8 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BeUsedAsDecimal(this TextEdit first, int mean_attr = 3)
         {
+            // 同 LineEditEx.BeUsedAsDecimal: 3 位小数为 "#0.000"
+            first.BeUsedAsNum("#0." + new string('0', mean_attr));
         }
         #endregion
 
@@ -20,6 +22,7 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BeUsedAsInt32Num(this TextEdit instance)
         {
+            instance.BeUsedAsNum("d");
         }
         #endregion
 
@@ -27,6 +30,16 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BeUsedAsInt64Num(this TextEdit config)
         {
+            config.BeUsedAsNum("d");
+        }
+
+        static void BeUsedAsNum(this TextEdit edit, string mask)
+        {
+            edit.Properties.CharacterCasing = CharacterCasing.Normal;
+            edit.Properties.EditFormat.FormatString = mask;
+            edit.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            edit.Properties.Mask.EditMask = mask;
+            edit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
         }
         #endregion
         #region Static Query

@@ -70,7 +70,8 @@ namespace dalmetia
         /// <param name="value"></param>
         public static void BindEvent_SwitchToEnglishInput(this DevExpress.XtraEditors.TextEdit value)
         {
-
+            // 获得焦点时关闭输入法
+            value.Enter += (sender, e) => value.ImeMode = ImeMode.Off;
         }
     }
 }

@@ -37,6 +37,7 @@ namespace dalmetia
         /// <returns></returns>
         public static void ClearSession(this TileView view, bool iscust)
         {
+            view.ClearColumnsFilter();
         }
     }
 }

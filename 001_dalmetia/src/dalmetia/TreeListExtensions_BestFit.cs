@@ -23,9 +23,7 @@ namespace dalmetia
             {
                 label.Text = column.Caption;
                 column.Width = label.CalcBestSize().Width + 48;
-                // Every column ends hidden here, so the widths apply only once a column is shown
-                // again.
-                column.Visible = false;
+                column.Visible = true;
             }
         }
 

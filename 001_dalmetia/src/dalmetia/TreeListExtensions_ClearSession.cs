@@ -7,11 +7,14 @@ namespace dalmetia
     {
 
         /// <summary>
-        /// Always returns 0 and leaves the tree unchanged, whatever the arguments.
+        /// 清空节点 (isrole 时连同列), 返回清除的节点数
         /// </summary>
         public static int ClearSession(this TreeList res, int remove_VISAt, bool isrole)
         {
-            return 0;
+            int count = res.GetNodeList().Count;
+            res.Nodes.Clear();
+            if (isrole) res.Columns.Clear();
+            return count;
         }
 
     }

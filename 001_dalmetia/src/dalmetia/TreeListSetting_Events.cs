@@ -25,6 +25,7 @@ namespace dalmetia
         /// </summary>
         public static void BindEvent_AutoSelectRelNodes(this TreeList def, Action<TreeListNode, bool> ivk = null, Action<List<int>, bool> role = null)
         {
+            new TreeListAutoRelSelector(def, ivk ?? ((n, b) => { }), role ?? ((l, b) => { })).BindEvent_AutoSelectRelNodes();
         }
 
         /// <summary>

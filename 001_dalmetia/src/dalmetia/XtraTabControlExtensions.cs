@@ -1,3 +1,5 @@
+using System.Linq;
+using DevExpress.Utils;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
 
@@ -16,6 +18,7 @@ namespace dalmetia
         /// <param name="i">控件实体</param> <param name="includemap">值为true，将显示头部，值为false，将不显示。</param>
         public static void SetTabHeaderVisibleEx(this XtraTabControl i, bool includemap)
         {
+            i.ShowTabHeader = includemap ? DefaultBoolean.True : DefaultBoolean.False;
         }
 
         /// <summary>
@@ -24,7 +27,7 @@ namespace dalmetia
         /// <param name="reference">控件实体</param> <returns>true（如果页面页眉可见）；否则，为false</returns>
         public static bool GetTabHeaderVisibleEx(this XtraTabControl reference)
         {
-            return true;
+            return reference.ShowTabHeader != DefaultBoolean.False;
         }
     }
 
@@ -41,6 +44,13 @@ namespace dalmetia
         /// <param name="value">控件实体</param> <param name="visitor">选择开始边界索引，-1表示不限制边界</param> <returns>实现指定接口的页面</returns>
         public static T GetIfc<T>(this XtraTabControl value, int visitor = -1) where T :class
         {
+            // 页面本身或其中的控件实现 T
+            for (int i = System.Math.Max(0, visitor); i < value.TabPages.Count; i++)
+            {
+                var page = value.TabPages[i];
+                T found = page as T ?? page.Controls.OfType<T>().FirstOrDefault();
+                if (found != null) return found;
+            }
             return null;
         }
     }
@@ -57,6 +67,8 @@ namespace dalmetia
         /// <param name="spec">控件实体</param> <returns>true（如果切换到上个XtraTabPage.Text成功）；否则，为false</returns>
         public static bool GotoPreviousPageEx(this XtraTabControl spec)
         {
+            if (spec.IsFirstPageEx()) return false;
+            spec.SelectedTabPageIndex--;
             return true;
         }
 
@@ -66,6 +78,8 @@ namespace dalmetia
         /// <param name="reference">控件实体</param> <returns>true（如果切换到下个XtraTabPage.Text成功）；否则，为false</returns>
         public static bool GotoNextPageEx(this XtraTabControl reference)
         {
+            if (reference.IsLastPageEx()) return false;
+            reference.SelectedTabPageIndex++;
             return true;
         }
 
@@ -75,7 +89,7 @@ namespace dalmetia
         /// <param name="reference">控件实体</param> <returns>true（如果当前标签页是首个标签页）；否则，为false</returns>
         public static bool IsFirstPageEx(this XtraTabControl reference)
         {
-            return true;
+            return reference.SelectedTabPageIndex <= 0;
         }
 
         /// <summary>
@@ -84,7 +98,7 @@ namespace dalmetia
         /// <param name="first">控件实体</param> <returns>true（如果当前标签页是最后个标签页）；否则，为false</returns>
         public static bool IsLastPageEx(this XtraTabControl first)
         {
-            return true;
+            return first.SelectedTabPageIndex >= first.TabPages.Count - 1;
         }
     }
 }
