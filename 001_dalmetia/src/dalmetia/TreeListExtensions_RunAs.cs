@@ -90,10 +90,10 @@ namespace dalmetia
             // Validation runs before any option is changed on the control.
             treeList.ValidateRunAs(reg);
 
-            // Cases compare the whole value, so a combination of flags enters a block only if it
-            // equals one of these labels; otherwise only the calculation step and the stored mode
-            // below apply.
-            switch (reg)
+            // Cases compare the value without its Disable/Enable option bits (read in the 数据模式
+            // block), so any other combination of flags enters a block only if it equals one of
+            // these labels; otherwise only the calculation step and the stored mode below apply.
+            switch (reg & ~(RA_Mask_DisableOpts | RA_Mask_EnableOpts))
             {
                 case EGridViewRunAs.只读无状态:
                     {
