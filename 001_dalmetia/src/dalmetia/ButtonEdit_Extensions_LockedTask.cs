@@ -24,7 +24,11 @@ namespace dalmetia
 
         public static async Task DoLockedTaskAsync(this ButtonEdit button1, Func<Task> act)
         {
+            button1.Enabled = false;
+            button1.Cursor = System.Windows.Forms.Cursors.WaitCursor;
             await act();
+            button1.Enabled = true;
+            button1.Cursor = System.Windows.Forms.Cursors.Arrow;
         }
     }
 }

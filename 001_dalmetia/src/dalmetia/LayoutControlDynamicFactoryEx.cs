@@ -291,9 +291,7 @@ namespace dalmetia
             uiBase.AppearanceItemCaption.TextOptions
                  .HAlignment = DevExpress.Utils.HorzAlignment.Near;
             uiBase.Height = sum_map;
-            // The single-int Point constructor takes X from the low 16 bits and Y from the high 16
-            // bits. 100 gives (100, 0), while 65536 gives (0, 1).
-            uiBase.Location = new System.Drawing.Point(init_Ptr);
+            uiBase.Location = new System.Drawing.Point(init_Ptr, 0);
             return uiBase;
         }
 
