@@ -15,7 +15,7 @@ namespace DevExpress.XtraTab
         public XtraTabPage(string text) : base(text) { }
     }
 
-    public class XtraTabControl : TabControl
+    public partial class XtraTabControl : TabControl
     {
         const int CloseW = 14;
         ClosePageButtonShowMode closeMode;
