@@ -30,6 +30,7 @@ namespace DevExpress.XtraBars
         public bool Enabled { get => enabled; set { enabled = value; Sync(); } }
         public event ItemClickEventHandler ItemClick;
 
+        public void PerformClick() => OnClick(null);
         internal void OnClick(BarItemLink link) => ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
 
         void Sync()
@@ -91,6 +92,7 @@ namespace DevExpress.XtraBars
         public PopupMenu(IContainer container) : this() { container?.Add(this); }
         public BarManager Manager { get; set; }
         public BarItemLinkCollection ItemLinks { get; }
+        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
 
         internal void AddEntry(BarItemLink link)
         {

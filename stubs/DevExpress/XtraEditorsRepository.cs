@@ -64,6 +64,14 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void CustomDisplayTextEventHandler(object sender, CustomDisplayTextEventArgs e);
 
+    public class ChangingEventArgs : CancelEventArgs
+    {
+        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
+        public object OldValue { get; }
+        public object NewValue { get; set; }
+    }
+    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
+
     public class RadioGroupItem
     {
         internal Action Changed;
@@ -146,8 +154,16 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public BorderStyles BorderStyle { get => border; set { border = value; Changed(); } }
         BorderStyles border = BorderStyles.Default;
+        public object Tag { get; set; }
         public event EventHandler EditValueChanged;
+        public event ChangingEventHandler EditValueChanging;
         internal void RaiseEditValueChanged(object sender) => EditValueChanged?.Invoke(sender, EventArgs.Empty);
+        internal bool RaiseEditValueChanging(object sender, object oldValue, object newValue)
+        {
+            var e = new ChangingEventArgs(oldValue, newValue);
+            EditValueChanging?.Invoke(sender, e);
+            return !e.Cancel;
+        }
         public void BeginInit() { }
         public void EndInit() { Changed(); }
     }

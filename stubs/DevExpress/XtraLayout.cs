@@ -146,6 +146,7 @@ namespace DevExpress.XtraLayout
         public bool GroupBordersVisible { get; set; } = true;
 
         public LayoutControlItem AddItem() => (LayoutControlItem)AddItem(new LayoutControlItem());
+        public LayoutControlGroup AddGroup() => (LayoutControlGroup)AddItem(new LayoutControlGroup());
         public LayoutControlItem AddItem(string text, Control control)
         {
             var item = new LayoutControlItem { Text = text ?? "" };
