@@ -46,11 +46,39 @@ namespace app
 
   public bool DoStart()
   {
+   lock (m_Printer)
+   {
+    SetLog(AppLog.SystemLog);
+    // 其余 log4net 日志（按类型取的 logger）写到运行日志
+    var repo = (log4net.Repository.Hierarchy.Hierarchy)LogManager.GetRepository(typeof(AppStart).Assembly);
+    foreach (var a in ((log4net.Repository.Hierarchy.Logger)AppLog.RLog.Logger).Appenders)
+     if (!repo.Root.Appenders.Contains(a)) repo.Root.AddAppender(a);
+    PopSerializer();
+    m_Producer.Info("程序启动");
+    // 主窗口建立后再登记到本地服务
+    System.Windows.Forms.Application.Idle += StartClient;
+   }
    return true;
+  }
+
+  static void StartClient(object sender, System.EventArgs e)
+  {
+   if (WCFClientInit.m_MainFrame == null || !WCFClientInit.m_MainFrame.IsHandleCreated)
+    return;
+   System.Windows.Forms.Application.Idle -= StartClient;
+   string msg = "";
+   if (!WCFClientInit.Init(ref msg))
+    LogHelper.AddRedLog("本地服务连接失败：" + msg);
+   WelcomeHelper.SendVersionMsg();
   }
 
   public bool DoEnd()
   {
+   lock (m_Printer)
+   {
+    AppCookieSetting.GetRef().SaveCookies();
+    m_Producer?.Info("程序退出");
+   }
    return true;
   }
 

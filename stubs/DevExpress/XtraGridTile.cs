@@ -19,7 +19,7 @@ namespace DevExpress.XtraGrid.Views.Tile
         public int GroupId { get; set; }
     }
 
-    public class TileView : ColumnView
+    public partial class TileView : ColumnView
     {
         static readonly Size Tile = new Size(200, 72);
         const int Gap = 8;
@@ -46,6 +46,7 @@ namespace DevExpress.XtraGrid.Views.Tile
             panel.Paint += Draw;
             panel.Resize += (s, e) => UpdateViewControl();
             panel.DoubleClick += (s, e) => RaiseDoubleClick();
+            panel.MouseDown += (s, e) => { var h = CalcHitInfo(e.Location); if (h.InItem) FocusedRowHandle = h.RowHandle; };
             return panel;
         }
 
@@ -63,7 +64,6 @@ namespace DevExpress.XtraGrid.Views.Tile
             if (DrawEmptyForeground(e.Graphics, panel.ClientRectangle)) return;
             int perRow = Math.Max(1, (panel.ClientSize.Width - Gap) / (Tile.Width + Gap));
             var columns = VisibleColumns.ToArray();
-            Font font = Appearance.Font;
             for (int i = 0; i < RowCount; i++)
             {
                 var r = new Rectangle(Gap + i % perRow * (Tile.Width + Gap), Gap + i / perRow * (Tile.Height + Gap) + panel.AutoScrollPosition.Y, Tile.Width, Tile.Height);
@@ -71,7 +71,7 @@ namespace DevExpress.XtraGrid.Views.Tile
                 e.Graphics.FillRectangle(SystemBrushes.Control, r);
                 e.Graphics.DrawRectangle(SystemPens.ControlDark, r);
                 string text = string.Join("\n", columns.Select(c => Convert.ToString(GetRowCellValue(i, c))));
-                e.Graphics.DrawString(text, font, SystemBrushes.ControlText, Rectangle.Inflate(r, -4, -4));
+                e.Graphics.DrawString(text, panel.Font, SystemBrushes.ControlText, Rectangle.Inflate(r, -4, -4));
             }
         }
 
