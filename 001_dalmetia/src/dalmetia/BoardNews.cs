@@ -36,6 +36,16 @@ namespace dalmetia
         public BoardNews()
         {
             this.InitializeComponent();
+            _Specification = 3000;
+            timer1.Tick += CalculateMap;
+            timer2.Tick += ResolveMap;
+            timer2.Interval = 20;
+            foreach (var c in new System.Windows.Forms.Control[] { labelControl1, labelControl2, simpleButton1 })
+            {
+                c.Click += PrepareMap;
+                c.MouseEnter += CountMap;
+                c.MouseLeave += GetMap;
+            }
         }
 
         /// <summary>
@@ -46,10 +56,13 @@ namespace dalmetia
         {
             get
             {
-                return null;
+                return request;
             }
             set
             {
+                request = value ?? new JArray();
+                _List = 0;
+                LoginMap();
             }
         }
 
@@ -61,10 +74,11 @@ namespace dalmetia
         {
             get
             {
-                return (Color)(object)null;
+                return BackColor;
             }
             set
             {
+                BackColor = labelControl1.BackColor = labelControl2.BackColor = value;
             }
         }
 
@@ -76,10 +90,12 @@ namespace dalmetia
         {
             get
             {
-                return 0;
+                return _Specification;
             }
             set
             {
+                _Specification = value;
+                LoginMap();
             }
         }
 
@@ -87,16 +103,31 @@ namespace dalmetia
         {
             get
             {
-                return null;
+                return request.Count == 0 ? null : (string)request[_List]["id"];
             }
         }
 
+        // 消息 i 的显示文字
+        private string MsgText(int i) => request.Count == 0 ? "" : (string)request[i % request.Count]["title"];
+
+        // 切换时间到: 下一条放在下方, 开始上移
         private void CalculateMap(object v, EventArgs attr)
         {
+            timer1.Stop();
+            labelControl2.Text = MsgText(_List + 1);
+            labelControl2.Top = labelControl1.Top + Height;
+            timer2.Start();
         }
 
+        // 上移一步, 下一条到位后成为当前消息
         private void ResolveMap(object last, EventArgs pred)
         {
+            labelControl1.Top -= 2;
+            labelControl2.Top -= 2;
+            if (labelControl2.Top > 5) return;
+            timer2.Stop();
+            _List = (_List + 1) % Math.Max(request.Count, 1);
+            LoginMap();
         }
 
         /// <summary>
@@ -108,30 +139,46 @@ namespace dalmetia
         {
             add
             {
+                _Bridge += value;
             }
             remove
             {
+                _Bridge -= value;
             }
         }
 
         private void PrepareMap(object param, EventArgs second)
         {
+            _Bridge?.Invoke(this, second);
         }
 
+        // 鼠标离开: 继续轮换
         private void GetMap(object res, EventArgs vis)
         {
+            timer1.Enabled = request.Count > 1;
         }
 
+        // 鼠标停留: 暂停轮换
         private void CountMap(object asset, EventArgs pred)
         {
+            timer1.Stop();
         }
 
         protected override void Dispose(Boolean canvalue)
         {
+            if (canvalue && components != null)
+                components.Dispose();
+            base.Dispose(canvalue);
         }
 
+        // 显示当前消息, 多于一条时按间隔轮换
         private void LoginMap()
         {
+            labelControl1.Text = MsgText(_List);
+            labelControl1.Top = 5;
+            labelControl2.Top = 5 + Height;
+            timer1.Interval = Math.Max(_Specification, 1);
+            timer1.Enabled = request.Count > 1;
         }
     }
 }

@@ -36,35 +36,44 @@ namespace dalmetia
         /// <summary>
         /// Write-only, like LogMsg and VipEndTime, so callers cannot read the value back.
         /// </summary>
-        public string VersionStr { set {  } }
+        public string VersionStr { set { LbVersion.Text = "Ver：" + value; } }
 
-        public string LogMsg { set { } }
+        public string LogMsg { set { LbLog.Text = value; } }
 
-        public string VipEndTime { set { } }
+        public string VipEndTime { set { LbVipTime.Text = value; LbVipTime.Visible = !string.IsNullOrEmpty(value); } }
 
         public string OfficeUrl
         {
             set
             {
+                dpt = value;
+                LbOfficeUrl.Text = value;
             }
 
-            get { return null; }
+            get { return dpt; }
         }
 
         public void SetLog(string msg, Color pol)
         {
+            LbLog.Text = msg;
+            LbLog.LinkColor = LbLog.ForeColor = pol;
         }
 
         private void LbOfficeUrl_Click(object sender, EventArgs e)
         {
+            if (!string.IsNullOrEmpty(dpt))
+                System.Diagnostics.Process.Start(dpt);
         }
 
         private void LbOfficeCode_DoubleClick(object sender, EventArgs e)
         {
+            Clipboard.SetText(LbOfficeCode.Text);
+            toolTip1.Show("已复制: " + LbOfficeCode.Text, this, 0, -40, 2000);
         }
 
         private void LbOfficeUrl_MouseLeave(object sender, EventArgs e)
         {
+            toolTip1.Hide(this);
         }
 
         /// <summary>
@@ -183,6 +192,8 @@ namespace dalmetia
             this.LbOfficeCode.Size = new System.Drawing.Size(79, 19);
             this.LbOfficeCode.Spring = true;
             this.LbOfficeCode.Text = "000000";
+            this.LbOfficeCode.DoubleClick += new System.EventHandler(this.LbOfficeCode_DoubleClick);
+            this.LbOfficeCode.DoubleClickEnabled = true;
             // 
             // LbOfficeThe
             // 

@@ -317,6 +317,8 @@ namespace dalmetia
             m_Checked = false;
             m_SelectedStyle = BrivonorBtnStyleEnum.Primary;
             m_UnSelectedStyle = BrivonorBtnStyleEnum.UnUseBackColor;
+            m_SelectedColor = BrivonorPublicConst.GetStyleColor(m_SelectedStyle);
+            m_UnSelectedColor = BrivonorPublicConst.GetStyleColor(m_UnSelectedStyle);
 
             this.m_LblFont = BrivonorPublicConst.DefaultMainFont;
 
@@ -328,6 +330,7 @@ namespace dalmetia
             BrivonorOptionBtn.TestClient(this, BrivonorOptionBtn.DefineClient(this));
             //设置基本样式
             setStyle();
+            lbl.Click += OnBtnClick;
 
         }
         /// <summary>
@@ -335,6 +338,13 @@ namespace dalmetia
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+        // 点击: 选中本按钮 (同时取消其它按钮) 并触发 BtnClick
+        private void OnBtnClick(object sender, EventArgs e)
+        {
+            Checked = true;
+            m_BtnClick?.Invoke(this, e);
+        }
+
         private void OnBtnMouseDown(object sender, EventArgs e)
         {
             //移动背景、边框颜色

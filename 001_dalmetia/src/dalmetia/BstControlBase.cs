@@ -39,6 +39,18 @@ namespace dalmetia
         /// <param name="e"></param>
         protected override void OnPaint(PaintEventArgs e)
         {
+            base.OnPaint(e);
+            if (!Border) return;
+            var rect = new Rectangle(0, 0, Width - 1, Height - 1);
+            e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
+            using (var path = Radius && radius > 0 ? GetOutlineBounds(rect, radius) : null)
+            {
+                if (fillColor != BackColor && fillColor != Color.Transparent && !fillColor.IsEmpty)
+                    using (var brush = new SolidBrush(fillColor))
+                        if (path != null) e.Graphics.FillPath(brush, path); else e.Graphics.FillRectangle(brush, rect);
+                using (var pen = new Pen(borderColor, System.Math.Max(borderWidth, 1)))
+                    if (path != null) e.Graphics.DrawPath(pen, path); else e.Graphics.DrawRectangle(pen, rect);
+            }
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace dalmetia
         /// </summary>
         public new string ToString()
         {
-            return null;
+            return BestDateTime.ToString("yyyy-MM-dd HH:mm:ss");
         }
 
         /// <summary>

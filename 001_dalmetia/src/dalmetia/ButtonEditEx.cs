@@ -26,7 +26,7 @@ namespace dalmetia
         /// <summary>
         /// 字体颜色
         /// </summary>
-        private System.Drawing.Color m_ForeColor;
+        private System.Drawing.Color m_ForeColor = SystemColors.WindowText;
         /// <summary>
         /// 按钮控件的工作状态
         /// </summary>
@@ -190,6 +190,7 @@ namespace dalmetia
             set
             {
                 m_WorkStatus = value;
+                SetEditStyle();
                 this.Refresh();
             }
         }
@@ -279,6 +280,7 @@ namespace dalmetia
             {
                 this.Refresh();
             }));
+            m_Validating?.Invoke(this, e);
         }
 
         void OnEditLeave(object sender, EventArgs e)
@@ -293,6 +295,7 @@ namespace dalmetia
             {
                 this.Invoke((EventHandler)(delegate { this.Refresh(); }));
             }
+            m_Leave?.Invoke(this, e);
         }
 
         void OnEditLostFocus(object sender, EventArgs e)

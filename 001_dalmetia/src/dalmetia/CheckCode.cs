@@ -23,7 +23,7 @@ namespace dalmetia
         /// <summary>
         /// 显示验证码中的字符个数
         /// </summary>
-        private int m_CharCount;
+        private int m_CharCount = 4;
         /// <summary>
         /// 验证码图片保存路径
         /// </summary>
@@ -41,7 +41,7 @@ namespace dalmetia
         {
             get { return m_CharCount; }
             // Stored without validation; RefreshCode passes the value as given to the image call.
-            set { m_CharCount = value; }
+            set { m_CharCount = value; RefreshCode(); }
         }
         #endregion
 
@@ -51,6 +51,7 @@ namespace dalmetia
         public CheckCode()
         {
             InitializeComponent();
+            LoadCode();
         }
 
 
@@ -74,6 +75,7 @@ namespace dalmetia
         {
             if (CheckCode.WriteClient())
                 pictureEdit1.BackColor = Color.Red;
+            RefreshCode();
         }
 
         void RefreshCode()

@@ -16,9 +16,14 @@ namespace dalmetia
         /// <returns></returns>
         public static string GetCaptionTitle(EDialogRunMode task, string col)
         {
-            // Returns null for every mode and text. Concatenation then drops it, but calling a
-            // member on it throws.
-            return null;
+            switch (task)
+            {
+                case EDialogRunMode.eAddMode: return "添加" + col;
+                case EDialogRunMode.eCopyAddModel: return "复制添加" + col;
+                case EDialogRunMode.eMofifyMode: return "修改" + col;
+                case EDialogRunMode.eReadOnlyMode: return "查看" + col;
+                default: return col;
+            }
         }
 
         public DialogHelper()

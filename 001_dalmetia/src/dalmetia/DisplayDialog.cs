@@ -24,6 +24,18 @@ namespace dalmetia {
         static DisplayDialog m_instance;
 
         public DisplayDialog() {
+            components = new Container();
+            timer = new Timer(components);
+            labelControl = new LabelControl { Dock = DockStyle.Fill, AutoSize = false, TextAlign = System.Drawing.ContentAlignment.MiddleCenter };
+            timer.Tick += ResolveCustomer;
+            labelControl.Click += CalcCustomer;
+            Shown += CalculateCustomer;
+            Controls.Add(labelControl);
+            FormBorderStyle = FormBorderStyle.None;
+            StartPosition = FormStartPosition.CenterScreen;
+            ShowInTaskbar = false;
+            TopMost = true;
+            ClientSize = new System.Drawing.Size(320, 80);
         }
 
         /// <summary>
@@ -33,21 +45,27 @@ namespace dalmetia {
         /// <param name="indexOf_reg"></param>
         /// <returns></returns>
         public bool Setting(string item, int indexOf_reg = 2) {
-            // Returns true for any text and any indexOf_reg, including its default of 2, so the
-            // result cannot signal failure.
+            // indexOf_reg: 显示的秒数, 计时从窗口显示时开始
+            labelControl.Text = item;
+            timer.Interval = System.Math.Max(1, indexOf_reg) * 1000;
             return true;
         }
 
         private void CalcCustomer(object sender, EventArgs e) {
+            Close();
         }
         private void CalculateCustomer(object sender, EventArgs e) {
+            timer.Start();
         }
         private void ResolveCustomer(object sender, EventArgs e) {
+            timer.Stop();
+            Close();
         }
         /// <summary>
         /// 设置字体大小
         /// </summary>
         public void SetFontSize(float i) {
+            labelControl.Font = new System.Drawing.Font(labelControl.Font.FontFamily, i);
         }
 
         /// <summary>
@@ -55,6 +73,9 @@ namespace dalmetia {
         /// </summary>
         /// <param name="identreguired"></param>
         protected override void Dispose(bool identreguired) {
+            if (identreguired && components != null)
+                components.Dispose();
+            base.Dispose(identreguired);
         }
 
         /// <summary>

@@ -29,7 +29,16 @@ namespace dalmetia
         /// <returns></returns>
         public override string GetLocalizedString(StringId id)
         {
-            return id.ToString();
+            switch (id)
+            {
+                case StringId.OK: return "确定";
+                case StringId.Cancel: return "取消";
+                case StringId.CaptionError: return "错误";
+                case StringId.InvalidValueText: return "无效的值";
+                case StringId.CheckChecked: return "选中";
+                case StringId.CheckUnchecked: return "未选中";
+                default: return base.GetLocalizedString(id);
+            }
         }
     }
 }

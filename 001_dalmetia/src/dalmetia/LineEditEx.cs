@@ -28,6 +28,8 @@ namespace dalmetia
         /// </summary>
         private bool _readOnly;
 
+        private bool m_EnabledMouseEffect = true;
+
         /// <summary>
         /// 字体颜色
         /// </summary>
@@ -102,10 +104,11 @@ namespace dalmetia
         {
             get
             {
-                return true;
+                return m_EnabledMouseEffect;
             }
             set
             {
+                m_EnabledMouseEffect = value;
             }
         }
 

@@ -90,9 +90,9 @@ namespace dalmetia
 
         protected virtual void OnPageChanged(EventArgs e)
         {
-            // Handlers receive the current page size.
+            // Handlers receive the current page index (0-based).
             if (PageChanged != null)
-                PageChanged(this, new PageChangedEventArgs(pageSize));
+                PageChanged(this, new PageChangedEventArgs(CurrentPageIndex));
         }
 
 
@@ -273,10 +273,8 @@ namespace dalmetia
             {
                 return;
             }
-            // The first placeholder receives the row count of listData, or 0 when listData is
-            // absent.
             lblPageInfo.Text = String.Format("第{0}页 (共{1}条记录，第{2}/{3}页)",
-                pagerInfo == null || pagerInfo.listData == null ? 0 : pagerInfo.listData.Rows.Count,
+                firstLow,
                 RecordCount,
                 firstLow,
                 PageCount
@@ -374,13 +372,12 @@ namespace dalmetia
                 pagerInfo.PageSize = size;
             }
             // Restarts at the first page because the old index may exceed the new page count.
-            // PageChanged then reports the new size.
             CurrentPageIndex = 0;
             InitPageInfo(RecordCount);
 
             if (PageChanged != null)
             {
-                PageChanged(this, new PageChangedEventArgs(pageSize));
+                PageChanged(this, new PageChangedEventArgs(CurrentPageIndex));
             }
         }
 

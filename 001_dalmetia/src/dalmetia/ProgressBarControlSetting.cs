@@ -17,9 +17,8 @@ namespace dalmetia
             pb.Properties.PercentView = false;
             pb.Properties.CustomDisplayText += delegate (object o, CustomDisplayTextEventArgs e) {
 
-                // EditValue is read as a percentage of Maximum and truncated. For example, Maximum
-                // 200 with EditValue 25 gives 50, shown as 任务进度(50/200).
-                int pos = (int)(pb.Properties.Maximum * pb.EditValue.ToDecimal() / 100);
+                // EditValue is the position, e.g. Maximum 200 with EditValue 25 shows 任务进度(25/200).
+                int pos = (int)pb.EditValue.ToDecimal();
                 e.DisplayText = string.Format($"{colName}({pos}/{pb.Properties.Maximum})");
             };
       

@@ -33,6 +33,53 @@ namespace dalmetia
 
 		public SCrossPageData CrossPageData{ get; set; }
 
+		public SelectDialog()
+		{
+			InitializeComponent();
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			if (CrossPageData == null) return;
+			this.Text = CrossPageData.sCaption;
+			selectDialogControl.LoadOptions(CrossPageData.JsonData);
+		}
+
+		/// <summary>
+		/// 把勾选的选项交给 RefreshPageAction, 成功则 close 为 true 时关闭
+		/// </summary>
+		private bool ApplySelected(bool close)
+		{
+			var ok = CrossPageData?.RefreshPageAction?.Invoke(selectDialogControl.GetSelected()) ?? true;
+			messageLabel.Text = ok ? "已应用" : "应用失败";
+			if (ok && close) { DialogResult = System.Windows.Forms.DialogResult.OK; Close(); }
+			return ok;
+		}
+
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+			this.okButton = new SimpleButton { Text = "确定", Dock = System.Windows.Forms.DockStyle.Right, Width = 80 };
+			this.serverButton = new SimpleButton { Text = "应用", Dock = System.Windows.Forms.DockStyle.Right, Width = 80 };
+			this.restoreButton = new SimpleButton { Text = "还原", Dock = System.Windows.Forms.DockStyle.Right, Width = 80 };
+			this.messageLabel = new LabelControl { Dock = System.Windows.Forms.DockStyle.Fill };
+			this.scrollableControl = new XtraScrollableControl { Dock = System.Windows.Forms.DockStyle.Fill, AutoScroll = true };
+			this.selectDialogControl = new SelectDialogControl { Dock = System.Windows.Forms.DockStyle.Top };
+			var bottom = new System.Windows.Forms.Panel { Dock = System.Windows.Forms.DockStyle.Bottom, Height = 30 };
+			bottom.Controls.AddRange(new System.Windows.Forms.Control[] { messageLabel, restoreButton, serverButton, okButton });
+			this.scrollableControl.Controls.Add(selectDialogControl);
+			this.okButton.Click += (s, e) => ApplySelected(true);
+			this.serverButton.Click += (s, e) => ApplySelected(false);
+			this.restoreButton.Click += (s, e) => selectDialogControl.LoadOptions(CrossPageData?.JsonData);
+			this.Controls.Add(scrollableControl);
+			this.Controls.Add(bottom);
+			this.AcceptButton = okButton;
+			this.ClientSize = new System.Drawing.Size(420, 320);
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.Name = "SelectDialog";
+		}
+
 		/// <summary>
 		/// Managed components are released only on an explicit Dispose call (allowvalue true), not
 		/// during finalization, when they may already be collected; base.Dispose runs in both

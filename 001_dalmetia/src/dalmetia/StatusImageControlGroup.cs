@@ -7,6 +7,9 @@ namespace dalmetia
     /// </summary>
     public class StatusImageControlGroup
     {
+        // 每个控件当前的组处理器, 再次分组时先移除旧的
+        static readonly System.Collections.Generic.Dictionary<StatusImageControl, EventHandler> s_Handlers = new System.Collections.Generic.Dictionary<StatusImageControl, EventHandler>();
+
         /// <summary>
         /// StatusImageControl按钮组
         /// </summary>
@@ -32,7 +35,9 @@ namespace dalmetia
                     arguments((sender as StatusImageControl), e);
                     (sender as StatusImageControl).Checked = (true);
                 };
-                ctlList[index].BtnClick -= iterator;
+                if (s_Handlers.TryGetValue(ctlList[index], out var old))
+                    ctlList[index].BtnClick -= old;
+                s_Handlers[ctlList[index]] = iterator;
                 ctlList[index].BtnClick += iterator;
             }
         }

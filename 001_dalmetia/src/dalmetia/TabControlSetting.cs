@@ -6,7 +6,7 @@ namespace dalmetia
         /// <summary>
         /// Hides the headers. Flat buttons sized 0 by 1 are practically invisible.
         /// </summary>
-        public  static void ShowTabOption(System.Windows.Forms.TabControl def)
+        public  static void HidTabOption(System.Windows.Forms.TabControl def)
         {
             //隐藏头部
             def.Appearance = System.Windows.Forms.TabAppearance.FlatButtons;
@@ -15,9 +15,11 @@ namespace dalmetia
             def.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
         }
 
-        public static void HidTabOption(System.Windows.Forms.TabControl info)
+        public static void ShowTabOption(System.Windows.Forms.TabControl info)
         {
-            // Only SizeMode changes here. Appearance and ItemSize keep whatever was set before.
+            //显示头部
+            info.Appearance = System.Windows.Forms.TabAppearance.Normal;
+            info.ItemSize = System.Drawing.Size.Empty;
             info.SizeMode = System.Windows.Forms.TabSizeMode.FillToRight;
         }
     }
