@@ -137,7 +137,6 @@ namespace tests.dalmetia_controls
         public void EditorsRaiseClickAndClear() => Sta(() =>
         {
             var b = new ButtonEditEx { NullValuePrompt = "请输入" };
-            b.ButtonEditControl.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton());
             int clicks = 0;
             b.BtnClick += (s, e) => clicks++;
             On(All(b.ButtonEditControl).OfType<Label>().First(x => x.Text == "..."), "OnClick", EventArgs.Empty);

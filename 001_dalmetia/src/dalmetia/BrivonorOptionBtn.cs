@@ -338,6 +338,12 @@ namespace dalmetia
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+        protected override void RefreshLbl()
+        {
+            lbl.ForeColor = m_BtnForeColor;
+            base.RefreshLbl();
+        }
+
         // 点击: 选中本按钮 (同时取消其它按钮) 并触发 BtnClick
         private void OnBtnClick(object sender, EventArgs e)
         {

@@ -57,7 +57,7 @@ namespace dalmetia
         public void AddContent(string param, Control pol)
         {
             pol.Dock = DockStyle.Fill;
-            AddRow(new Label { Text = param, AutoSize = true, Anchor = AnchorStyles.Right }, pol);
+            AddRow(new Label { Text = param, AutoSize = true, Anchor = AnchorStyles.Top | AnchorStyles.Right, Margin = new Padding(3, 6, 3, 3) }, pol);
         }
 
         public void AddHLine()
