@@ -29,11 +29,9 @@ namespace DevExpress.XtraLayout
     public class OptionsTableLayoutItem
     {
         internal Action Changed;
-        int col, row, colSpan = 1, rowSpan = 1;
+        int col, row;
         public int ColumnIndex { get => col; set { col = value; Changed?.Invoke(); } }
         public int RowIndex { get => row; set { row = value; Changed?.Invoke(); } }
-        public int ColumnSpan { get => colSpan; set { colSpan = Math.Max(1, value); Changed?.Invoke(); } }
-        public int RowSpan { get => rowSpan; set { rowSpan = Math.Max(1, value); Changed?.Invoke(); } }
         public bool IsFocusable { get; set; } = true;
     }
 
@@ -65,15 +63,14 @@ namespace DevExpress.XtraLayout
         public ILayoutControl Owner => Parent != null ? Parent.Owner : rootOwner;
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public OptionsTableLayoutItem OptionsTableLayout { get; } = new OptionsTableLayoutItem();
-        public Size MinSize { get; set; }
-        public Size MaxSize { get; set; }
+        Size min, max;
+        public Size MinSize { get => min; set { min = value; Changed(); } }
+        public Size MaxSize { get => max; set { max = value; Changed(); } }
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public Point Location { get => bounds.Location; set => bounds.Location = value; }
         public Size Size { get => bounds.Size; set { wanted = value; bounds.Size = value; Changed(); } }
         public int Width { get => bounds.Width; set { wanted.Width = value; bounds.Width = value; Changed(); } }
         public int Height { get => bounds.Height; set { wanted.Height = value; bounds.Height = value; Changed(); } }
-        public Padding Padding { get; set; }
-        public Padding Spacing { get; set; }
         internal bool Shown => visibility == LayoutVisibility.Always || visibility == LayoutVisibility.OnlyInRuntime;
         internal bool ShowsCaption => textVisible && text.Length > 0;
         public void BeginInit() { }
@@ -114,20 +111,14 @@ namespace DevExpress.XtraLayout
         public SimpleSeparator() { wanted.Height = 2; }
     }
 
-    public class SimpleLabelItem : BaseLayoutItem { }
-
     public class ColumnDefinition
     {
-        public ColumnDefinition() { }
-        public ColumnDefinition(double width, SizeType sizeType) { Width = width; SizeType = sizeType; }
         public SizeType SizeType { get; set; } = SizeType.Percent;
         public double Width { get; set; } = 100;
     }
 
     public class RowDefinition
     {
-        public RowDefinition() { }
-        public RowDefinition(double height, SizeType sizeType) { Height = height; SizeType = sizeType; }
         public SizeType SizeType { get; set; } = SizeType.AutoSize;
         public double Height { get; set; } = 100;
     }
@@ -172,12 +163,11 @@ namespace DevExpress.XtraLayout
             if (at < 0) Items.Add(item);
             else Items.Insert(insertType == InsertType.Left || insertType == InsertType.Top ? at : at + 1, item);
             item.Parent = this;
+            if (item is LayoutItem li && li.Control != null && item.Shown) li.Control.Visible = true;
             Owner?.Owner.Adopt(item);
             Changed();
             return item;
         }
-
-        public LayoutControlGroup AddGroup() => (LayoutControlGroup)AddItem(new LayoutControlGroup());
 
         public void Remove(BaseLayoutItem item)
         {
@@ -195,8 +185,6 @@ namespace DevExpress.XtraLayout
         internal IEnumerable<BaseLayoutItem> AllItems() =>
             Items.SelectMany(i => i is LayoutControlGroup g ? new[] { i }.Concat(g.AllItems()) : new[] { i });
     }
-
-    public class TabbedControlGroup : LayoutControlGroup { }
 
     /// <summary>Places the controls of its items: one row per item, caption column on the left; table groups by cell.</summary>
     public class LayoutControl : Panel, ISupportInitialize, ILayoutControl
@@ -241,7 +229,6 @@ namespace DevExpress.XtraLayout
             return item;
         }
         public BaseLayoutItem AddItem(BaseLayoutItem item) => root.AddItem(item);
-        public LayoutControlGroup AddGroup() => root.AddGroup();
 
         public void Remove(BaseLayoutItem item) => item.Parent?.Remove(item);
 
@@ -368,7 +355,7 @@ namespace DevExpress.XtraLayout
                 var t = i.OptionsTableLayout;
                 int c = Math.Min(t.ColumnIndex, nc - 1), rw = Math.Min(t.RowIndex, nr - 1);
                 var cell = new Rectangle(r.X + cols.Take(c).Sum(), r.Y + rows.Take(rw).Sum(),
-                    cols.Skip(c).Take(t.ColumnSpan).Sum(), rows.Skip(rw).Take(t.RowSpan).Sum());
+                    cols[c], rows[rw]);
                 if (i is LayoutControlGroup sub) Arrange(sub, cell);
                 else Place(i, new Rectangle(cell.X + 2, cell.Y, cell.Width - 4, cell.Height), 0);
                 i.bounds = cell;
