@@ -63,7 +63,7 @@ namespace DevExpress.Utils
         public Color BackColor { get => back; set { back = value; Options.UseBackColor = true; Changed?.Invoke(); } }
         public Color ForeColor { get => fore; set { fore = value; Options.UseForeColor = true; Changed?.Invoke(); } }
         public Color BorderColor { get => border; set { border = value; Options.UseBorderColor = true; Changed?.Invoke(); } }
-        public Font Font { get => font; set { font = value; Changed?.Invoke(); } }
+        public Font Font { get => font ?? Control.DefaultFont; set { font = value; Changed?.Invoke(); } }
         public int FontSizeDelta { get => delta; set { delta = value; Changed?.Invoke(); } }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();

@@ -61,7 +61,7 @@ namespace DevExpress.XtraTreeList
         public bool Handled { get; set; }
     }
 
-    public class TreeList : Control
+    public partial class TreeList : Control
     {
         internal readonly TreeView View;
         bool settingCheck;

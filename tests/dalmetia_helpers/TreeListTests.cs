@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using dalmetia;
@@ -86,6 +87,32 @@ namespace tests.dalmetia_helpers
                 Assert.Empty(tree.GetEditColumnListProperty());
                 Assert.All(tree.Columns, c => Assert.False(c.OptionsColumn.AllowSort));
                 Assert.False(tree.OptionsBehavior.ReadOnly);
+            });
+        }
+
+        /// <summary>The row indicator numbers the shown nodes; an empty tree draws its notice in grey.</summary>
+        [Fact]
+        public void IndicatorNumbersRowsAndAnEmptyTreeShowsItsNotice()
+        {
+            Ui.Sta(() =>
+            {
+                var tree = NewTree();
+                var shown = new List<string>();
+                tree.BindEvent_CustomDrawRowIndicator(40, "#");
+                tree.CustomDrawNodeIndicator += (s, e) => shown.Add(e.Info.DisplayText);
+                tree.BindEvent_CustomDrawEmptyForeground("空");
+                using (Ui.Show(tree))
+                {
+                    Application.DoEvents();
+                    Assert.Contains("#1", shown);
+                    tree.Nodes.Clear();
+                    var view = tree.Controls[0];
+                    using (var bmp = new Bitmap(view.Width, view.Height))
+                    {
+                        view.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
+                        Assert.Contains(Enumerable.Range(0, bmp.Width).Select(x => bmp.GetPixel(x, bmp.Height / 2).ToArgb()), c => c != bmp.GetPixel(0, 0).ToArgb());
+                    }
+                }
             });
         }
     }

@@ -16,8 +16,12 @@ namespace dalmetia
         /// <summary>
         /// 树形控件实体 行指示器事件绑定
         /// </summary>
+        /// <param name="indexOf_ord">指示器宽度</param>
+        /// <param name="helper">行号前缀</param>
         public static void BindEvent_CustomDrawRowIndicator(this TreeList last, int indexOf_ord = 50, string helper = null)
         {
+            last.IndicatorWidth = indexOf_ord;
+            last.CustomDrawNodeIndicator += (sender, e) => e.Info.DisplayText = helper + (last.GetNodeRowIndex(e.Node) + 1);
         }
 
         /// <summary>
@@ -34,6 +38,15 @@ namespace dalmetia
         /// <param name="connection">提示内容字样</param>
         public static void BindEvent_CustomDrawEmptyForeground(this TreeList setup, string connection = "没有数据!")
         {
+            setup.CustomDrawEmptyArea += (sender, e) =>
+            {
+                if (setup.Nodes.Count != 0)
+                    return;
+                using (var format = new System.Drawing.StringFormat { Alignment = System.Drawing.StringAlignment.Center, LineAlignment = System.Drawing.StringAlignment.Center })
+                {
+                    e.Graphics.DrawString(connection, e.Appearance.Font, System.Drawing.Brushes.Gray, e.Bounds, format);
+                }
+            };
         }
     }
 }
