@@ -16,7 +16,7 @@ namespace tests.dalmetia_helpers
     public class EditorTests
     {
         internal static void Raise(Control c, string on, System.EventArgs e) =>
-            typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
+            c.GetType().GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
 
         static DragEventArgs Drop(params string[] files) =>
             new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
@@ -110,6 +110,27 @@ namespace tests.dalmetia_helpers
                 combo.AddItems(JArray.Parse("[{data:'甲',id:1},{data:'乙',id:2}]"));
                 Assert.True(combo.SelectItemByValue("2"));
                 Assert.Equal("乙", combo.GetUserText());
+            });
+        }
+
+        /// <summary>The colour combo colours its items with one draw handler however often it is filled.</summary>
+        [Fact]
+        public void ColourComboDrawsItemsInTheirColourOnce()
+        {
+            Ui.Sta(() =>
+            {
+                var combo = new ComboBoxEdit();
+                var colours = new List<MyComboColorItem> { new MyComboColorItem("红", 1, Color.Red) };
+                combo.Properties.SetDataSourceEx(colours);
+                combo.Properties.SetDataSourceEx(colours);
+                var handlers = (System.Delegate)typeof(RepositoryItemComboBox).GetField("drawItem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(combo.Properties);
+                Assert.Single(handlers.GetInvocationList());
+                Color drawn = Color.Empty;
+                combo.Properties.DrawItem += (s, e) => drawn = e.Appearance.ForeColor;
+                using (var bmp = new Bitmap(80, 20))
+                using (var g = Graphics.FromImage(bmp))
+                    Raise(combo, "OnDrawItem", new DrawItemEventArgs(g, combo.Font, new Rectangle(0, 0, 80, 20), 0, DrawItemState.None));
+                Assert.Equal(Color.Red, drawn);
             });
         }
     }

@@ -131,17 +131,20 @@ namespace dalmetia
                 var current = enumerator.Current;
                 def.Items.Add(current);
             }
-            // Each call attaches another DrawItem handler; earlier ones stay attached and also
-            // run.
-            def.DrawItem += (sender, e) =>
+            // One DrawItem handler however often this is called.
+            def.DrawItem -= DrawColorItem;
+            def.DrawItem += DrawColorItem;
+        }
+
+        static void DrawColorItem(object sender, ListBoxDrawItemEventArgs e)
+        {
+            var items = ((DevExpress.XtraEditors.ComboBoxEdit)sender).Properties.Items;
+            // Index is checked against Items, and items that are not MyComboColorItem keep
+            // default colours.
+            if (e.Index >= 0 && e.Index < items.Count && items[e.Index] is MyComboColorItem colorItem)
             {
-                // Index is checked against Items, and items that are not MyComboColorItem keep
-                // default colours.
-                if (e.Index >= 0 && e.Index < def.Items.Count && def.Items[e.Index] is MyComboColorItem colorItem)
-                {
-                    e.Appearance.ForeColor = colorItem.ColorObj;
-                }
-            };
+                e.Appearance.ForeColor = colorItem.ColorObj;
+            }
         }
     }
 }
