@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using dalmetia;
@@ -168,6 +169,14 @@ namespace tests.dalmetia_helpers
                 panel.AddFormEx(auto);
                 Assert.Same(panel, auto.Parent);
                 Assert.False(new XtraForm().ExeAutoInitIfDefined());
+
+                bool ran = false;
+                var close = new Timer { Interval = 200 };
+                close.Tick += (s, e) => Application.OpenForms.OfType<dalmetia.Windows.Layouts._frmRechargeCashInput>().FirstOrDefault()?.Close();
+                close.Start();
+                new XtraForm().DoBestSmooth(() => ran = Application.OpenForms.OfType<dalmetia.Windows.Layouts._frmRechargeCashInput>().Count() == 0);
+                close.Stop();
+                Assert.True(ran);
             });
         }
     }
