@@ -141,9 +141,10 @@ namespace tests.dalmetia_helpers
         {
             Ui.Sta(() =>
             {
-                string key = "dal3_test_" + Guid.NewGuid().ToString("N");
+                const string key = "dalmetia_helpers_test";
+                var size = new Size(400 + new Random().Next(50), 310);
                 int entered = 0;
-                using (var form = new Form { Size = new Size(420, 310) })
+                using (var form = new Form())
                 {
                     form.SettingEnterAction(() => entered++);
                     EditorTests.Raise(form, "OnKeyDown", new KeyEventArgs(Keys.Escape));
@@ -151,15 +152,15 @@ namespace tests.dalmetia_helpers
                     Assert.Equal(1, entered);
                     form.SaveRecommendSize(key);
                     form.Show();
-                    form.Size = new Size(420, 310);
+                    form.Size = size;
                     form.Close();
                 }
-                Assert.Contains(key + "=420,310", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.ini")));
+                Assert.Contains(key + "=" + size.GetDesc(), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.ini")));
                 using (var again = new Form())
                 {
                     again.SetRecommendSize(key);
                     again.Show();
-                    Assert.Equal(new Size(420, 310), again.Size);
+                    Assert.Equal(size, again.Size);
                 }
 
                 var auto = new AutoForm();
