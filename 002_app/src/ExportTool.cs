@@ -87,7 +87,7 @@ namespace app
                 JObject jsnCaptions = jsnCaptionConf ?? CrossPageData.jsnCaptions;
 
                 Workbook workbook = new Workbook();
-                workbook.LoadDocument(Application.StartupPath + @"\dat\单据cell.xlsx");
+                workbook.LoadDocument(AppDomain.CurrentDomain.BaseDirectory + @"\dat\单据cell.xlsx");
                 Worksheet worksheet = workbook.Worksheets[0];
 
                 for (int idx = 0; idx < ShowFieldList.Count; idx++)

@@ -74,7 +74,7 @@ namespace app
                 DataTable dt = skuBll.Select(null, 999999, 10000, alvonor.EDataQueryType.Normal).DefaultView.ToTable(false, showFieldList.ToArray());
                 using (var workbook = new DevExpress.Spreadsheet.Workbook())
                 {
-                    workbook.LoadDocument(Application.StartupPath + @"\dat\单据cell.xlsx");
+                    workbook.LoadDocument(AppDomain.CurrentDomain.BaseDirectory + @"\dat\单据cell.xlsx");
                     var worksheet = workbook.Worksheets[0];
                     for (int idx = 0; idx < showFieldList.Count; idx++)
                         worksheet.Rows[0][idx].SetValue(jsnCaptions[showFieldList[idx] + ".Data"]["Caption"]?.Value<string>() ?? showFieldList[idx]);

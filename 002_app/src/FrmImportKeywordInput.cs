@@ -234,7 +234,7 @@ namespace app
             return true;
         }
 
-        public static string ConfFile = System.IO.Path.Combine(Application.StartupPath, "conf", "FrmImportKeywordInput.json");
+        public static string ConfFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "conf", "FrmImportKeywordInput.json");
 
         /// <summary>
         /// Writes confText and the conf file that LoadConf reads, and always returns true.

@@ -17,7 +17,7 @@ namespace app
 
     string line=string.Empty, ini_content = "";
 
-    file_name = Application.StartupPath + "\\conf\\AppContent.txt"; 
+    file_name = AppDomain.CurrentDomain.BaseDirectory + "\\conf\\AppContent.txt"; 
 
     // The true argument lets the reader detect the encoding from a byte order mark.
     StreamReader sr1 = new StreamReader(file_name, true);
