@@ -291,9 +291,7 @@ namespace dalmetia
             uiBase.AppearanceItemCaption.TextOptions
                  .HAlignment = DevExpress.Utils.HorzAlignment.Near;
             uiBase.Height = sum_map;
-            // The single-int Point constructor takes X from the low 16 bits and Y from the high 16
-            // bits. 100 gives (100, 0), while 65536 gives (0, 1).
-            uiBase.Location = new System.Drawing.Point(init_Ptr);
+            uiBase.Location = new System.Drawing.Point(init_Ptr, 0);
             return uiBase;
         }
 
@@ -430,8 +428,8 @@ namespace dalmetia
             };
             // Only the first button is resized, and only when the editor already has at least one
             // button. Dock Fill makes the 69x20 size a starting value only.
-            if (metadata.Properties.Buttons.Count > 0)
-                metadata.Properties.Buttons[0].Width = c;
+            if (metadata.ButtonEditControl.Properties.Buttons.Count > 0)
+                metadata.ButtonEditControl.Properties.Buttons[0].Width = c;
             return metadata;
         }
         /// <summary>
@@ -608,7 +606,7 @@ namespace dalmetia
             uiJoint.MinSize = new Size(20, 25);
             uiJoint.MaxSize = new Size(200, 25);
             uiJoint.TextVisible = false;
-            helper.ExSetTextToDefault();
+            helper.ResetText();
             return uiJoint;
         }
 

@@ -52,12 +52,12 @@ namespace dalmetia
                     case EMoveTypeEx.Inside:
                         // Inside places the item directly beside the anchor, on the side given by
                         // insertType.
-                        layoutItemSource.AddItem(layoutItem, layoutItemSource, insertType);
+                        layoutItemSource.Parent.AddItem(layoutItem, layoutItemSource, insertType);
                         break;
                     case EMoveTypeEx.Parent:
                         // Parent inserts the item relative to the anchor's parent group instead of
                         // the anchor itself.
-                        layoutItemSource.Parent.AddItem(layoutItem, layoutItemSource.Parent, insertType);
+                        layoutItemSource.Parent.Parent.AddItem(layoutItem, layoutItemSource.Parent, insertType);
                         break;
                 }
 
@@ -113,11 +113,11 @@ namespace dalmetia
                     case EMoveTypeEx.Inside:
                         // The source item is removed first, then inserted beside the destination
                         // item on the side given by insertType.
-                        layoutItemDestination.AddItem(layoutItemSource, layoutItemDestination, insertType);
+                        layoutItemDestination.Parent.AddItem(layoutItemSource, layoutItemDestination, insertType);
                         break;
                     case EMoveTypeEx.Parent:
                         // Parent inserts the item relative to the destination's parent group.
-                        layoutItemDestination.Parent.AddItem(layoutItemSource, layoutItemDestination.Parent, insertType);
+                        layoutItemDestination.Parent.Parent.AddItem(layoutItemSource, layoutItemDestination.Parent, insertType);
                         break;
                 }
 

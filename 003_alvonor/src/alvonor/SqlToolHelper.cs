@@ -17,7 +17,7 @@ namespace alvonor
         public static string GetStringValue(string connectionString, string comText, CommandType cmdtype, params SqlParameter[] cmdParms)
         {
             string val = "";
-            SqlCommand cmd = SqlToolHelper.CreateCommand();
+            SqlCommand cmd = SqlToolHelper.CreateCommand(connectionString);
             try
             {
                 PrepareCommand(cmd, comText, cmdtype, cmdParms);
@@ -27,7 +27,7 @@ namespace alvonor
             catch { }
             finally
             {
-                cmd = null;
+                cmd.Connection.Dispose();
             }
             return val;
 
@@ -164,10 +164,10 @@ namespace alvonor
         /// </summary>
         public static List<T> GetModelListBySql<T>(string connectionString,string selectSql, CommandType cmdtype, SqlParameter[] cmdParms, string selectWhereSql, out List<string> columnList)
         {
-            SqlCommand cmd = SqlToolHelper.CreateCommand();
+            SqlCommand cmd = SqlToolHelper.CreateCommand(connectionString);
             PrepareCommand(cmd, selectSql, cmdtype, cmdParms);
 
-            SqlDataReader rd = cmd.ExecuteReader();
+            SqlDataReader rd = cmd.ExecuteReader(CommandBehavior.CloseConnection);
              
             Type TConvert = typeof(T);
                
@@ -188,10 +188,10 @@ namespace alvonor
         /// </summary>
         public static List<T> GetModelListByProc<T>(string connectionString, string selectSql, CommandType cmdtype, SqlParameter[] cmdParms, string selectWhereSql, out List<string> columnList)
         {
-            SqlCommand cmd = SqlToolHelper.CreateCommand();
+            SqlCommand cmd = SqlToolHelper.CreateCommand(connectionString);
             PrepareCommand(cmd, selectSql, cmdtype, cmdParms); 
 
-            SqlDataReader rd = cmd.ExecuteReader();
+            SqlDataReader rd = cmd.ExecuteReader(CommandBehavior.CloseConnection);
 
             Type TConvert = typeof(T);
 
@@ -208,9 +208,9 @@ namespace alvonor
 
         public static T GetModelBySql<T>(string connectionString, string selectSql, CommandType cmdtype, SqlParameter[] cmdParms, string selectWhereSql, out List<string> columnList)
         {
-            SqlCommand cmd = SqlToolHelper.CreateCommand();
+            SqlCommand cmd = SqlToolHelper.CreateCommand(connectionString);
             PrepareCommand(cmd, selectSql, cmdtype, cmdParms);
-            SqlDataReader rd = cmd.ExecuteReader();
+            SqlDataReader rd = cmd.ExecuteReader(CommandBehavior.CloseConnection);
             Type TConvert = typeof(T);
              
             List<T> list = DataUtilities.EntityBase.GetEntityListByDataReader<T>(rd, TConvert, out columnList);
