@@ -17,6 +17,11 @@ namespace app
    ClientSize = new System.Drawing.Size(360, 320);
    StartPosition = FormStartPosition.CenterScreen;
    Controls.Add(m_Entries);
+   AddEntry("关键词配置", () => { var f = new FrmImportKeywordInput(); f.CrossPageData = new FrmImportKeywordInput.SCrossPageData { actParamJsn = (o, t) => f.DialogResult = DialogResult.OK }; return f; }, true);
+   AddEntry("购买正式版", () => new PayDialog(), true);
+   AddEntry("软件更新公告", () => new UpdateDialog { CrossPageData = new UpdateDialog.SCrossPageData { sUpdateLogText = UpdateLog.GetLogText() } }, true);
+   AddEntry("用户协议", () => new ProtocolDialog { CrossPageData = new ProtocolDialog.SCrossPageData { sProtocolText = ProtocolLog.GetProtcolText() } }, true);
+   AddEntry("添加微信", () => new AddWXDialog { CrossPageData = new AddWXDialog.SCrossPageData { SoftName = Text, WxPayImage = AssemblyHelper.GetImage("img.wx.png") } }, true);
   }
 
   /// <summary>
