@@ -62,8 +62,9 @@ namespace app
         /// </summary>
         public async Task DoDollectByKeywordAsync()
         {
-            // The keyword dialog's comma-separated keywords (FrmImportKeywordInput).
-            var lstStrKeyword = CrossPageData.jsnInputParams[JdLinkSpider_ConfNameSpace.sKeyword].ToString().Split(',').ToList();
+            // dat.keyword must be a JSON array of strings. If the token is absent, SelectToken
+            // gives null and ToObject throws before any keyword runs.
+            var lstStrKeyword = CrossPageData.jsnInputParams.SelectToken("dat.keyword").ToObject<List<string>>();
             foreach (string strKeyword in lstStrKeyword)  
             {
                 int i=0;                
