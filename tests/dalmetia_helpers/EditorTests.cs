@@ -110,6 +110,19 @@ namespace tests.dalmetia_helpers
                 combo.AddItems(JArray.Parse("[{data:'甲',id:1},{data:'乙',id:2}]"));
                 Assert.True(combo.SelectItemByValue("2"));
                 Assert.Equal("乙", combo.GetUserText());
+
+                var checks = new CheckedListBoxControl();
+                checks.SetDataSourceEx(new List<MyCheckedComboItem> { new MyCheckedComboItem("a", 1, false), new MyCheckedComboItem("b", 2, false) });
+                checks.SetCheckedByTextListEx(new List<string> { "b" });
+                Assert.Equal(new object[] { 2 }, checks.GetCheckedItemsEx().Select(i => i.Value));
+                checks.SetBackColorEx(Color.Pink);
+                Assert.Equal(Color.Pink, checks.GetCheckedItemsEx2()[0].BackColor);
+
+                var radios = new RadioGroup();
+                radios.AddItem("一", 1);
+                radios.AddItem("二", 2);
+                Assert.True(radios.SelectedItemByValue(2));
+                Assert.Equal("二", radios.GetSelectedTextEx());
             });
         }
 

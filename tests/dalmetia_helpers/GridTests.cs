@@ -97,6 +97,12 @@ namespace tests.dalmetia_helpers
                     Assert.True(view.IsHitInRowEx(new MouseEventArgs(MouseButtons.Left, 1, 150, 55, 0)));
                     Assert.False(view.IsHitInRowEx(new MouseEventArgs(MouseButtons.Left, 1, 150, 5, 0)));
                     Assert.True(view.ColumnMoveForbid());
+                    Assert.True(view.BindColumnEditEx("sku", new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit()));
+                    Assert.False(view.BindColumnEditEx("none", new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit()));
+                    view.FocusedRowHandle = 0;
+                    Assert.NotEmpty(view.GetSelectedRows());
+                    view.UnselectAll();
+                    Assert.Empty(view.GetSelectedRows());
                     Assert.False(TableConf.Create(JArray.Parse("[{ShowCaption:'x'}]"), table, view));
                 }
             });
