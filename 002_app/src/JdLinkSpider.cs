@@ -108,7 +108,8 @@ namespace app
             StartSerializer(1);
             //设置cookie
             EventHandler.SetCookies("https://*.jd.com", BrushHelper.ParseCookieString(Conf.KeywordCap.CookieStr));
-            await Task.CompletedTask;
+            //打开关键词的搜索页
+            await this.CrossPageData.engine_control.LoadUrlAsync(SearchUrl(strKeyword));
         }
         /// <summary>
         /// 采集任务

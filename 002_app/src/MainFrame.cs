@@ -22,6 +22,7 @@ namespace app
    AddEntry("软件更新公告", () => new UpdateDialog { CrossPageData = new UpdateDialog.SCrossPageData { sUpdateLogText = UpdateLog.GetLogText() } }, true);
    AddEntry("用户协议", () => new ProtocolDialog { CrossPageData = new ProtocolDialog.SCrossPageData { sProtocolText = ProtocolLog.GetProtcolText() } }, true);
    AddEntry("添加微信", () => new AddWXDialog { CrossPageData = new AddWXDialog.SCrossPageData { SoftName = Text, WxPayImage = AssemblyHelper.GetImage("img.wx.png") } }, true);
+   AddEntry("商品链接采集", () => new SubFormJdLink(), false);
   }
 
   /// <summary>

@@ -123,6 +123,72 @@ namespace app
 		public SubFormJdLink()
 		{
 			this.InitializeComponent();
+			this.InitData();
+		}
+
+		/// <summary>有提示文字时请用户确认；空文字直接通过</summary>
+		private bool RateMessage(string msg)
+		{
+			return string.IsNullOrEmpty(msg) || XtraMessageBox.Show(msg, "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK;
+		}
+
+		private bool SelectMessage()
+		{
+			return XtraMessageBox.Show("正在采集，是否继续？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK;
+		}
+
+		/// <summary>有未过期的授权（已付费）为 1，否则 0</summary>
+		private int BillingEnable()
+		{
+			DataCollect.Models.LicenseModel license = ClientDataConf.LicenseObj;
+			return license != null && license.ExpireDate > DateTime.Now ? 1 : 0;
+		}
+
+		private void TestSerializer(object sender, EventArgs e)
+		{
+			this.BestAddLog(string.Format("已导入 {0} 条，待采集 {1} 条", this.spider.DataCount, this.spider.GetWaitNodesCount()), false, Color.Black);
+		}
+
+		/// <summary>停止采集</summary>
+		private void CancelSerializer(object sender, EventArgs e)
+		{
+			this.spider.StopFlag = true;
+			this.spider.CURR_COLLECTING = false;
+			this.spider.CrossPageData.IsRuning = false;
+			this.sstuiEngine1.Engine.Stop();
+			this.StopAll();
+		}
+
+		/// <summary>本次采集中表里已有的行数</summary>
+		private int EditMessage()
+		{
+			return this.collectedItems.Count;
+		}
+
+		/// <summary>本次采集中已有的行，在数据源里的条数</summary>
+		private int UpdateMessage()
+		{
+			var ids = new HashSet<string>(this.collectedItems.ConvertAll(i => i.product_id));
+			return this.spider.currentDataSource == null ? 0 : Array.FindAll(this.spider.currentDataSource.Select(), r => ids.Contains(r[DefDataDict.tcolProductId] as string)).Length;
+		}
+
+		/// <summary>节点交出前：表里已有的记下</summary>
+		private void spider_addnode(DataCollect.Models.JdLinkModel item)
+		{
+			if (this.jdLinkTable1.FilterMessage().Exists(x => x.product_id == item.product_id))
+			{
+				this.collectedItems.Add(item);
+			}
+		}
+
+		public void BestAddLog(string text, bool clear, Color color)
+		{
+			if (clear)
+			{
+				this.dalmetiaLog4Net1.Clear();
+			}
+			this.dalmetiaLog4Net1.AddLog(text, color);
+			LogHelper.AddLog(text, color);
 		}
 
 		private void OnLayoutEnable(object sender, EventArgs e)
@@ -891,6 +957,10 @@ namespace app
 			this.gridConf = new JdLink_Default_GridConf();
 			this.gridConf.FullFilePath = DataCollect.Conf.ConfigHelper.filePath_Default_GridConf;
 			this.spider = new JdLinkSpider();
+			this.spider.CrossPageData.engine_control = this.sstuiEngine1;
+			this.spider.CrossPageData.actLog = (text, color) => this.BestAddLog(text, false, color);
+			this.spider.CollectFinished = this.OnCollectFinished;
+			this.spider.NotifyNodeContext = new NodeContext(this.AddNewItem);
 			this.collectedItems = new List<DataCollect.Models.JdLinkModel>();
 			this.jdLinkSetup1.iJdMobileKeywordHandler = new JdLinkSetup.JdMobileKeywordHandler(this.spider.GetLinks);
 			this.keywordCapHandler = new KeywordCapRequestHandler(this.spider.Cap_KeywordRequestHandler);
@@ -1095,11 +1165,12 @@ namespace app
 			// Counts are passed as decimal strings, for example "12".
 			int result = JdLinkParse.GetDataCount(ConfigHelper.AreaName, text, text2, text3);
 			// When the first count is zero or less, storages are refilled from the saved setup and
-			// the count is taken once more with the same three values.
+			// the count is taken once more with the refilled wait count.
 			bool flag = result <= 0;
 			if (flag)
 			{
 				this.spider.FillStorages(this.setupJson);
+				text = this.spider.GetWaitNodesCount().ToString();
 				result = JdLinkParse.GetDataCount(ConfigHelper.AreaName, text, text2, text3);
 			}
 			this.BestAddLog(string.Format("{0}：{1}", this.spider.TaskID, result));
@@ -1167,6 +1238,7 @@ namespace app
 					this.spider.ExceptionCollectCursorObj.ConstructCollectLinkCursor("");
 				}
 				this.spider.CollectAllNodes();
+				this.ShowCollectResult(num, JdLinkParse.GetCfgIDByCfgAreaName(ConfigHelper.AreaName));
 			}
 			// Reached after either branch, but only when nothing above throws. An exception leaves
 			// the spider marked as collecting.

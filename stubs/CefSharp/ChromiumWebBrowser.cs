@@ -45,7 +45,7 @@ namespace CefSharp.WinForms
         /// <summary>The shop site's hosts (and their sub-domains).</summary>
         public static string[] SiteHosts = { "jd.com", "3.cn" };
 
-        readonly TextBox m_View = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false };
+        readonly TextBox m_View = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill };
         CancellationTokenSource m_Cts;
 
         public ChromiumWebBrowser() { Controls.Add(m_View); }
@@ -92,9 +92,11 @@ namespace CefSharp.WinForms
             RequestHandler?.OnBeforeResourceLoad(this, url, request);
             using (var response = request.GetResponse())
             {
-                var charset = (response as HttpWebResponse)?.CharacterSet;
+                // 只认响应头里写明的 charset，否则按 UTF-8
+                var type = response.ContentType ?? "";
+                int at = type.IndexOf("charset=", StringComparison.OrdinalIgnoreCase);
                 var enc = Encoding.UTF8;
-                try { if (!string.IsNullOrEmpty(charset)) enc = Encoding.GetEncoding(charset); } catch { }
+                try { if (at >= 0) enc = Encoding.GetEncoding(type.Substring(at + 8).Trim(' ', '"', ';')); } catch { }
                 using (var reader = new StreamReader(response.GetResponseStream(), enc))
                     return reader.ReadToEnd();
             }

@@ -154,5 +154,29 @@ namespace DataCollect.Models
         [HasNewNameAttribute(false)]
         [RemarkAttribute("采集时间")]
         public virtual string sInsertTime { get; set; }     
+        // t_goods 列：与上面同义的字段共用一份值
+        public string title { get => sTitle; set => sTitle = value; }
+        public string product_id { get => sProductId; set => sProductId = value; }
+        public string product_url { get => sLink; set => sLink = value; }
+        public string detail_url { get; set; }
+        public string price_market { get => sMarketPrice; set => sMarketPrice = value; }
+        public string price_sale { get => sPrice; set => sPrice = value; }
+        public string stock_count { get; set; }
+        public string shop_name { get => sShopName; set => sShopName = value; }
+        // 链接页的检查列
+        public string supply_method { get; set; }
+        public string after_sale { get; set; }
+        public string file_size { get; set; }
+        public string screen_resolution { get; set; }
+        public string standard_resolution { get; set; }
+        public string custom_resolution { get; set; }
+        public string memory_capacity { get; set; }
+        public string storage_capacity { get; set; }
+        public string company_name { get; set; }
+        public string appearance_service { get; set; }
+        public string uuid { get; set; }
+        public delegate void AsyncParseMsgHandler(JdLinkModel model, string msg);
+        /// <summary>异步解析消息的接收者</summary>
+        public AsyncParseMsgHandler asyncHander;
     }
 }

@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using app;
+using CefSharp.WinForms;
+using DataCollect.Models;
+using Xunit;
+
+namespace tests.app_link
+{
+    public class LinkPageTests
+    {
+        /// <summary>Answers each message box shown while the action runs (OK), keeping its text.</summary>
+        static List<string> Answering(Action action)
+        {
+            var texts = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    var field = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    texts.Add(field?.GetValue(f) as string ?? f.Text);
+                    f.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        static object Call(object o, string name, params object[] args)
+            => o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(o, args);
+
+        static T Get<T>(object o, string name)
+            => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        /// <summary>Opens the page on a served search page, loaded through the browser stand-in.</summary>
+        static SubFormJdLink OpenOnServedPage(LinkSite site)
+        {
+            ChromiumWebBrowser.SiteRoot = site.Root;
+            var form = new SubFormJdLink();
+            form.Show();
+            Get<DevExpress.XtraEditors.MemoEdit>(form, "memoEdit1").Text = "https://search.jd.com/Search?keyword=phone&enc=utf-8";
+            Call(form, "LoadStartUrl");
+            Assert.True(Get<SstuiEngine>(form, "sstuiEngine1").Engine.LoadTask.Wait(10000));
+            return form;
+        }
+
+        /// <summary>P2: a served search page is parsed into rows with their fields, shown in the grid with the summary.</summary>
+        [Fact]
+        public void ParsesTheLoadedPageIntoGridRows()
+        {
+            using (var site = new LinkSite())
+                LinkSite.Sta(() =>
+                {
+                    var form = OpenOnServedPage(site);
+                    var shown = Answering(() => Call(form, "StartParse"));
+                    Assert.Contains("解析完成，共收集 2 条记录", shown);
+                    var rows = Get<JdLinkTable>(form, "jdLinkTable1").FilterMessage();
+                    Assert.Equal(new[] { "1001", "1002" }, rows.Select(r => r.product_id));
+                    Assert.Equal("Phone & Case", rows[0].title);
+                    Assert.Equal("5999.00", rows[0].price_sale);
+                    Assert.Equal("Shop A", rows[0].shop_name);
+                    Assert.Equal("https://item.jd.com/1001.html", rows[0].product_url);
+                    Assert.Equal(2, Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "mainGridView").RowCount);
+                    form.Close();
+                });
+        }
+
+        /// <summary>P2: with a checked column the page lacks, each item is refused with that column's message.</summary>
+        [Fact]
+        public void RefusesItemsWhoseCheckedColumnIsEmpty()
+        {
+            using (var site = new LinkSite())
+                LinkSite.Sta(() =>
+                {
+                    var form = OpenOnServedPage(site);
+                    Get<DevExpress.XtraEditors.CheckEdit>(form, "gridView1_supply_method").Checked = true;
+                    var shown = Answering(() => Call(form, "StartParse"));
+                    Assert.Equal(2, shown.Count(t => t == "供货方式空值!"));
+                    Assert.Empty(Get<JdLinkTable>(form, "jdLinkTable1").FilterMessage());
+                    form.Close();
+                });
+        }
+    
+        /// <summary>P3: unpaid, the collect click shows the trial message and starts nothing; the collection behind
+        /// the gate, called directly, collects the served page the browser is on, passing the configured cookies.</summary>
+        [Fact]
+        public void CollectIsGatedAndTheTaskBehindCollectsAServedPage()
+        {
+            using (var site = new LinkSite())
+                LinkSite.Sta(() =>
+                {
+                    ClientDataConf.LicenseObj = null;
+                    var form = OpenOnServedPage(site);
+                    var spider = Get<JdLinkSpider>(form, "spider");
+                    var shown = Answering(() => Call(form, "OnCollectClick", null, EventArgs.Empty));
+                    Assert.Contains("本版本为试用版，无法进行批量操作。如需使用，可联系体验官购买正式版，谢谢。", shown);
+                    Assert.False(spider.CURR_COLLECTING);
+                    Assert.Empty(Get<JdLinkTable>(form, "jdLinkTable1").FilterMessage());
+
+                    JdLinkSpider.Conf.KeywordCap.CookieStr = "pin=test; thor=abc";
+                    JdLinkSpider.Conf.Common.延迟毫秒CommDelay = 10;
+                    // Mono's WinForms context posts to the first UI thread of the process, so the task runs off it.
+                    var task = System.Threading.Tasks.Task.Run(() => spider.ExcuteCollectTask(new System.Collections.Hashtable { { "first_pageno", 1 }, { "col_pages", 1 } }));
+                    while (!task.IsCompleted) Application.DoEvents();
+                    Assert.Equal(2, task.Result);
+                    Assert.Equal(2, Get<JdLinkTable>(form, "jdLinkTable1").FilterMessage().Count);
+                    Assert.Contains("pin=test", site.LastCookie);
+                    form.Close();
+                });
+        }
+
+        /// <summary>P4: the mode switch moves to Default, refuses Link mode unpaid; clearing empties table, grid and source.</summary>
+        [Fact]
+        public void ModeSwitchAndClearData()
+        {
+            using (var site = new LinkSite())
+                LinkSite.Sta(() =>
+                {
+                    ClientDataConf.LicenseObj = null;
+                    var form = OpenOnServedPage(site);
+                    var spider = Get<JdLinkSpider>(form, "spider");
+                    Call(form, "OnCollectModeClick", null, EventArgs.Empty);
+                    Assert.Equal(2, spider.CURR_COLLECT_MODE);
+                    spider.CURR_COLLECT_MODE = 3;
+                    Assert.Contains("本版本不支持跨线采集方式，请联系体验官购买正式版", Answering(() => Call(form, "OnCollectModeClick", null, EventArgs.Empty)));
+                    spider.CURR_COLLECT_MODE = 1;
+
+                    Answering(() => Call(form, "StartParse"));
+                    Assert.Equal(2, Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "mainGridView").RowCount);
+                    Answering(() => Call(form, "ClearData"));
+                    Assert.Empty(Get<JdLinkTable>(form, "jdLinkTable1").FilterMessage());
+                    Assert.Equal(0, Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "mainGridView").RowCount);
+                    Assert.Equal(0, spider.currentDataSource.Rows.Count);
+                    Assert.Equal(0, spider.DataCount);
+                    form.Close();
+                });
+        }
+
+        /// <summary>P5: the detail windows refuse before a parse, then open on the parsed rows.</summary>
+        [Fact]
+        public void DetailWindowsOpenWithTheRows()
+        {
+            using (var site = new LinkSite())
+                LinkSite.Sta(() =>
+                {
+                    var form = OpenOnServedPage(site);
+                    Assert.Contains("请先解析后台数据", Answering(() => Call(form, "OnShowDetailList", null, null)));
+                    Answering(() => Call(form, "StartParse"));
+                    Call(form, "OnShowDetailList", null, null);
+                    Call(form, "OnShowDetailTree", null, null);
+                    Call(form, "OnShowDetailColumns", null, null);
+                    var list = Application.OpenForms.OfType<JdLink_ItemDetail_List>().ToList();
+                    Assert.Equal(2, ((DevExpress.XtraGrid.GridControl)list.First(f => f.GetType() == typeof(JdLink_ItemDetail_List)).Controls[0]).MainView.RowCount);
+                    Assert.Equal(2, list.OfType<JdLink_ItemDetail_Tree>().Single().Tree.Nodes.Count);
+                    Assert.Equal(3, list.OfType<JdLink_ItemDetail_Col>().Single().Table.Columns.Count);
+                    list.ForEach(f => f.Close());
+                    form.Close();
+                });
+        }
+
+        /// <summary>P6: the upload sends the rows, the remark and the uuid to the address before the first space.</summary>
+        [Fact]
+        public void UploadReachesTheListenerWithTheRows()
+        {
+            using (var site = new LinkSite(body => body == "" ? null : "{\"code\":1}"))
+                LinkSite.Sta(() =>
+                {
+                    var form = OpenOnServedPage(site);
+                    Answering(() => Call(form, "StartParse"));
+                    var engine = Get<SstuiEngine>(form, "sstuiEngine1");
+                    engine.UpdateUrl = site.Root + "upload 盛天网络";
+                    engine.UpdateText = "remark-1";
+                    Answering(() => Call(form, "UploadData"));
+                    Assert.Equal("/upload", site.LastPath);
+                    var sent = Newtonsoft.Json.Linq.JObject.Parse(site.LastBody);
+                    Assert.Equal("remark-1", (string)sent["remark"]);
+                    Assert.Equal(Get<JdLinkTable>(form, "jdLinkTable1").FilterMessage()[0].uuid, (string)sent["uuid"]);
+                    Assert.Equal(new[] { "1001", "1002" }, sent["rows"].Select(r => (string)r[DefDataDict.tcolProductId]));
+                    form.Close();
+                });
+        }
+    }
+}
