@@ -39,7 +39,7 @@ namespace app
 		}
 
 		/// <summary>
-		/// 上传：serverUrl 第1个空格前为 URL；行、备注和 uuid 以 JSON POST 过去，返回并记录服务器的回答
+		/// 上传：serverUrl 第1个空格前为 URL；行、备注和 uuid 以 JSON POST 过去，返回并记录服务器的回答（失败时记录原因，返回 null）
 		/// </summary>
 		public string TestOnline(InfoModel info, DataTable dt, string serverUrl, string uuid)
 		{
@@ -48,9 +48,17 @@ namespace app
 			using (var client = new WebClient { Encoding = Encoding.UTF8 })
 			{
 				client.Headers[HttpRequestHeader.ContentType] = "application/json; charset=utf-8";
-				string answer = client.UploadString(url, body);
-				LogHelper.AddLog("上传完成：" + answer);
-				return answer;
+				try
+				{
+					string answer = client.UploadString(url, body);
+					LogHelper.AddLog("上传完成：" + answer);
+					return answer;
+				}
+				catch (Exception ex)
+				{
+					LogHelper.AddRedLog("上传失败：" + ex.Message);
+					return null;
+				}
 			}
 		}
 

@@ -83,7 +83,7 @@ namespace app
         }
     }
 
-    /// <summary>关键词对话框：确定后记下设置，每行一个关键词</summary>
+    /// <summary>关键词对话框：确定后记下设置，关键词以逗号或换行分隔</summary>
     public class SubFormJdLinkKey : FrmImportKeywordInput
     {
         public static JObject ParamJsn;
@@ -96,7 +96,7 @@ namespace app
                 actParamJsn = (obj, text) =>
                 {
                     ParamJsn = obj;
-                    Keywords = ((string)obj[JdLinkSpider_ConfNameSpace.sKeyword] ?? "").Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(k => k.Trim()).Where(k => k != "").ToArray();
+                    Keywords = ((string)obj[JdLinkSpider_ConfNameSpace.sKeyword] ?? "").Split(new[] { ',', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(k => k.Trim()).Where(k => k != "").ToArray();
                     DialogResult = DialogResult.OK;
                 }
             };

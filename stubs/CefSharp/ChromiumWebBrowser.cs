@@ -45,7 +45,7 @@ namespace CefSharp.WinForms
         /// <summary>The shop site's hosts (and their sub-domains).</summary>
         public static string[] SiteHosts = { "jd.com", "3.cn" };
 
-        readonly TextBox m_View = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill };
+        readonly TextBox m_View = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
         CancellationTokenSource m_Cts;
 
         public ChromiumWebBrowser() { Controls.Add(m_View); }
@@ -74,6 +74,12 @@ namespace CefSharp.WinForms
         }
 
         public void Stop() { m_Cts?.Cancel(); }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            m_View.Bounds = ClientRectangle;
+        }
 
         /// <summary>The address actually read: the shop site's addresses go to SiteRoot when it is set.</summary>
         public static string MapAddress(string url)

@@ -185,5 +185,53 @@ namespace tests.app_link
                     form.Close();
                 });
         }
+    
+        /// <summary>P5: keyword and spec-list dialogs open, the exception panel toggles, browser settings fill the
+        /// editors and a setup is applied; a bad start address gives the message and the default address.</summary>
+        [Fact]
+        public void DialogsPanelSettingsAndStartAddress()
+        {
+            LinkSite.Sta(() =>
+            {
+                var form = new SubFormJdLink();
+                form.Show();
+                var shown = Answering(() => { Call(form, "ShowKeywordDialog"); Call(form, "ShowSpecListDialog"); });
+                Assert.Contains("规格列表", shown);
+                Assert.Equal(2, shown.Count);
+                var panel = Get<DevExpress.XtraEditors.SplitContainerControl>(form, "splitContainerControl1");
+                Call(form, "ToggleExceptionPanel");
+                Assert.True(panel.Visible);
+                var engine = Get<SstuiEngine>(form, "sstuiEngine1");
+                engine.UpdateUrl = "http://127.0.0.1:1/up";
+                engine.ThreadCount = 3;
+                engine.UseMutiThread = true;
+                Call(form, "LoadBrowserSettings");
+                Assert.Equal("http://127.0.0.1:1/up", Get<DevExpress.XtraEditors.MemoEdit>(form, "memoEdit5").Text);
+                Assert.Equal(3, (int)Get<DevExpress.XtraEditors.SpinEdit>(form, "spinEdit2").Value);
+                Assert.True(Get<DevExpress.XtraEditors.CheckEdit>(form, "checkBox1").Checked);
+                var setup = new Newtonsoft.Json.Linq.JObject { ["a"] = 1 };
+                Call(form, "ApplySetup", setup, "area1");
+                Assert.Same(setup, JdLinkBLL.Setups["area1"]);
+                Assert.Equal("click", engine.Actions.Last());
+
+                var memo = Get<DevExpress.XtraEditors.MemoEdit>(form, "memoEdit1");
+                memo.Text = "not a url";
+                Assert.Contains("请输入正确的url链接跳转地址，才能正常初始化！", Answering(() => Call(form, "LoadStartUrl")));
+                Assert.StartsWith("https://www.3.cn/", memo.Text);
+                form.Close();
+            });
+        }
+
+        /// <summary>CheckUrl takes whole http(s) addresses only; a failed upload is reported, not thrown.</summary>
+        [Fact]
+        public void CheckUrlAndFailedUpload()
+        {
+            Assert.True(JdLinkParse.CheckUrl("http://127.0.0.1:8080/a?b=1"));
+            Assert.False(JdLinkParse.CheckUrl("www.jd.com"));
+            Assert.False(JdLinkParse.CheckUrl("ftp://jd.com/x"));
+            string file = System.IO.Path.GetTempFileName();
+            Assert.Null(new JdLinkBLL(file).TestOnline(new InfoModel(), new System.Data.DataTable(), "http://127.0.0.1:1/up x", "u"));
+            System.IO.File.Delete(file);
+        }
     }
 }
