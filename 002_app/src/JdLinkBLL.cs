@@ -14,7 +14,7 @@ namespace app
 {
 	public class JdLinkBLL : SQLite_BaseBLL<JdLinkModel>
 	{
-		public JdLinkBLL() : this(DefaultDb) { }
+		public JdLinkBLL() : this(DataCollect.CCL.GlobalInfo.DbInstance) { }
 
 		/// <summary>db 为库文件；没有 t_goods 表时建表</summary>
 		public JdLinkBLL(string db) : base(db)

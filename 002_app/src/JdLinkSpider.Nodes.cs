@@ -30,6 +30,9 @@ namespace app
 
         readonly List<JdLinkModel> m_Wait = new List<JdLinkModel>(), m_Success = new List<JdLinkModel>(), m_Failed = new List<JdLinkModel>();
         NodeContext m_NodeAdded;
+        JdLinkBLL m_LinkBll;
+        /// <summary>采集到的行存入的 t_goods</summary>
+        JdLinkBLL LinkBll => m_LinkBll ?? (m_LinkBll = new JdLinkBLL());
 
         public class CollectCursor
         {
@@ -51,6 +54,7 @@ namespace app
         public void DeleteAll()
         {
             lock (m_Wait) { m_Wait.Clear(); m_Success.Clear(); m_Failed.Clear(); }
+            LinkBll.RemoveAll();
         }
 
         /// <summary>解析到的链接放入等待存储（已有的商品不重复放）</summary>
@@ -115,7 +119,7 @@ namespace app
 
         public static string SearchUrl(string keyword) => "https://search.jd.com/Search?keyword=" + Uri.EscapeDataString(keyword) + "&enc=utf-8";
 
-        /// <summary>给行编号（同一商品同一编号），放进 currentDataSource</summary>
+        /// <summary>给行编号（同一商品同一编号），新行放进 currentDataSource 并存入 t_goods</summary>
         public int AddNewItem(JdLinkModel item)
         {
             if (currentDataSource == null)
@@ -129,6 +133,7 @@ namespace app
             item.nId = currentDataSource.Rows.Count + 1;
             if (string.IsNullOrEmpty(item.uuid)) item.uuid = Guid.NewGuid().ToString("N");
             currentDataSource.Rows.Add(item.nId, item.title, item.product_id, item.product_url, item.detail_url, item.price_sale, item.shop_name, item.uuid);
+            LinkBll.Add(item);
             return item.nId;
         }
 

@@ -115,7 +115,7 @@ namespace tests.app_link
                 });
         }
 
-        /// <summary>P4: the mode switch moves to Default, refuses Link mode unpaid; clearing empties table, grid and source.</summary>
+        /// <summary>P4: the mode switch moves to Default, refuses Link mode unpaid; parsed rows are stored, and clearing empties table, grid, source and store.</summary>
         [Fact]
         public void ModeSwitchAndClearData()
         {
@@ -131,9 +131,12 @@ namespace tests.app_link
                     Assert.Contains("本版本不支持跨线采集方式，请联系体验官购买正式版", Answering(() => Call(form, "OnCollectModeClick", null, EventArgs.Empty)));
                     spider.CURR_COLLECT_MODE = 1;
 
+                    int stored = new JdLinkBLL().GetRecordCount();
                     Answering(() => Call(form, "StartParse"));
                     Assert.Equal(2, Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "mainGridView").RowCount);
+                    Assert.Equal(stored + 2, new JdLinkBLL().GetRecordCount());
                     Answering(() => Call(form, "ClearData"));
+                    Assert.Equal(0, new JdLinkBLL().GetRecordCount());
                     Assert.Empty(Get<JdLinkTable>(form, "jdLinkTable1").FilterMessage());
                     Assert.Equal(0, Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "mainGridView").RowCount);
                     Assert.Equal(0, spider.currentDataSource.Rows.Count);
