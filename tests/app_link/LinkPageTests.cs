@@ -115,6 +115,30 @@ namespace tests.app_link
                 });
         }
 
+        /// <summary>P19: only a paid licence, set by the test itself, lets the click build the parameter table and run the task.</summary>
+        [Fact]
+        public void PaidLicenceLetsTheClickRunTheCollection()
+        {
+            using (var site = new LinkSite())
+                LinkSite.Sta(() =>
+                {
+                    var form = OpenOnServedPage(site);
+                    var spider = Get<JdLinkSpider>(form, "spider");
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+                    try
+                    {
+                        ClientDataConf.LicenseObj = new LicenseModel { DeployType = 1, ExpireDate = DateTime.Now.AddDays(1) };
+                        Call(form, "OnCollectClick", null, EventArgs.Empty);
+                        Assert.Equal(1, (int)spider.CrossPageData.jsnInputParams.SelectToken("dat.first_pageno"));
+                        var deadline = DateTime.Now.AddSeconds(20);
+                        while (spider.CURR_COLLECTING && DateTime.Now < deadline) Application.DoEvents();
+                        Assert.Equal(2, Get<JdLinkTable>(form, "jdLinkTable1").FilterMessage().Count);
+                    }
+                    finally { ClientDataConf.LicenseObj = null; }
+                    form.Close();
+                });
+        }
+
         /// <summary>P4: the mode switch moves to Default, refuses Link mode unpaid; parsed rows are stored, and clearing empties table, grid, source and store.</summary>
         [Fact]
         public void ModeSwitchAndClearData()
