@@ -102,7 +102,7 @@ namespace app
             }
         }
 
-        /// <summary>按关键词打开搜索页，截到的商品链接放入等待存储；返回等待中的条数</summary>
+        /// <summary>按关键词打开搜索页，页面上的商品链接放入等待存储；返回等待中的条数</summary>
         public int GetLinks(KeywordCapRequestHandler handler)
         {
             EventHandler = handler;
@@ -113,6 +113,7 @@ namespace app
             {
                 engine.Engine.Load(SearchUrl(kw));
                 engine.Engine.LoadTask.Wait(1000 * 20);
+                FillStorages(null);
             }
             return GetWaitNodesCount();
         }

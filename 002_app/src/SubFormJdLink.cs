@@ -961,6 +961,7 @@ namespace app
 			this.spider.CrossPageData.actLog = (text, color) => this.BestAddLog(text, false, color);
 			this.spider.CollectFinished = this.OnCollectFinished;
 			this.spider.NotifyNodeContext = new NodeContext(this.AddNewItem);
+			this.spider.NotifyCefSharpSetting = new CefSharpSettingHandler(JdLinkBLL.Cap_CefSpiderSetting);
 			this.collectedItems = new List<DataCollect.Models.JdLinkModel>();
 			this.jdLinkSetup1.iJdMobileKeywordHandler = new JdLinkSetup.JdMobileKeywordHandler(this.spider.GetLinks);
 			this.keywordCapHandler = new KeywordCapRequestHandler(this.spider.Cap_KeywordRequestHandler);

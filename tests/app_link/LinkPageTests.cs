@@ -87,6 +87,25 @@ namespace tests.app_link
                 });
         }
     
+        /// <summary>P2 with keywords from the keyword dialog: each keyword's search page is loaded (cookies passed) and parsed.</summary>
+        [Fact]
+        public void KeywordsLoadTheirSearchPages()
+        {
+            using (var site = new LinkSite())
+                LinkSite.Sta(() =>
+                {
+                    var form = OpenOnServedPage(site);
+                    SubFormJdLinkKey.Keywords = new[] { "bag" };
+                    JdLinkSpider.Conf.KeywordCap.CookieStr = "pin=kw";
+                    try { Assert.Contains("解析完成，共收集 2 条记录", Answering(() => Call(form, "StartParse"))); }
+                    finally { SubFormJdLinkKey.Keywords = new string[0]; }
+                    Assert.Equal("/search.jd.com/Search?keyword=bag&enc=utf-8", site.LastPath);
+                    Assert.Equal("pin=kw", site.LastCookie);
+                    Assert.Equal(2, Get<JdLinkTable>(form, "jdLinkTable1").FilterMessage().Count);
+                    form.Close();
+                });
+        }
+
         /// <summary>P3: unpaid, the collect click shows the trial message and starts nothing; the collection behind
         /// the gate, called directly, collects the served page the browser is on, passing the configured cookies.</summary>
         [Fact]
