@@ -57,12 +57,12 @@ namespace app
             LinkBll.RemoveAll();
         }
 
-        /// <summary>解析到的链接放入等待存储（已有的商品不重复放）</summary>
+        /// <summary>解析到的链接放入等待存储（已在等待的商品不重复放）</summary>
         int PushNodes(IEnumerable<JdLinkModel> nodes)
         {
             lock (m_Wait)
             {
-                var known = new HashSet<string>(m_Wait.Concat(m_Success).Concat(m_Failed).Select(n => n.product_id));
+                var known = new HashSet<string>(m_Wait.Select(n => n.product_id));
                 int n0 = m_Wait.Count;
                 m_Wait.AddRange(nodes.Where(n => known.Add(n.product_id)));
                 return m_Wait.Count - n0;
@@ -96,7 +96,6 @@ namespace app
             }
             foreach (var node in nodes)
             {
-                if (StopFlag) { lock (m_Wait) m_Wait.Add(node); continue; }
                 try { m_NodeAdded?.Invoke(node); NotifyNodeContext?.Invoke(node); lock (m_Wait) m_Success.Add(node); }
                 catch (Exception ex) { lock (m_Wait) m_Failed.Add(node); LogHelper.Error(ex.Message); }
             }

@@ -71,7 +71,8 @@ namespace tests.app_link
                 });
         }
 
-        /// <summary>P2: with a checked column the page lacks, each item is refused with that column's message.</summary>
+        /// <summary>P2: with a checked column the page lacks, each item is refused with that column's message; unchecked,
+        /// a parse takes them, and parsing the same page again counts them as already there.</summary>
         [Fact]
         public void RefusesItemsWhoseCheckedColumnIsEmpty()
         {
@@ -83,11 +84,15 @@ namespace tests.app_link
                     var shown = Answering(() => Call(form, "StartParse"));
                     Assert.Equal(2, shown.Count(t => t == "供货方式空值!"));
                     Assert.Empty(Get<JdLinkTable>(form, "jdLinkTable1").FilterMessage());
+                    Get<DevExpress.XtraEditors.CheckEdit>(form, "gridView1_supply_method").Checked = false;
+                    Assert.Contains("解析完成，共收集 2 条记录", Answering(() => Call(form, "StartParse")));
+                    Assert.Contains("解析完成，共收集 2 条记录；其中已有更新的 2", Answering(() => Call(form, "StartParse")));
+                    Assert.Equal(2, Get<JdLinkTable>(form, "jdLinkTable1").FilterMessage().Count);
                     form.Close();
                 });
         }
-    
-        /// <summary>P2 with keywords from the keyword dialog: each keyword's search page is loaded (cookies passed) and parsed.</summary>
+
+        /// <summary>P2 with keywords from the keyword dialog: each keyword's search page is loaded and parsed, the cookie passed.</summary>
         [Fact]
         public void KeywordsLoadTheirSearchPages()
         {
