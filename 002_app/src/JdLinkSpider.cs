@@ -62,8 +62,9 @@ namespace app
         /// </summary>
         public async Task DoDollectByKeywordAsync()
         {
-            // The keyword dialog's comma-separated keywords (FrmImportKeywordInput).
-            var lstStrKeyword = CrossPageData.jsnInputParams[JdLinkSpider_ConfNameSpace.sKeyword].ToString().Split(',').ToList();
+            // dat.keyword must be a JSON array of strings. If the token is absent, SelectToken
+            // gives null and ToObject throws before any keyword runs.
+            var lstStrKeyword = CrossPageData.jsnInputParams.SelectToken("dat.keyword").ToObject<List<string>>();
             foreach (string strKeyword in lstStrKeyword)  
             {
                 int i=0;                
@@ -107,7 +108,8 @@ namespace app
             StartSerializer(1);
             //设置cookie
             EventHandler.SetCookies("https://*.jd.com", BrushHelper.ParseCookieString(Conf.KeywordCap.CookieStr));
-            await Task.CompletedTask;
+            //打开关键词的搜索页
+            await this.CrossPageData.engine_control.LoadUrlAsync(SearchUrl(strKeyword));
         }
         /// <summary>
         /// 采集任务

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using dalmetia;
@@ -140,9 +141,10 @@ namespace tests.dalmetia_helpers
         {
             Ui.Sta(() =>
             {
-                string key = "dal3_test_" + Guid.NewGuid().ToString("N");
+                const string key = "dalmetia_helpers_test";
+                var size = new Size(400 + new Random().Next(50), 310);
                 int entered = 0;
-                using (var form = new Form { Size = new Size(420, 310) })
+                using (var form = new Form())
                 {
                     form.SettingEnterAction(() => entered++);
                     EditorTests.Raise(form, "OnKeyDown", new KeyEventArgs(Keys.Escape));
@@ -150,15 +152,15 @@ namespace tests.dalmetia_helpers
                     Assert.Equal(1, entered);
                     form.SaveRecommendSize(key);
                     form.Show();
-                    form.Size = new Size(420, 310);
+                    form.Size = size;
                     form.Close();
                 }
-                Assert.Contains(key + "=420,310", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.ini")));
+                Assert.Contains(key + "=" + size.GetDesc(), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.ini")));
                 using (var again = new Form())
                 {
                     again.SetRecommendSize(key);
                     again.Show();
-                    Assert.Equal(new Size(420, 310), again.Size);
+                    Assert.Equal(size, again.Size);
                 }
 
                 var auto = new AutoForm();
@@ -168,6 +170,14 @@ namespace tests.dalmetia_helpers
                 panel.AddFormEx(auto);
                 Assert.Same(panel, auto.Parent);
                 Assert.False(new XtraForm().ExeAutoInitIfDefined());
+
+                bool ran = false;
+                var close = new Timer { Interval = 200 };
+                close.Tick += (s, e) => Application.OpenForms.OfType<dalmetia.Windows.Layouts._frmRechargeCashInput>().FirstOrDefault()?.Close();
+                close.Start();
+                new XtraForm().DoBestSmooth(() => ran = Application.OpenForms.OfType<dalmetia.Windows.Layouts._frmRechargeCashInput>().Count() == 0);
+                close.Stop();
+                Assert.True(ran);
             });
         }
     }
