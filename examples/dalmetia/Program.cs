@@ -25,6 +25,7 @@ namespace dalmetia.example
         static void Main(string[] args)
         {
             LocalizerEx.Init();
+            SkinHelperEx.SkinSetting();
             var form = new XtraForm { Text = DialogHelper.GetCaptionTitle(EDialogRunMode.eReadOnlyMode, "dalmetia 控件"), ClientSize = new Size(960, 640) };
             var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             var bottom = new BottomWidget { Dock = DockStyle.Bottom, VersionStr = "1.0.0", VipEndTime = "2099-12-31", OfficeUrl = "http://127.0.0.1/" };

@@ -264,6 +264,8 @@ namespace tests.dalmetia_controls
         public void LocalizersAndTabSetting() => Sta(() =>
         {
             Assert.True(LocalizerEx.Init());
+            SkinHelperEx.SkinSetting();
+            Assert.Equal("Lilian", DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName);
             Assert.Equal("确定", DevExpress.XtraEditors.Controls.Localizer.Active.GetLocalizedString(DevExpress.XtraEditors.Controls.StringId.OK));
             var tc = new TabControl();
             TabControlSetting.HidTabOption(tc);
