@@ -241,6 +241,10 @@ namespace tests.dalmetia_controls
             Assert.Same(b, sender);
             Assert.True(b.Checked);
             Assert.False(a.Checked);
+            On(a.lbl, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0));
+            Assert.Equal(a.HoverColor, a.BackColor);
+            On(a.lbl, "OnMouseLeave", EventArgs.Empty);
+            Assert.NotEqual(a.HoverColor, a.BackColor);
 
             var t = new BrivonorTableLayoutControl();
             t.AddCategory("基本");

@@ -331,6 +331,12 @@ namespace dalmetia
             //设置基本样式
             setStyle();
             lbl.Click += OnBtnClick;
+            // lbl 铺满按钮: 鼠标事件转给按钮本身, 离开时恢复选中/未选中颜色
+            lbl.MouseDown += (s, e) => OnMouseDown(e);
+            lbl.MouseUp += (s, e) => OnMouseUp(e);
+            lbl.MouseMove += (s, e) => OnMouseMove(e);
+            lbl.MouseLeave += (s, e) => Checked = m_Checked;
+            EnabledMouseEffect = m_EnabledMouseEffect;
 
         }
         /// <summary>
