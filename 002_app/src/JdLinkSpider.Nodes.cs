@@ -137,11 +137,11 @@ namespace app
             return item.nId;
         }
 
-        /// <summary>上报等待中的节点到云端</summary>
+        /// <summary>上报节点到云端：all 为全部节点，否则只报等待中的</summary>
         public async Task ReportNodesToCloudAsync(bool all)
         {
             List<JdLinkModel> nodes;
-            lock (m_Wait) nodes = all ? m_Wait.Concat(m_Failed).ToList() : m_Wait.ToList();
+            lock (m_Wait) nodes = all ? m_Wait.Concat(m_Success).Concat(m_Failed).ToList() : m_Wait.ToList();
             await CloudNodes.ReportAsync(TaskID, JsonConvert.SerializeObject(nodes));
         }
 
@@ -163,7 +163,12 @@ namespace app
             dat["begpage"] = dat["first_pageno"];
             CrossPageData.jsnInputParams = new JObject { ["dat"] = dat };
             var collected = new List<JdLinkModel>();
-            CrossPageData.actShowLst链接采集 = rows => { collected.AddRange(rows); rows.ForEach(r => NotifyNodeContext?.Invoke(r)); };
+            CrossPageData.actShowLst链接采集 = rows =>
+            {
+                collected.AddRange(rows);
+                rows.ForEach(r => NotifyNodeContext?.Invoke(r));
+                lock (m_Wait) m_Success.AddRange(rows.Where(r => !m_Success.Exists(x => x.product_id == r.product_id)).ToList());
+            };
             var engine = CrossPageData.engine_control;
             EventHandler = EventHandler ?? engine.Engine.RequestHandler as KeywordCapRequestHandler ?? new KeywordCapRequestHandler();
             engine.Engine.RequestHandler = EventHandler;
@@ -172,6 +177,7 @@ namespace app
             {
                 if (kwArr?.Length > 0) await DoDollectByKeywordAsync();
                 else await DoDollectByDirectAsync();
+                await (DataCollect.CCL.CollectReportCCL.ReportHandler?.Invoke() ?? Task.FromResult(true));
             }
             finally
             {
@@ -179,7 +185,6 @@ namespace app
                 CURR_COLLECTING = false;
                 CollectFinished?.Invoke(collected);
             }
-            await (DataCollect.CCL.CollectReportCCL.ReportHandler?.Invoke() ?? Task.FromResult(true));
             return collected.Count;
         }
 

@@ -139,7 +139,8 @@ namespace tests.app_link
                 });
         }
 
-        /// <summary>P19: only a paid licence, set by the test itself, lets the click build the parameter table and run the task.</summary>
+        /// <summary>P19: only a paid licence, set by the test itself, lets the click build the parameter table and run the task;
+        /// a deploy type other than 1 reports the nodes to the cloud stand-in.</summary>
         [Fact]
         public void PaidLicenceLetsTheClickRunTheCollection()
         {
@@ -151,14 +152,16 @@ namespace tests.app_link
                     System.Threading.SynchronizationContext.SetSynchronizationContext(null);
                     try
                     {
-                        ClientDataConf.LicenseObj = new LicenseModel { DeployType = 1, ExpireDate = DateTime.Now.AddDays(1) };
+                        ClientDataConf.LicenseObj = new LicenseModel { DeployType = 2, ExpireDate = DateTime.Now.AddDays(1) };
                         Call(form, "OnCollectClick", null, EventArgs.Empty);
                         Assert.Equal(1, (int)spider.CrossPageData.jsnInputParams.SelectToken("dat.first_pageno"));
                         var deadline = DateTime.Now.AddSeconds(20);
                         while (spider.CURR_COLLECTING && DateTime.Now < deadline) Application.DoEvents();
                         Assert.Equal(2, Get<JdLinkTable>(form, "jdLinkTable1").FilterMessage().Count);
+                        // deploy type 2 attaches the cloud report, run when the task ends
+                        Assert.Contains("\"sProductId\":\"1002\"", string.Join("", bstcef.CloudNodes.SyncAsync(spider.TaskID).Result));
                     }
-                    finally { ClientDataConf.LicenseObj = null; }
+                    finally { ClientDataConf.LicenseObj = null; DataCollect.CCL.CollectReportCCL.ReportHandler = null; }
                     form.Close();
                 });
         }
