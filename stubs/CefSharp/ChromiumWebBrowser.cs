@@ -49,7 +49,6 @@ namespace CefSharp.WinForms
         CancellationTokenSource m_Cts;
 
         public ChromiumWebBrowser() { Controls.Add(m_View); }
-        public ChromiumWebBrowser(string address) : this() { if (!string.IsNullOrEmpty(address)) Load(address); }
 
         public string Address { get; private set; }
         public string Source { get; private set; } = "";
