@@ -137,7 +137,6 @@ namespace tests.dalmetia_controls
         public void EditorsRaiseClickAndClear() => Sta(() =>
         {
             var b = new ButtonEditEx { NullValuePrompt = "请输入" };
-            b.ButtonEditControl.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton());
             int clicks = 0;
             b.BtnClick += (s, e) => clicks++;
             On(All(b.ButtonEditControl).OfType<Label>().First(x => x.Text == "..."), "OnClick", EventArgs.Empty);
@@ -265,6 +264,8 @@ namespace tests.dalmetia_controls
         public void LocalizersAndTabSetting() => Sta(() =>
         {
             Assert.True(LocalizerEx.Init());
+            SkinHelperEx.SkinSetting();
+            Assert.Equal("Lilian", DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName);
             Assert.Equal("确定", DevExpress.XtraEditors.Controls.Localizer.Active.GetLocalizedString(DevExpress.XtraEditors.Controls.StringId.OK));
             var tc = new TabControl();
             TabControlSetting.HidTabOption(tc);
