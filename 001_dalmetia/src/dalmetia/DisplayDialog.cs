@@ -27,6 +27,7 @@ namespace dalmetia {
             components = new Container();
             timer = new Timer(components);
             labelControl = new LabelControl { Dock = DockStyle.Fill, AutoSize = false, TextAlign = System.Drawing.ContentAlignment.MiddleCenter };
+            timer.Interval = 2000;
             timer.Tick += ResolveCustomer;
             labelControl.Click += CalcCustomer;
             Shown += CalculateCustomer;
