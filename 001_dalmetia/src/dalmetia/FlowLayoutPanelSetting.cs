@@ -40,6 +40,7 @@ namespace dalmetia
             )
         {
             //添加滚轴启动开关
+            v.BetterSupportScroll();
 
             #region 设置当前对象
             var _ComposerModel = visitor;
@@ -50,8 +51,7 @@ namespace dalmetia
             SetSystem();
             #endregion
             #region mouse鼠标移动事件
-            // The handler goes on the scrollable control, not on the flow panel v, which this
-            // method never touches. It fires on every mouse move, and each call to Setting adds
+            // The handler goes on the scrollable control, not on the flow panel v. It fires on every mouse move, and each call to Setting adds
             // another handler.
             _ComposerModel.MouseMove += (object sender, MouseEventArgs e) =>
             {

@@ -40,10 +40,13 @@ namespace dalmetia
             var _StatusModel = col;
             #endregion
             #region 鼠标滚轮事件
-            // Subscribes on col only, and info is never read. Each call adds one more handler to
-            // the same control.
-            col.MouseWheel += (object sender, MouseEventArgs e) =>
+            // 窗体收到的滚轮 (焦点不在滚动控件内时) 转给滚动控件. Each call adds one more handler
+            // to the same form.
+            info.MouseWheel += (object sender, MouseEventArgs e) =>
             {
+                // 按滚动量移动可视区域 (向下滚 Delta 为负)
+                var p = _StatusModel.AutoScrollPosition;
+                _StatusModel.AutoScrollPosition = new System.Drawing.Point(-p.X, -p.Y - e.Delta);
             };
 
             #endregion

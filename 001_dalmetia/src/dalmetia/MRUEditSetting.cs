@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using DevExpress.XtraEditors;
 using dalmetia.Visitors;
 using dalmetia.Managers;
@@ -43,11 +44,15 @@ namespace dalmetia
             first.PopupFormSize = new System.Drawing.Size(700, 600);
             #region MRUEdit加载后保存列表事件
             MRUEdit _GlobalModel = first;
+            // 列表按控件名存于当前目录, 加载时读回
+            string file = first.Name + ".mru";
+            if (System.IO.File.Exists(file)) first.Properties.Items.AddRange(System.IO.File.ReadAllLines(file));
 
             // Each call to Setting adds one more handler, so calling it twice on the same editor
             // attaches two handlers.
             _GlobalModel.EditValueCommitted += (object sender, EventArgs e) =>
             {
+                System.IO.File.WriteAllLines(file, _GlobalModel.Properties.Items.Select(Convert.ToString));
             };
 
 

@@ -6,6 +6,7 @@ namespace dalmetia
     {
         public static bool Setting(DevExpress.XtraRichEdit.RichEditControl RichEditControl)
         {
+            RichEditControl.InitStd();
             return true;
         }
         /// <summary>

@@ -13,7 +13,8 @@ namespace dalmetia
         /// </summary>
         private static SplitContainerControlSetting m_instance;
         public static void Setting(SplitContainerControl instance)
-        {   
+        {
+            instance.Setting();
         }
 
         public SplitContainerControlSetting()

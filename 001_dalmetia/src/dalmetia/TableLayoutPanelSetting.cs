@@ -10,6 +10,9 @@ namespace dalmetia
 		/// </summary>
 		public static void Setting(TableLayoutPanel reference, int cont_Position = 2, bool fieldstop = false)
 		{
+			// 列数; fieldstop 为调试模式, 显示单元格边框 (同 BrivonorTableLayoutControl)
+			reference.ColumnCount = cont_Position;
+			reference.CellBorderStyle = fieldstop ? TableLayoutPanelCellBorderStyle.Single : TableLayoutPanelCellBorderStyle.None;
 		}
 	}
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
@@ -21,10 +22,22 @@ namespace dalmetia
 
 		public static void SetTableScene(TreeList asset, ETableSubject cont)
 		{
+			if (cont == ETableSubject.OnlyRead) asset.RunAsReader();
+			else if (cont == ETableSubject.ReadCanCopy) asset.RunAsPsiReader();
+			else if (cont == ETableSubject.CanEdit) asset.RunAsEditor();
 		}
 
+		// 勾选节点时子节点随之勾选, 父节点按子节点显示勾选/半选
 		public static void AutoFollowCheck(TreeList res)
 		{
+			res.OptionsView.ShowCheckBoxes = true;
+			res.NodeCheckChanged += (sender, e) =>
+			{
+				void Down(TreeListNode n) { foreach (var c in n.Nodes) { c.CheckState = n.CheckState; Down(c); } }
+				Down(e.Node);
+				for (var p = e.Node.ParentNode; p != null; p = p.ParentNode)
+					p.CheckState = p.Nodes.All(c => c.Checked) ? CheckState.Checked : p.Nodes.Any(c => c.CheckState != CheckState.Unchecked) ? CheckState.Indeterminate : CheckState.Unchecked;
+			};
 		}
 
 		static void GetModel(object instance, object ivk)
