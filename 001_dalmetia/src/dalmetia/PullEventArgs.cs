@@ -15,10 +15,11 @@ namespace dalmetia
         {
             get
             {
-                return true;
+                return m_QueueCustomer;
             }
             set
             {
+                m_QueueCustomer = value;
             }
         }
 
@@ -26,10 +27,11 @@ namespace dalmetia
         {
             get
             {
-                return 0;
+                return _ItemCustomer;
             }
             set
             {
+                _ItemCustomer = value;
             }
         }
 
@@ -50,6 +52,8 @@ namespace dalmetia
 
         public PullEventArgs(bool containsspec, int sizetoken)
         {
+            m_QueueCustomer = containsspec;
+            _ItemCustomer = sizetoken;
         }
 
         internal static bool CreateProcess()
