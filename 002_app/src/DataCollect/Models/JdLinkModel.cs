@@ -178,5 +178,7 @@ namespace DataCollect.Models
         public delegate void AsyncParseMsgHandler(JdLinkModel model, string msg);
         /// <summary>异步解析消息的接收者</summary>
         public AsyncParseMsgHandler asyncHander;
+        /// <summary>主图（SKU 页的网页从链接读取）</summary>
+        [DataMember] public string img { get; set; }
     }
 }
