@@ -17,7 +17,7 @@ namespace app
         public static string URL_LoadSuffix = "api/__SAVE__/load";
         public static string URL_SetupSuffix = "api/setup";
         /// <summary> 本地网页资源目录 </summary>
-        public static string xCEF_ResPath = bstcef.Cefx.XamlPath("xCEF").Replace('\\', '/');
+        public static string xCEF_ResPath = bstcef.Cefx.XamlPath("xCEF").Replace('\\', '/').TrimStart('/');
         public static string ACTIVITY_CID = "652";
         public static string LAST_UPDATEDAY = "2024-06-18";
         /// <summary> API 服务器与搜索地址：环境变量 SKU_API_SERVER 设置，默认本机 </summary>
