@@ -195,6 +195,22 @@ namespace tests.app_sku
                 });
         }
 
+        /// <summary> P7: a link list without SKU links gives the missing-cookie notice, an empty grid and no wait form left open. </summary>
+        [Fact]
+        public void SkuPageWithoutLinksShowsTheNotice()
+        {
+            Db();
+            using (new ShopSite(new Dictionary<string, string>()))
+                UiThread.Run(() =>
+                {
+                    var frm = new SubFormJdSku();
+                    frm.Show();
+                    Pump(() => Application.OpenForms.Cast<Form>().Any(f => f.Text == "IE_13OR"));
+                    Assert.Equal(0, Field<GridView>(frm, "gridView1").RowCount);
+                    Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Text == "请稍候");
+                });
+        }
+
         /// <summary> P9: without sign-in the queue refuses to run; with the cookie set a pushed SKU is fetched, saved and its new shop handed on. </summary>
         [Fact]
         public void SkuQueueNeedsSignInThenFetchesPushedSkus()
