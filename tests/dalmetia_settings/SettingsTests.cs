@@ -27,6 +27,10 @@ namespace tests.dalmetia_settings
                 FormSetting.SetMouseWhellToScrollableControl(f, scroll);
                 Raise(f, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
                 Assert.Equal(-120, scroll.AutoScrollPosition.Y);
+                var flow = new FlowLayoutPanel();
+                FlowLayoutPanelSetting.Setting(flow, scroll);
+                flow.Controls.Add(new Button { Size = new Size(50, 40) });
+                Assert.Equal(new Size(50, 40), flow.Size);
 
                 File.Delete("mruSettingTest.mru");
                 MRUEditSetting.Setting(mru);
@@ -54,7 +58,7 @@ namespace tests.dalmetia_settings
 
                 var table = new TableLayoutPanel();
                 TableLayoutPanelSetting.Setting(table, 3, true);
-                Assert.Equal(TableLayoutPanelCellBorderStyle.Single, table.CellBorderStyle);
+                Assert.Equal((3, TableLayoutPanelCellBorderStyle.Single), (table.ColumnCount, table.CellBorderStyle));
                 var split = new SplitContainerControl();
                 SplitContainerControlSetting.Setting(split);
                 Assert.Equal(100, split.Panel1.MinSize);
