@@ -51,8 +51,8 @@ namespace dalmetia
             SetSystem();
             #endregion
             #region mouse鼠标移动事件
-            // The handler goes on the scrollable control, not on the flow panel v. It fires on every mouse move, and each call to Setting adds
-            // another handler.
+            // The handler goes on the scrollable control, not on the flow panel v. It fires on
+            // every mouse move, and each call to Setting adds another handler.
             _ComposerModel.MouseMove += (object sender, MouseEventArgs e) =>
             {
                 PatchSystem();
