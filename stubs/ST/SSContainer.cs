@@ -12,11 +12,5 @@ namespace ST
 
         /// <summary> 取键值，没有时为 null </summary>
         public static object LookupKey(string key) => m_Items.TryGetValue(key, out var v) ? v : null;
-
-        public static int ToInt32OrDefault(this object value, int def)
-        {
-            try { return value == null ? def : Convert.ToInt32(value); }
-            catch (Exception) { return def; }
-        }
     }
 }

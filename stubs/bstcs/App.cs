@@ -69,3 +69,16 @@ namespace bstcs.Exceptions
 
 namespace bstcs.Helper { internal static class NamespaceMarker { } }
 namespace bstcs.Common.Communications { internal static class NamespaceMarker { } }
+
+namespace bstcs
+{
+    public static class ObjectExtensions
+    {
+        /// <summary> 转成 int，不能转时为 def </summary>
+        public static int ToInt32OrDefault(this object value, int def)
+        {
+            try { return value == null ? def : System.Convert.ToInt32(value); }
+            catch (System.Exception) { return def; }
+        }
+    }
+}

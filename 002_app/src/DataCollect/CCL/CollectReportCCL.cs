@@ -37,6 +37,9 @@ namespace DataCollect.CCL
     /// </summary>
     public partial class CollectReportCCL
     {
+        /// <summary>采集上报：批量采集结束时调用 ReportHandler 上的处理者</summary>
+        public static Func<Task<bool>> ReportHandler;
+
         Task<List<JdLink>> m_Task;
 
         /// <summary> 采集到的链接（List&lt;JdLink&gt;），失败或没有链接时为 null </summary>
