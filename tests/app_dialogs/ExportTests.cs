@@ -1,0 +1,67 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading.Tasks;
+using alvonor;
+using app;
+using ClosedXML.Excel;
+using DataCollect.Models;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace tests.app_dialogs
+{
+    public class ExportTests
+    {
+
+        static string Cells(string file)
+        {
+            using (var wb = new XLWorkbook(file))
+            {
+                var ws = wb.Worksheet(1);
+                return string.Join("|", ws.Cell(1, 1).GetString(), ws.Cell(1, 2).GetString(), ws.Cell(2, 1).GetString(), ws.Cell(2, 2).GetString(), ws.Cell(3, 1).GetString());
+            }
+        }
+
+        /// <summary>
+        /// P11: the stored links export to an .xlsx whose header (caption, else the column) and cells read back.
+        /// </summary>
+        [Fact]
+        public void LinksExportToXlsx()
+        {
+            string keep = SQLite_BaseBLL<JdLinkModel>.DefaultDb;
+            SQLite_BaseBLL<JdLinkModel>.DefaultDb = Path.GetTempFileName();
+            try
+            {
+                new JdLinkBLL().Add(new JdLinkModel { title = "手机", product_id = "100" });
+                var tool = new ExportTool { CrossPageData = new ExportTool.SCrossPageData { jsnCaptions = JObject.Parse("{'DataExportDlg':'导出','title.Data':{'Caption':'商品标题'}}"), actLog = (s, c) => { } } };
+                string file = Path.GetTempFileName() + ".xlsx";
+                Task.Run(() => (Task)typeof(ExportTool).GetMethod("PrintDescriptor", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(tool, new object[] { ".xlsx", new List<string> { "title", "product_id" }, null, file })).Wait();
+                Assert.Equal("商品标题|product_id|手机|100|", Cells(file));
+            }
+            finally { SQLite_BaseBLL<JdLinkModel>.DefaultDb = keep; }
+        }
+
+        /// <summary>
+        /// P11: the stored SKUs export with the ".Data" fields under their captions.
+        /// </summary>
+        [Fact]
+        public void SkusExportToXlsx()
+        {
+            string keep = settings.SQLITE_DB_NAME;
+            settings.SQLITE_DB_NAME = Path.GetTempFileName();
+            try
+            {
+                new JdSkuBLL().Save(new JdSkuModel { sku = "123", sTitle = "耳机" });
+                string file = Path.GetTempFileName() + ".xlsx";
+                var tool = new ExportTool_Sku { CrossPageData = new ExportTool_Sku.SCrossPageData { jsnCaptions = JObject.Parse("{'sku.Data':{'Caption':'SKU'},'sTitle.Data':{'Caption':'标题'}}") } };
+                // Mono posts every WinForms await to the first UI thread, so the busy notice gets none here.
+                System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+                Task.Run(() => tool.ExportSaveAsync(file)).Wait();
+                Assert.Equal("SKU|标题|123|耳机|", Cells(file));
+            }
+            finally { settings.SQLITE_DB_NAME = keep; System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = true; }
+        }
+    }
+}
