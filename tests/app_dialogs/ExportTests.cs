@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Threading.Tasks;
-using alvonor;
 using app;
 using ClosedXML.Excel;
 using DataCollect.Models;
@@ -23,24 +22,27 @@ namespace tests.app_dialogs
             }
         }
 
+        static void Print(ExportTool tool, List<string> fields, string file) =>
+            Task.Run(() => (Task)typeof(ExportTool).GetMethod("PrintDescriptor", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(tool, new object[] { ".xlsx", fields, null, file })).Wait();
+
         /// <summary>
         /// P11: the stored links export to an .xlsx whose header (caption, else the column) and cells read back.
         /// </summary>
         [Fact]
         public void LinksExportToXlsx()
         {
-            string keep = SQLite_BaseBLL<JdLinkModel>.DefaultDb;
-            SQLite_BaseBLL<JdLinkModel>.DefaultDb = Path.GetTempFileName();
+            string keep = settings.SQLITE_DB_NAME;
+            settings.SQLITE_DB_NAME = Path.GetTempFileName();
             try
             {
                 new JdLinkBLL().Add(new JdLinkModel { title = "手机", product_id = "100" });
                 var tool = new ExportTool { CrossPageData = new ExportTool.SCrossPageData { jsnCaptions = JObject.Parse("{'DataExportDlg':'导出','title.Data':{'Caption':'商品标题'}}"), actLog = (s, c) => { } } };
                 string file = Path.GetTempFileName() + ".xlsx";
-                Task.Run(() => (Task)typeof(ExportTool).GetMethod("PrintDescriptor", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(tool, new object[] { ".xlsx", new List<string> { "title", "product_id" }, null, file })).Wait();
+                Print(tool, new List<string> { "title", "product_id" }, file);
                 Assert.Equal("商品标题|product_id|手机|100|", Cells(file));
             }
-            finally { SQLite_BaseBLL<JdLinkModel>.DefaultDb = keep; }
+            finally { settings.SQLITE_DB_NAME = keep; }
         }
 
         /// <summary>
@@ -62,6 +64,25 @@ namespace tests.app_dialogs
                 Assert.Equal("SKU|标题|123|耳机|", Cells(file));
             }
             finally { settings.SQLITE_DB_NAME = keep; System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = true; }
+        }
+
+        /// <summary>
+        /// No rows export as the table's header only; a SKU export with no ".Data" field is refused.
+        /// </summary>
+        [Fact]
+        public async Task EmptyExportsWriteTheHeaderOrAreRefused()
+        {
+            string keep = settings.SQLITE_DB_NAME;
+            settings.SQLITE_DB_NAME = Path.GetTempFileName();
+            try
+            {
+                string file = Path.GetTempFileName() + ".xlsx";
+                Print(new ExportTool { CrossPageData = new ExportTool.SCrossPageData { jsnCaptions = new JObject(), actLog = (s, c) => { } } }, null, file);
+                Assert.Equal("Number|title|||", Cells(file));
+                var sku = new ExportTool_Sku { CrossPageData = new ExportTool_Sku.SCrossPageData { jsnCaptions = JObject.Parse("{'DataExportDlg':'导出'}") } };
+                await Assert.ThrowsAsync<bstcs.Exceptions.AlertException>(() => sku.ExportSaveAsync(file));
+            }
+            finally { settings.SQLITE_DB_NAME = keep; }
         }
     }
 }
