@@ -58,12 +58,12 @@ namespace tests.app_dialogs
                 new JdSkuBLL().Save(new JdSkuModel { sku = "123", sTitle = "耳机" });
                 string file = Path.GetTempFileName() + ".xlsx";
                 var tool = new ExportTool_Sku { CrossPageData = new ExportTool_Sku.SCrossPageData { jsnCaptions = JObject.Parse("{'sku.Data':{'Caption':'SKU'},'sTitle.Data':{'Caption':'标题'}}") } };
-                // Mono posts every WinForms await to the first UI thread, so the busy notice gets none here.
-                System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
-                Task.Run(() => tool.ExportSaveAsync(file)).Wait();
+                Task t = null;
+                tests.app_sku.UiThread.Run(() => t = tool.ExportSaveAsync(file));
+                t.Wait();
                 Assert.Equal("SKU|标题|123|耳机|", Cells(file));
             }
-            finally { settings.SQLITE_DB_NAME = keep; System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = true; }
+            finally { settings.SQLITE_DB_NAME = keep; }
         }
 
         /// <summary>
