@@ -10,15 +10,7 @@ namespace tests.app_dialogs
 {
     public class DialogTests
     {
-        internal static void Sta(Action act)
-        {
-            Exception error = null;
-            var t = new Thread(() => { try { act(); } catch (Exception ex) { error = ex; } });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (error != null) throw new Exception("STA", error);
-        }
+        internal static void Sta(Action act) => UiThread.Run(act);
 
         static T Field<T>(object o, string name) =>
             (T)o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);

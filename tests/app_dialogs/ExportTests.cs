@@ -59,7 +59,7 @@ namespace tests.app_dialogs
                 string file = Path.GetTempFileName() + ".xlsx";
                 var tool = new ExportTool_Sku { CrossPageData = new ExportTool_Sku.SCrossPageData { jsnCaptions = JObject.Parse("{'sku.Data':{'Caption':'SKU'},'sTitle.Data':{'Caption':'标题'}}") } };
                 Task t = null;
-                tests.app_sku.UiThread.Run(() => t = tool.ExportSaveAsync(file));
+                UiThread.Run(() => t = tool.ExportSaveAsync(file));
                 t.Wait();
                 Assert.Equal("SKU|标题|123|耳机|", Cells(file));
             }

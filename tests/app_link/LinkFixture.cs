@@ -52,14 +52,6 @@ namespace tests.app_link
 
         public void Dispose() { m_Listener.Stop(); }
 
-        public static void Sta(Action action)
-        {
-            Exception error = null;
-            var t = new Thread(() => { try { action(); } catch (Exception ex) { error = ex; } });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (error != null) throw new Exception(error.Message, error);
-        }
+        public static void Sta(Action action) => UiThread.Run(action);
     }
 }

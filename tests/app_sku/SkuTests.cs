@@ -13,12 +13,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
-namespace System.Runtime.CompilerServices
-{
-    [AttributeUsage(AttributeTargets.Method)]
-    sealed class ModuleInitializerAttribute : Attribute { }
-}
-
 namespace tests.app_sku
 {
     /// <summary> Shop pages served on 127.0.0.1 as the browser stand-in reads them (ROOT/host/path?query). </summary>
@@ -56,45 +50,6 @@ namespace tests.app_sku
         {
             ChromiumWebBrowser.SiteRoot = null;
             m_Listener.Close();
-        }
-    }
-
-    /// <summary>
-    /// One UI thread for the whole test run, started before any test: Mono's WindowsFormsSynchronizationContext
-    /// posts every continuation to the thread that first used it, so that thread must live on.
-    /// </summary>
-    static class UiThread
-    {
-        static Control s_Target;
-
-        [System.Runtime.CompilerServices.ModuleInitializer]
-        internal static void Start()
-        {
-            var ready = new ManualResetEvent(false);
-            var t = new Thread(() =>
-            {
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                s_Target = new Control();
-                s_Target.CreateControl();
-                ready.Set();
-                Application.Run();
-            }) { IsBackground = true };
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            ready.WaitOne();
-        }
-
-        /// <summary> Runs act on the UI thread, then closes the forms it left open. </summary>
-        public static void Run(Action act)
-        {
-            Exception error = null;
-            s_Target.Invoke((Action)(() =>
-            {
-                try { act(); }
-                catch (Exception ex) { error = ex; }
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList()) f.Close();
-            }));
-            if (error != null) throw new Exception("UI thread", error);
         }
     }
 

@@ -19,15 +19,7 @@ namespace tests.app_support
 {
     public class SupportTests
     {
-        internal static void Sta(Action act)
-        {
-            Exception error = null;
-            var t = new Thread(() => { try { act(); } catch (Exception ex) { error = ex; } });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (error != null) throw new Exception("STA", error);
-        }
+        internal static void Sta(Action act) => UiThread.Run(act);
 
         static string ReadShared(string file)
         {

@@ -8,15 +8,7 @@ namespace tests.dalmetia_helpers
     static class Ui
     {
         /// <summary>Runs act on a new STA thread and rethrows what it throws.</summary>
-        public static void Sta(Action act)
-        {
-            Exception error = null;
-            var t = new Thread(() => { try { act(); } catch (Exception e) { error = e; } });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
-        }
+        public static void Sta(Action act) => UiThread.Run(act);
 
         /// <summary>A shown form holding the controls.</summary>
         public static Form Show(params Control[] controls)
