@@ -59,10 +59,11 @@ namespace app
 			var itemUpload = new DevExpress.XtraBars.BarButtonItem { Caption = "上传数据", Manager = this.barManager1 };
 			var itemBrowser = new DevExpress.XtraBars.BarButtonItem { Caption = "读取浏览器设置", Manager = this.barManager1 };
 			var itemSetup = new DevExpress.XtraBars.BarButtonItem { Caption = "应用解析设置", Manager = this.barManager1 };
+			var itemExport = new DevExpress.XtraBars.BarButtonItem { Caption = "导出", Manager = this.barManager1 };
 			this.popupMenu1 = new DevExpress.XtraBars.PopupMenu(this.components) { Manager = this.barManager1 };
 			this.popupMenu1.AddItems(new DevExpress.XtraBars.BarItem[] { this.barButtonItem1, this.barButtonItem2, this.barButtonItem3 });
 			this.popupMenu2 = new DevExpress.XtraBars.PopupMenu(this.components) { Manager = this.barManager1 };
-			this.popupMenu2.AddItems(new DevExpress.XtraBars.BarItem[] { this.barButtonItem4, this.barButtonItem5, this.barButtonItem6, itemMode, itemUpload, itemBrowser, itemSetup });
+			this.popupMenu2.AddItems(new DevExpress.XtraBars.BarItem[] { this.barButtonItem4, this.barButtonItem5, this.barButtonItem6, itemMode, itemUpload, itemBrowser, itemSetup, itemExport });
 
 			this.memoEdit1 = new MemoEdit { Name = "memoEdit1", Tag = "起始地址", Text = "https://www.3.cn/?utm_source=YOUR_UTM_SOURCE&utm_term=http%3A%2F%2Fwww.jd.com%2F", Height = 40 };
 			this.simpleButton1 = new SimpleButton { Text = "打开" };
@@ -177,6 +178,7 @@ namespace app
 			itemMode.ItemClick += this.OnCollectModeClick;
 			itemUpload.ItemClick += (s, e) => this.UploadData();
 			itemBrowser.ItemClick += (s, e) => this.LoadBrowserSettings();
+			itemExport.ItemClick += async (s, e) => await new ExportTool { CrossPageData = new ExportTool.SCrossPageData { jsnCaptions = new Newtonsoft.Json.Linq.JObject { ["DataExportDlg"] = "导出商品链接" }, actLog = this.BestAddLog } }.ExportSaveAsync("");
 			itemSetup.ItemClick += (s, e) => this.ApplySetup(SubFormJdLinkKey.ParamJsn ?? new Newtonsoft.Json.Linq.JObject(), DataCollect.Conf.ConfigHelper.AreaName);
 			// 浏览器设置编辑框写回浏览器
 			this.memoEdit5.TextChanged += (s, e) => this.sstuiEngine1.UpdateUrl = this.memoEdit5.Text;

@@ -1,3 +1,4 @@
+using System.Linq;
 namespace app
 {
     partial class SubFormJdSku
@@ -91,6 +92,14 @@ namespace app
             this.popupMenu1.Manager = this.barManager1;
             this.popupMenu2.ItemLinks.Add(this.barButtonItem3);
             this.popupMenu2.ItemLinks.Add(this.barButtonItem4);
+            var itemExport = new DevExpress.XtraBars.BarButtonItem { Caption = "导出", Manager = this.barManager1 };
+            itemExport.ItemClick += async (s, e) =>
+            {
+                using (var dlg = new System.Windows.Forms.SaveFileDialog { Filter = "Excel文件(*.xlsx)|*.xlsx", FileName = "JdSku_" + System.DateTime.Now.ToString("yyyyMMddHHmmss") })
+                    if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                        await new ExportTool_Sku { CrossPageData = new ExportTool_Sku.SCrossPageData { jsnCaptions = new Newtonsoft.Json.Linq.JObject(this.gridView1.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Where(c => c.Visible).Select(c => new Newtonsoft.Json.Linq.JProperty(c.FieldName + ".Data", new Newtonsoft.Json.Linq.JObject { ["Caption"] = c.Caption }))) } }.ExportSaveAsync(dlg.FileName);
+            };
+            this.popupMenu2.ItemLinks.Add(itemExport);
             this.popupMenu2.Manager = this.barManager1;
             this.popupControlContainer1.Manager = this.barManager1;
             this.popupControlContainer1.Visible = false;
