@@ -39,6 +39,7 @@ namespace app
                 return;
             }
 
+            IsRunning = true;
             while (true)
             {
                 // Clearing IsRunning pauses the loop without ending it; queued entries wait until

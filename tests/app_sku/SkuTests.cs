@@ -219,7 +219,6 @@ namespace tests.app_sku
             using (var site = new ShopSite(Pages()))
             {
                 RedirectIOThd_SKU采集.PushData(new JdSkuModel { NO = 100003 });
-                RedirectIOThd_SKU采集.IsRunning = true;
                 UiThread.Run(() =>
                 {
                     var closer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -230,6 +229,7 @@ namespace tests.app_sku
                 });
                 Thread.Sleep(500);
                 Assert.Null(Cell("100003", "sku"));
+                Assert.False(RedirectIOThd_SKU采集.IsRunning);
 
                 AppCookieSetting.GetRef().SetPageKey("JD", new JObject { ["cookie"] = "pt_key=1" });
                 // the queue runs for ever: started off the test's context, which would wait for it
