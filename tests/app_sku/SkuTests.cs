@@ -75,7 +75,7 @@ namespace tests.app_sku
 
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
-        static string Db() => settings.SQLITE_DB_NAME = "sku_" + Guid.NewGuid().ToString("N") + ".db";
+        static string Db() => settings.SQLITE_DB_NAME = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sku_" + Guid.NewGuid().ToString("N") + ".db");
 
         static string Cell(string sku, string col)
         {
