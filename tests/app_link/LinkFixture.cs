@@ -21,7 +21,10 @@ namespace tests.app_link
         public readonly string Root;
         public string LastBody, LastPath, LastCookie;
 
-        public LinkSite(Func<string, string> answer = null)
+        public LinkSite(Func<string, string> answer = null) : this((path, body) => answer?.Invoke(body) ?? Page) { }
+
+        /// <summary>answer gets the path and the body sent; a null answer is a 404.</summary>
+        public LinkSite(Func<string, string, string> answer)
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -40,7 +43,9 @@ namespace tests.app_link
                         LastPath = ctx.Request.Url.PathAndQuery;
                         LastCookie = ctx.Request.Headers["Cookie"];
                         LastBody = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                        var bytes = Encoding.UTF8.GetBytes(answer?.Invoke(LastBody) ?? Page);
+                        var text = answer(LastPath, LastBody);
+                        if (text == null) ctx.Response.StatusCode = 404;
+                        var bytes = Encoding.UTF8.GetBytes(text ?? "");
                         ctx.Response.ContentType = "text/html; charset=utf-8";
                         ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
                         ctx.Response.Close();

@@ -18,38 +18,18 @@ namespace tests.app_sku
     /// <summary> Shop pages served on 127.0.0.1 as the browser stand-in reads them (ROOT/host/path?query). </summary>
     sealed class ShopSite : IDisposable
     {
-        readonly HttpListener m_Listener = new HttpListener();
-        readonly Dictionary<string, string> m_Pages;
-        public readonly List<string> Asked = new List<string>();
+        readonly app_link.LinkSite m_Site;
 
         public ShopSite(Dictionary<string, string> pages)
         {
-            m_Pages = pages;
-            var port = new Random().Next(20000, 60000);
-            m_Listener.Prefixes.Add($"http://127.0.0.1:{port}/");
-            m_Listener.Start();
-            ChromiumWebBrowser.SiteRoot = $"http://127.0.0.1:{port}/";
-            new Thread(() =>
-            {
-                while (m_Listener.IsListening)
-                {
-                    HttpListenerContext ctx;
-                    try { ctx = m_Listener.GetContext(); } catch { return; }
-                    var key = ctx.Request.RawUrl;
-                    lock (Asked) Asked.Add(key);
-                    ctx.Response.StatusCode = m_Pages.TryGetValue(key, out var text) ? 200 : 404;
-                    var bytes = Encoding.UTF8.GetBytes(text ?? "");
-                    ctx.Response.ContentType = "text/html; charset=utf-8";
-                    ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                    ctx.Response.Close();
-                }
-            }) { IsBackground = true }.Start();
+            m_Site = new app_link.LinkSite((path, body) => pages.TryGetValue(path, out var text) ? text : null);
+            ChromiumWebBrowser.SiteRoot = m_Site.Root;
         }
 
         public void Dispose()
         {
             ChromiumWebBrowser.SiteRoot = null;
-            m_Listener.Close();
+            m_Site.Dispose();
         }
     }
 
