@@ -12,7 +12,7 @@ namespace tests.dalmetia_helpers
 {
     public class TreeListTests
     {
-        // root(1){ a(2){ c(3) }, b(4) }
+        // root(1){ a(2){ c(3) }, b(4){ d(5) } }
         static TreeList NewTree()
         {
             var tree = new TreeList { Width = 300, Height = 200 };
@@ -23,7 +23,7 @@ namespace tests.dalmetia_helpers
             TreeListNode root = tree.AppendNode(new object[] { 1, "root" }, null);
             TreeListNode a = tree.AppendNode(new object[] { 2, "a" }, root);
             tree.AppendNode(new object[] { 3, "c" }, a);
-            tree.AppendNode(new object[] { 4, "b" }, root);
+            tree.AppendNode(new object[] { 5, "d" }, tree.AppendNode(new object[] { 4, "b" }, root));
             return tree;
         }
 
@@ -38,7 +38,7 @@ namespace tests.dalmetia_helpers
                 {
                     var order = new List<int>();
                     tree.PreOrderScan((n, row, pos) => order.Add((int)n.GetValue(0)));
-                    Assert.Equal(new[] { 1, 2, 3, 4 }, order);
+                    Assert.Equal(new[] { 1, 2, 3, 4, 5 }, order);
 
                     tree.BestShow();
                     Assert.All(tree.Columns, c => Assert.True(c.Visible));
@@ -54,7 +54,7 @@ namespace tests.dalmetia_helpers
 
                     tree.FocusedNode = a;
                     Assert.Equal("a", (string)tree.GetFocusedModelEx<JObject>()["name"]);
-                    Assert.Equal(4, tree.ClearSession(0, false));
+                    Assert.Equal(5, tree.ClearSession(0, false));
                     Assert.Equal(0, tree.Nodes.Count);
                     Assert.Equal(2, tree.Columns.Count);
                 }

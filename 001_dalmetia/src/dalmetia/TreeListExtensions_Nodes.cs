@@ -60,18 +60,15 @@ namespace dalmetia
         {
         }
 
-        // 有子节点时: 先压入结束标记(null), 再压入首个子节点; 标记弹出时由首子节点报告其余同级节点
+        // 子节点倒序压入, 首个子节点先被访问; 每个子节点弹出时再压入它的子节点 (父先于子)
         static void LoginIterator(TreeListNode node, System.Collections.Generic.Stack<TreeListNode> traverses,
             System.Collections.Generic.Stack<TreeListNode> nodes, System.Collections.Generic.Stack<int> rows)
         {
-            if (!node.HasChildren)
-                return;
-            var first = node.Nodes[0];
-            traverses.Push(first);
-            nodes.Push(null);
-            rows.Push(-1);
-            nodes.Push(first);
-            rows.Push(0);
+            for (int i = node.Nodes.Count - 1; i >= 0; i--)
+            {
+                nodes.Push(node.Nodes[i]);
+                rows.Push(node.Nodes.Count);
+            }
         }
     }
 }
