@@ -103,8 +103,10 @@ namespace DevExpress.XtraEditors.Mask
 {
     public class MaskProperties
     {
-        public MaskType MaskType { get; set; }
-        public string EditMask { get; set; } = "";
+        internal Action Changed;
+        MaskType type; string mask = "";
+        public MaskType MaskType { get => type; set { type = value; Changed?.Invoke(); } }
+        public string EditMask { get => mask; set { mask = value; Changed?.Invoke(); } }
         public bool IgnoreMaskBlank { get; set; } = true;
         public bool ShowPlaceHolders { get; set; } = true;
         public char PlaceHolder { get; set; } = '_';
@@ -171,7 +173,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemTextEdit : RepositoryItem
     {
         string prompt = ""; int maxLength; char pwd; CharacterCasing casing; TextEditStyles style;
-        public RepositoryItemTextEdit() { Mask = new MaskProperties(); }
+        public RepositoryItemTextEdit() { Mask = new MaskProperties { Changed = Changed }; }
         public string NullValuePrompt { get => prompt; set { prompt = value ?? ""; Changed(); } }
         public int MaxLength { get => maxLength; set { maxLength = value; Changed(); } }
         public char PasswordChar { get => pwd; set { pwd = value; Changed(); } }

@@ -53,7 +53,7 @@ namespace tests.dalmetia_helpers
             });
         }
 
-        /// <summary>D16: memo lines and dropped files, label messages, number modes, list clearing, repository properties and actions.</summary>
+        /// <summary>D16: memo lines and dropped files, label messages, the standard date format, number modes, list clearing, repository properties and actions.</summary>
         [Fact]
         public void EditorHelpersWriteAndReadTheirControls()
         {
@@ -96,6 +96,12 @@ namespace tests.dalmetia_helpers
                 date.ReadOnly(true);
                 date.ReadOnly(false);
                 Assert.True(date.Properties.Appearance.BackColor.IsEmpty);
+                using (Ui.Show(date))
+                {
+                    date.SettingStdDateFormat();
+                    date.SetDateStringEx("2024-03-05");
+                    Assert.Equal("2024/03/05", date.GetDateStringEx());
+                }
 
                 var edit = new TextEdit();
                 Assert.True(edit.Properties.SetProperty("max", 5L));
