@@ -145,7 +145,7 @@ namespace DevExpress.XtraTreeList
             AppearanceObject a = selected ? (View.Focused ? Appearance.FocusedRow : Appearance.SelectedRow) : null;
             Color fore = node.CheckState == CheckState.Indeterminate ? SystemColors.GrayText : a != null && a.Options.UseForeColor ? a.ForeColor : selected ? SystemColors.HighlightText : View.ForeColor;
             if (selected) e.Graphics.FillRectangle(SystemBrushes.Highlight, e.Bounds);
-            TextRenderer.DrawText(e.Graphics, e.Node.Text, View.Font, e.Bounds, fore, TextFormatFlags.VerticalCenter);
+            TextRenderer.DrawText(e.Graphics, e.Node.Text, View.Font, e.Bounds, fore, TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
         }
     }
 }
