@@ -97,7 +97,7 @@ namespace tests.alvonor_
             Assert.Equal(new[] { "c", "d" }, Rows().Select(x => x.name));
         }
 
-        /// <summary>A12: paging in one round trip, counts, existence and logically deleted rows.</summary>
+        /// <summary>A12: paging in one round trip, counts (an empty condition counts all), existence and logically deleted rows.</summary>
         [Fact]
         public void QueryPagesCountsAndTellsExistence()
         {
@@ -109,7 +109,8 @@ namespace tests.alvonor_
             Assert.Equal(3, page.DataCount);
             Assert.Equal(2, page.PageCount);
             Assert.Equal(new[] { 3, 4 }, q.GetPagingListBySql<Item>("alv_item", null, "id", 2, 2).PageList.Select(x => x.id));
-            Assert.Equal(4, q.GetCount("1=1", null));
+            Assert.Equal(4, q.GetCount("", null));
+            Assert.True(q.Exist("", null));
             Assert.Equal(new[] { 2, 3 }, q.GetModelList(" AND qty IN (2, 3)").Select(x => x.id));
             Assert.Equal("2", q.GetModel(" AND id = 2", "SELECT * FROM alv_item WHERE 1=1", null).name);
             Assert.Null(q.GetModel(" AND id = 5", "SELECT * FROM alv_item WHERE 1=1", null));

@@ -34,6 +34,7 @@ namespace alvonor
 
         public static int GetCount(string table, string where, params MySqlParameter[] prms)
         {
+            where = System.Text.RegularExpressions.Regex.Replace(where ?? "", @"^\s*AND\b", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
             return GetSingle("SELECT COUNT(*) FROM " + table + (string.IsNullOrWhiteSpace(where) ? "" : " WHERE " + where), prms).ToInt();
         }
 
