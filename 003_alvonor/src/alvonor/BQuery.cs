@@ -148,7 +148,8 @@ namespace alvonor
 
         public List<T> GetDeletedModelList(string info)
         {
-            return SqlHelper.GetDataTable(Conn, "SELECT * FROM " + GetTableName() + " WHERE " + Key + " IN (" + info + ")" + Valid(EDataQueryType.LogicDeletedData), CommandType.Text).ToList<T>();
+            SqlParameter[] ids = info.Split(',').Select((id, i) => new SqlParameter("@id" + i, id.Trim())).ToArray();
+            return SqlHelper.GetDataTable(Conn, "SELECT * FROM " + GetTableName() + " WHERE " + Key + " IN (" + string.Join(", ", ids.Select(p => p.ParameterName)) + ")" + Valid(EDataQueryType.LogicDeletedData), CommandType.Text, ids).ToList<T>();
         }
 
         public List<T> GetRowsModelList(string var1, string ord, SqlParameter[] third, EDataQueryType task2 = EDataQueryType.ValidData)
