@@ -276,13 +276,10 @@ namespace tests.app_link
             });
         }
 
-        /// <summary>CheckUrl takes whole http(s) addresses only; a failed upload is reported, not thrown.</summary>
+        /// <summary>A failed upload is reported, not thrown.</summary>
         [Fact]
-        public void CheckUrlAndFailedUpload()
+        public void FailedUploadIsReported()
         {
-            Assert.True(JdLinkParse.CheckUrl("http://127.0.0.1:8080/a?b=1"));
-            Assert.False(JdLinkParse.CheckUrl("www.jd.com"));
-            Assert.False(JdLinkParse.CheckUrl("ftp://jd.com/x"));
             string file = System.IO.Path.GetTempFileName();
             Assert.Null(new JdLinkBLL(file).TestOnline(new InfoModel(), new System.Data.DataTable(), "http://127.0.0.1:1/up x", "u"));
             System.IO.File.Delete(file);

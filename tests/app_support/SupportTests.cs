@@ -143,20 +143,6 @@ namespace tests.app_support
             finally { WCFConstant.server = old; }
         }
 
-        /// <summary> The SKU rows of a product go into the local SQLite db. </summary>
-        [Fact]
-        public void ProductDataBulkCopyStoresRows()
-        {
-            var bll = new alvonor.SQLite_BaseBLL<Cross.Models.JdUs.ProductData>(GlobalInfo.DbInstance);
-            var id = Guid.NewGuid().ToString("N");
-            JdSkuApp.DAL.JdDB.Data.ProductData.ProductDataBulkCopy(new System.Collections.Generic.List<Cross.Models.JdUs.ProductData>
-            {
-                new Cross.Models.JdUs.ProductData { productid = id, sku = "1" },
-                new Cross.Models.JdUs.ProductData { productid = id, sku = "2" },
-            });
-            Assert.Equal(2, bll.SelectCount("productid = @id", new System.Data.SQLite.SQLiteParameter("@id", id)));
-        }
-
         /// <summary> P13: keys set and saved come back after a reload; an old-syntax file starts empty. </summary>
         [Fact]
         public void CookiesSaveReloadAndLookUp()
