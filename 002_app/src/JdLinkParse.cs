@@ -15,12 +15,20 @@ namespace app
                 && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps) && uri.Host.Length > 0;
         }
 
-        /// <summary>区域待采集的条数：等待中的节点数；任一计数不是数字时为 -1</summary>
+        /// <summary>区域的等待存储（其当前条数），填充时登记</summary>
+        static readonly Dictionary<string, Func<int>> s_Storages = new Dictionary<string, Func<int>>();
+
+        public static void SetStorage(string areaName, Func<int> waitCount)
+        {
+            lock (s_Areas) s_Storages[areaName ?? ""] = waitCount;
+        }
+
+        /// <summary>区域待采集的条数：登记过等待存储的区域为存储当前的条数，否则为 wait；任一计数不是数字时为 -1</summary>
         public static int GetDataCount(string areaName, string wait, string success, string failed)
         {
             GetCfgIDByCfgAreaName(areaName);
             if (!int.TryParse(wait, out int w) || !int.TryParse(success, out _) || !int.TryParse(failed, out _)) return -1;
-            return w;
+            lock (s_Areas) return s_Storages.TryGetValue(areaName ?? "", out var count) ? count() : w;
         }
 
         /// <summary>区域的配置 ID：按区域首次出现的顺序，从 1 起</summary>

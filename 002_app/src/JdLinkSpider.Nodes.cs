@@ -69,9 +69,10 @@ namespace app
             }
         }
 
-        /// <summary>把浏览器当前页面的商品链接放入等待存储</summary>
+        /// <summary>把浏览器当前页面的商品链接放入等待存储，并把存储登记为当前区域的</summary>
         public void FillStorages(JObject setup)
         {
+            JdLinkParse.SetStorage(DataCollect.Conf.ConfigHelper.AreaName, GetWaitNodesCount);
             var html = CrossPageData.engine_control?.GetSourceHtml();
             if (!string.IsNullOrEmpty(html)) PushNodes(CarveSerializer(html));
         }

@@ -1166,12 +1166,11 @@ namespace app
 			// Counts are passed as decimal strings, for example "12".
 			int result = JdLinkParse.GetDataCount(ConfigHelper.AreaName, text, text2, text3);
 			// When the first count is zero or less, storages are refilled from the saved setup and
-			// the count is taken once more with the refilled wait count.
+			// the count is taken once more with the same three values.
 			bool flag = result <= 0;
 			if (flag)
 			{
 				this.spider.FillStorages(this.setupJson);
-				text = this.spider.GetWaitNodesCount().ToString();
 				result = JdLinkParse.GetDataCount(ConfigHelper.AreaName, text, text2, text3);
 			}
 			this.BestAddLog(string.Format("{0}：{1}", this.spider.TaskID, result));
