@@ -24,6 +24,8 @@ namespace app
         public DataTable currentDataSource;
         public CefSharpSettingHandler NotifyCefSharpSetting;
         public NodeContext NotifyNodeContext;
+        /// <summary>失败的消息（异常面板）：解析出的行以它为 asyncHander</summary>
+        public JdLinkModel.AsyncParseMsgHandler NotifyAsyncParseMsg;
         public CollectCursor ExceptionCollectCursorObj = new CollectCursor();
         /// <summary>批量采集结束时收到本次的行</summary>
         public Action<List<JdLinkModel>> CollectFinished;
@@ -98,7 +100,7 @@ namespace app
             foreach (var node in nodes)
             {
                 try { m_NodeAdded?.Invoke(node); NotifyNodeContext?.Invoke(node); lock (m_Wait) m_Success.Add(node); }
-                catch (Exception ex) { lock (m_Wait) m_Failed.Add(node); LogHelper.Error(ex.Message); }
+                catch (Exception ex) { lock (m_Wait) m_Failed.Add(node); LogHelper.Error(ex.Message); node.asyncHander?.Invoke(node, ex.Message); }
             }
         }
 
@@ -217,6 +219,7 @@ namespace app
                     sIcons = Text(li, ".//div[contains(@class,'p-icons')]"),
                     sHeadImg = Link(img?.GetAttributeValue("data-lazy-img", null) ?? img?.GetAttributeValue("src", "")),
                     sInsertTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                    asyncHander = NotifyAsyncParseMsg,
                 });
             }
             return list;

@@ -301,6 +301,7 @@ namespace app
                 string strLog = $"【商品链接采集】-[FillSerializer] [{ex.Message}]";
                 CommHelper.AddMsg(CrossPageData.actLog, strLog, JdSkuXmlHelper.GetLogColorError());
                 LogHelper.Error(ex.Message);
+                NotifyAsyncParseMsg?.Invoke(null, strLog);
                 #endregion
             }
         }

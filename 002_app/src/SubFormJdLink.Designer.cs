@@ -147,11 +147,11 @@ namespace app
 			this.components.Add(this.runControl1);
 
 			// 异常面板（默认隐藏）：左异常列表，右日志
-			this.splitContainerControl1 = new SplitContainerControl { Dock = DockStyle.Fill, Visible = false };
+			this.splitContainerControl1 = new SplitContainerControl { Dock = DockStyle.Left, Width = 320, Visible = false, PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Panel1 };
 			this.splitContainerControl1.Panel1.Controls.Add(this.jdLinkException1);
 			var log = new Panel { Dock = DockStyle.Bottom, Height = 110 };
-			log.Controls.Add(this.splitContainerControl1);
 			log.Controls.Add(this.dalmetiaLog4Net1);
+			log.Controls.Add(this.splitContainerControl1);
 			var browserAndGrid = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
 			browserAndGrid.Panel1.Controls.Add(this.sstuiEngine1);
 			browserAndGrid.Panel2.Controls.Add(this.gridControl1);

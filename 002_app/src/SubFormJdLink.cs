@@ -962,6 +962,7 @@ namespace app
 			this.spider.CollectFinished = this.OnCollectFinished;
 			this.spider.NotifyNodeContext = new NodeContext(this.AddNewItem);
 			this.spider.NotifyCefSharpSetting = new CefSharpSettingHandler(JdLinkBLL.Cap_CefSpiderSetting);
+			this.spider.NotifyAsyncParseMsg = new DataCollect.Models.JdLinkModel.AsyncParseMsgHandler(this.jdLinkException1.GetAsyncMessage);
 			this.collectedItems = new List<DataCollect.Models.JdLinkModel>();
 			this.jdLinkSetup1.iJdMobileKeywordHandler = new JdLinkSetup.JdMobileKeywordHandler(this.spider.GetLinks);
 			this.keywordCapHandler = new KeywordCapRequestHandler(this.spider.Cap_KeywordRequestHandler);

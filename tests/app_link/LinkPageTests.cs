@@ -218,6 +218,29 @@ namespace tests.app_link
                 });
         }
 
+        /// <summary>P5: a served page without product links fails in the collection; its message is in the exception panel,
+        /// shown beside the page's log.</summary>
+        [Fact]
+        public void FailedPageShowsInTheExceptionPanel()
+        {
+            using (var site = new LinkSite(body => "<html><body>nothing</body></html>"))
+                LinkSite.Sta(() =>
+                {
+                    var form = OpenOnServedPage(site);
+                    JdLinkSpider.Conf.Common.延迟毫秒CommDelay = 10;
+                    var task = System.Threading.Tasks.Task.Run(() => Get<JdLinkSpider>(form, "spider").ExcuteCollectTask(new System.Collections.Hashtable { { "first_pageno", 1 } }));
+                    while (!task.IsCompleted) Application.DoEvents();
+                    Call(form, "ToggleExceptionPanel");
+                    Application.DoEvents();
+                    var panel = Get<JdLinkException>(form, "jdLinkException1");
+                    Assert.Contains("查找不到任何链接", string.Join("\n", ((ListBox)panel.Controls[0]).Items.Cast<object>()));
+                    var log = Get<DalmetiaLog4Net>(form, "dalmetiaLog4Net1");
+                    Assert.True(panel.Visible && log.Visible && log.Width > 0);
+                    Assert.False(log.RectangleToScreen(log.ClientRectangle).IntersectsWith(panel.RectangleToScreen(panel.ClientRectangle)));
+                    form.Close();
+                });
+        }
+
         /// <summary>P6: the upload sends the rows, the remark and the uuid to the address before the first space.</summary>
         [Fact]
         public void UploadReachesTheListenerWithTheRows()
