@@ -133,9 +133,6 @@ namespace app
 			this.mainGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill, MainView = this.mainGridView };
 			this.mainGridView.GridControl = this.gridControl1;
-			string[] fields = { "nId", "title", "product_id", "price_sale", "shop_name", "product_url", "sCommentCount" };
-			for (int i = 0; i < fields.Length; i++)
-				this.mainGridView.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { FieldName = fields[i], Visible = true, VisibleIndex = i });
 			this.jdLinkTable1 = new JdLinkTable();
 			this.jdLinkGridView1 = new JdLinkGridView { Grid = this.gridControl1, Table = this.jdLinkTable1 };
 			this.jdLinkDetailTimer1 = new JdLinkDetailTimer { View = this.jdLinkGridView1 };

@@ -956,6 +956,7 @@ namespace app
 			// to this.spider.GetLinks on a null spider throws NullReferenceException.
 			this.gridConf = new JdLink_Default_GridConf();
 			this.gridConf.FullFilePath = DataCollect.Conf.ConfigHelper.filePath_Default_GridConf;
+			this.LoadGridConf();
 			this.spider = new JdLinkSpider();
 			this.spider.CrossPageData.engine_control = this.sstuiEngine1;
 			this.spider.CrossPageData.actLog = (text, color) => this.BestAddLog(text, false, color);
@@ -970,6 +971,26 @@ namespace app
 			// Remains null until ApplySetup runs. GetDataCount may pass it to FillStorages in that
 			// state.
 			this.setupJson = null;
+		}
+
+		/// <summary>表格的列按列配置：展示列的标题和宽度；用户改的宽度记入配置并保存</summary>
+		private void LoadGridConf()
+		{
+			this.gridConf.LoadCustomConf();
+			JObject fields = this.gridConf.GetAllFieldJson();
+			foreach (string name in this.gridConf.GetShownFieldList())
+			{
+				this.mainGridView.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { FieldName = name, Caption = (string)fields[name]["CaptionFormatValue"], Width = (int)fields[name]["FrozXw"], Visible = true });
+			}
+			this.mainGridView.ColumnWidthChanged += async (s, e) =>
+			{
+				JToken c = fields[e.Column.FieldName];
+				string part = string.Join(dalmetia.WidgetComponentConst.CHAR_SPLIT2.ToString(), e.Column.VisibleIndex, e.Column.FieldName, e.Column.Width, c["CaptionFormatValue"], c["FormatFormatKind"], "", "", c["ColumnSizingMode"], c["FormatFormatValue"], c["FormatFormatFlag"], c["FormatFormatShowKbs"], "", c["ColumnLoadState"]);
+				if (this.gridConf.UpdateColumnWidthByUser(part, e.Column.VisibleIndex))
+				{
+					await this.gridConf.SaveCustomConfAsync();
+				}
+			};
 		}
 
 		private void LoadStartUrl()

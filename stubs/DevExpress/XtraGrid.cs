@@ -106,7 +106,8 @@ namespace DevExpress.XtraGrid.Columns
             set { if (value != Visible) VisibleIndex = value ? (view?.Columns.Count(c => c.Visible) ?? AtEnd) : -1; }
         }
         internal const int AtEnd = int.MaxValue;
-        public int Width { get => width; set { width = value; view?.LayoutChanged(); } }
+        /// <summary>At least 20, a column's least width.</summary>
+        public int Width { get => width; set { width = Math.Max(value, 20); view?.LayoutChanged(); } }
         public RepositoryItem ColumnEdit { get; set; }
         public ColumnFilterMode FilterMode { get; set; }
         public ColumnFilterInfo FilterInfo
@@ -154,6 +155,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public Rectangle Bounds { get; }
         public AppearanceObject Appearance { get; }
         public bool Handled { get; set; }
+    }
+
+    public delegate void ColumnEventHandler(object sender, ColumnEventArgs e);
+    public class ColumnEventArgs : EventArgs
+    {
+        public ColumnEventArgs(GridColumn column) { Column = column; }
+        public GridColumn Column { get; }
     }
 
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);

@@ -53,6 +53,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        /// <summary>The user changed a column's width.</summary>
+        public event ColumnEventHandler ColumnWidthChanged;
         protected override bool AutoPopulate => OptionsBehavior.AutoPopulateColumns;
 
         public int FocusedRowHandle
@@ -104,7 +106,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CellValuePushed += (s, e) => SetRowCellValue(e.RowIndex, shown[e.ColumnIndex].FieldName, e.Value);
             grid.CellBeginEdit += (s, e) => e.Cancel = !OptionsBehavior.Editable;
             grid.CurrentCellChanged += (s, e) => { if (!syncing && grid.CurrentCell != null) FocusedRowHandle = grid.CurrentCell.RowIndex; };
-            grid.ColumnWidthChanged += (s, e) => { if (!syncing && e.Column.Index < shown.Length) shown[e.Column.Index].SetWidth(e.Column.Width); };
+            grid.ColumnWidthChanged += (s, e) =>
+            {
+                if (syncing || e.Column.Index >= shown.Length) return;
+                shown[e.Column.Index].SetWidth(e.Column.Width);
+                ColumnWidthChanged?.Invoke(this, new ColumnEventArgs(shown[e.Column.Index]));
+            };
             grid.DoubleClick += (s, e) => RaiseDoubleClick();
             grid.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
             grid.Paint += (s, e) =>

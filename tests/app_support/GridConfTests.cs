@@ -1,15 +1,23 @@
 using System.IO;
-using System.Threading.Tasks;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using app;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
 namespace tests.app_support
 {
     public class GridConfTests
     {
-        /// <summary> P12: the link page's columns load with their defaults; a width change is saved and comes back on reload. </summary>
+        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        static GridView View(SubFormJdLink page) => Field<GridView>(page, "mainGridView");
+
+        /// <summary> P12: the link columns load with their defaults; the link page's grid shows them, and a width the user changes there is back in a new page. </summary>
         [Fact]
-        public async Task ColumnSettingsSaveAndReload()
+        public void ColumnSettingsSaveAndReload()
         {
             var dir = bstcef.Cefx.XamlPath("GridCustomConf");
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
@@ -20,15 +28,22 @@ namespace tests.app_support
             Assert.DoesNotContain("Cost", conf.GetShownFieldList());
             Assert.Equal(8, conf.JArrGridConf.Count);
 
-            Assert.True(conf.UpdateColumnWidthByUser("0|Title|300|标题|0|||1|D|1|1||2", 1));
-            Assert.True(await conf.SaveCustomConfAsync());
-            Assert.Contains("标题", File.ReadAllText(Path.Combine(dir, "jd_link_default.json")));
-            conf.LoadCustomConf();
-            Assert.Equal(300, (int)conf.GetAllFieldJson()["Title"]["FrozXw"]);
-            Assert.Equal(251, (int)conf.GetAllFieldJson()["Title2"]["FrozXw"]);
+            // the link page's grid shows the shown fields; a width the user changes is there in a new page
+            UiThread.Run(() =>
+            {
+                var page = new SubFormJdLink();
+                Assert.Equal(conf.GetShownFieldList(), View(page).VisibleColumns.Select(c => c.FieldName));
+                Field<GridControl>(page, "gridControl1").Controls[0].Controls.OfType<DataGridView>().Single().Columns["Title"].Width = 300;
+                page.Dispose();
+                page = new SubFormJdLink();
+                Assert.Equal(300, View(page).Columns["Title"].Width);
+                Assert.Equal(540, View(page).Columns["SkuId"].Width);
+                page.Dispose();
+            });
 
             // another page's type: the shared settings are saved and switched over
             Assert.Same(conf, JdLink_Default_GridConf.GetRef(typeof(Conf.Cf.PlanGridConf)));
+            Assert.True(File.Exists(Path.Combine(dir, "jd_link_default.json")));
             Assert.Same(conf, JdLink_Default_GridConf.GetRef(typeof(Conf.Cf.PlanGridConf)));
         }
     }

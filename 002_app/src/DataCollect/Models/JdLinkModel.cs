@@ -175,6 +175,10 @@ namespace DataCollect.Models
         public string company_name { get; set; }
         public string appearance_service { get; set; }
         public string uuid { get; set; }
+        // 链接页表格的列配置（JdLink_Default_GridConf）按这些名字取值
+        public int Id => nId;
+        public string href_Link => sLink;
+        public string img_Link => sHeadImg;
         public delegate void AsyncParseMsgHandler(JdLinkModel model, string msg);
         /// <summary>异步解析消息的接收者</summary>
         public AsyncParseMsgHandler asyncHander;
