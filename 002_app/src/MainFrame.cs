@@ -10,14 +10,17 @@ namespace app
  public class MainFrame : XtraForm
  {
   readonly FlowLayoutPanel m_Entries = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown };
+  /// <summary>日志视图：LogHelper 和欢迎、版本消息显示在这里</summary>
+  readonly RichTextBox m_Log = new RichTextBox { Dock = DockStyle.Bottom, Height = 200, ReadOnly = true };
 
   public MainFrame()
   {
    Text = "JdSkuApp";
-   ClientSize = new System.Drawing.Size(360, 320);
+   ClientSize = new System.Drawing.Size(520, 440);
    StartPosition = FormStartPosition.CenterScreen;
    Controls.Add(m_Entries);
-   AddEntry("关键词配置", () => { var f = new FrmImportKeywordInput(); f.CrossPageData = new FrmImportKeywordInput.SCrossPageData { actParamJsn = (o, t) => f.DialogResult = DialogResult.OK }; return f; }, true);
+   Controls.Add(m_Log);
+   VelrovikCommons.VelrovikUI.View = m_Log;
    AddEntry("购买正式版", () => new PayDialog(), true);
    AddEntry("软件更新公告", () => new UpdateDialog { CrossPageData = new UpdateDialog.SCrossPageData { sUpdateLogText = UpdateLog.GetLogText() } }, true);
    AddEntry("用户协议", () => new ProtocolDialog { CrossPageData = new ProtocolDialog.SCrossPageData { sProtocolText = ProtocolLog.GetProtcolText() } }, true);

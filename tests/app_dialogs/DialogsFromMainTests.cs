@@ -51,7 +51,6 @@ namespace tests.app_dialogs
                     Assert.Contains("|JdSkuApp|", wx);
                     Assert.Contains("[img]", wx);
                     Assert.Equal(2, Open(main, "购买正式版").Split(new[] { "[img]" }, StringSplitOptions.None).Length - 1);
-                    Assert.StartsWith("关键词配置|", Open(main, "关键词配置"));
                 }
             });
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -27,21 +28,20 @@ namespace tests.app_support
             using (var r = new StreamReader(s)) return r.ReadToEnd();
         }
 
-        /// <summary> P15: a log line reaches the system log file and the registered log view, in its colour. </summary>
+        /// <summary> P15: a log line reaches the system log file and the main window's log view, in its colour. </summary>
         [Fact]
         public void LogLineReachesFileAndView()
         {
             Sta(() =>
             {
-                var view = new RichTextBox();
-                VelrovikUI.View = view;
+                var view = new MainFrame().Controls.OfType<RichTextBox>().Single();
                 var text = "日志行 " + Guid.NewGuid();
                 LogHelper.AddLog(text, "Red");
-                VelrovikUI.View = null;
                 Assert.Contains(text, ReadShared(AppGlobal.SystemLogFile));
                 Assert.Contains(text, view.Text);
                 view.Select(view.Text.IndexOf(text), 1);
                 Assert.Equal(Color.Red.ToArgb(), view.SelectionColor.ToArgb());
+                view.FindForm().Dispose();
             });
         }
 
