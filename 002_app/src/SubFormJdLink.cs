@@ -956,12 +956,14 @@ namespace app
 			// to this.spider.GetLinks on a null spider throws NullReferenceException.
 			this.gridConf = new JdLink_Default_GridConf();
 			this.gridConf.FullFilePath = DataCollect.Conf.ConfigHelper.filePath_Default_GridConf;
+			this.LoadGridConf();
 			this.spider = new JdLinkSpider();
 			this.spider.CrossPageData.engine_control = this.sstuiEngine1;
 			this.spider.CrossPageData.actLog = (text, color) => this.BestAddLog(text, false, color);
 			this.spider.CollectFinished = this.OnCollectFinished;
 			this.spider.NotifyNodeContext = new NodeContext(this.AddNewItem);
 			this.spider.NotifyCefSharpSetting = new CefSharpSettingHandler(JdLinkBLL.Cap_CefSpiderSetting);
+			this.spider.NotifyAsyncParseMsg = new DataCollect.Models.JdLinkModel.AsyncParseMsgHandler(this.jdLinkException1.GetAsyncMessage);
 			this.collectedItems = new List<DataCollect.Models.JdLinkModel>();
 			this.jdLinkSetup1.iJdMobileKeywordHandler = new JdLinkSetup.JdMobileKeywordHandler(this.spider.GetLinks);
 			this.keywordCapHandler = new KeywordCapRequestHandler(this.spider.Cap_KeywordRequestHandler);
@@ -969,6 +971,26 @@ namespace app
 			// Remains null until ApplySetup runs. GetDataCount may pass it to FillStorages in that
 			// state.
 			this.setupJson = null;
+		}
+
+		/// <summary>表格的列按列配置：展示列的标题和宽度；用户改的宽度记入配置并保存</summary>
+		private void LoadGridConf()
+		{
+			this.gridConf.LoadCustomConf();
+			JObject fields = this.gridConf.GetAllFieldJson();
+			foreach (string name in this.gridConf.GetShownFieldList())
+			{
+				this.mainGridView.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { FieldName = name, Caption = (string)fields[name]["CaptionFormatValue"], Width = (int)fields[name]["FrozXw"], Visible = true });
+			}
+			this.mainGridView.ColumnWidthChanged += async (s, e) =>
+			{
+				JToken c = fields[e.Column.FieldName];
+				string part = string.Join(dalmetia.WidgetComponentConst.CHAR_SPLIT2.ToString(), e.Column.VisibleIndex, e.Column.FieldName, e.Column.Width, c["CaptionFormatValue"], c["FormatFormatKind"], "", "", c["ColumnSizingMode"], c["FormatFormatValue"], c["FormatFormatFlag"], c["FormatFormatShowKbs"], "", c["ColumnLoadState"]);
+				if (this.gridConf.UpdateColumnWidthByUser(part, e.Column.VisibleIndex))
+				{
+					await this.gridConf.SaveCustomConfAsync();
+				}
+			};
 		}
 
 		private void LoadStartUrl()
@@ -1166,12 +1188,11 @@ namespace app
 			// Counts are passed as decimal strings, for example "12".
 			int result = JdLinkParse.GetDataCount(ConfigHelper.AreaName, text, text2, text3);
 			// When the first count is zero or less, storages are refilled from the saved setup and
-			// the count is taken once more with the refilled wait count.
+			// the count is taken once more with the same three values.
 			bool flag = result <= 0;
 			if (flag)
 			{
 				this.spider.FillStorages(this.setupJson);
-				text = this.spider.GetWaitNodesCount().ToString();
 				result = JdLinkParse.GetDataCount(ConfigHelper.AreaName, text, text2, text3);
 			}
 			this.BestAddLog(string.Format("{0}：{1}", this.spider.TaskID, result));
