@@ -65,13 +65,15 @@ namespace app
         }
 
         /// <summary>
-        /// 把选中的SKU字段写入 strSaveFile：第一行是各字段 ".Data" 项的 Caption，其下是数据
+        /// 把选中的、表中存有的SKU字段写入 strSaveFile：第一行是各字段 ".Data" 项的 Caption，其下是数据
         /// </summary>
         private Task ComputeSerializer(string strSaveFile, List<string> showFieldList, JObject jsnCaptions, string strExtName)
         {
             return Task.Run(() =>
             {
-                DataTable dt = skuBll.Select(null, 999999, 10000, alvonor.EDataQueryType.Normal).DefaultView.ToTable(false, showFieldList.ToArray());
+                DataTable stored = skuBll.Select(null, 999999, 10000, alvonor.EDataQueryType.Normal);
+                showFieldList.RemoveAll(field => !stored.Columns.Contains(field));
+                DataTable dt = stored.DefaultView.ToTable(false, showFieldList.ToArray());
                 using (var workbook = new DevExpress.Spreadsheet.Workbook())
                 {
                     workbook.LoadDocument(AppDomain.CurrentDomain.BaseDirectory + @"\dat\单据cell.xlsx");

@@ -60,7 +60,7 @@ namespace app
             this.simpleButton1.Text = "保存当前SKU";
             this.simpleButton1.Click += new System.EventHandler(this.SaveCurrentSku);
             this.simpleButton2.Text = "打开网址";
-            this.simpleButton2.Click += new System.EventHandler(this.OpenUrl);
+            this.simpleButton2.Click += (s, e) => this.OpenWhenReady();
             this.simpleButton3.Text = "页面商品";
             this.simpleButton3.Click += new System.EventHandler(this.ShowPageItems);
             this.simpleButton4.Text = "网页源码";
@@ -89,6 +89,12 @@ namespace app
             this.barButtonItem4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SearchSku_ItemClick);
             this.popupMenu1.ItemLinks.Add(this.barButtonItem1);
             this.popupMenu1.ItemLinks.Add(this.barButtonItem2);
+            foreach (var conf in new[] { "Default", "Guid" })
+            {
+                var itemConf = new DevExpress.XtraBars.BarButtonItem { Caption = conf, Manager = this.barManager1 };
+                itemConf.ItemClick += (s, e) => { this.dropDownButton1.Text = conf; this.GridConf_Changed(s, e); };
+                this.popupMenu1.ItemLinks.Add(itemConf);
+            }
             this.popupMenu1.Manager = this.barManager1;
             this.popupMenu2.ItemLinks.Add(this.barButtonItem3);
             this.popupMenu2.ItemLinks.Add(this.barButtonItem4);
@@ -97,9 +103,17 @@ namespace app
             {
                 using (var dlg = new System.Windows.Forms.SaveFileDialog { Filter = "Excel文件(*.xlsx)|*.xlsx", FileName = "JdSku_" + System.DateTime.Now.ToString("yyyyMMddHHmmss") })
                     if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-                        await new ExportTool_Sku { CrossPageData = new ExportTool_Sku.SCrossPageData { jsnCaptions = new Newtonsoft.Json.Linq.JObject(this.gridView1.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Where(c => c.Visible).Select(c => new Newtonsoft.Json.Linq.JProperty(c.FieldName + ".Data", new Newtonsoft.Json.Linq.JObject { ["Caption"] = c.Caption }))) } }.ExportSaveAsync(dlg.FileName);
+                        try { await new ExportTool_Sku { CrossPageData = new ExportTool_Sku.SCrossPageData { jsnCaptions = new Newtonsoft.Json.Linq.JObject(this.gridView1.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Where(c => c.Visible).Select(c => new Newtonsoft.Json.Linq.JProperty(c.FieldName + ".Data", new Newtonsoft.Json.Linq.JObject { ["Caption"] = c.Caption }))) } }.ExportSaveAsync(dlg.FileName); }
+                        catch (System.Exception ex) { System.Windows.Forms.MessageBox.Show(ex.Message, "导出"); }
             };
             this.popupMenu2.ItemLinks.Add(itemExport);
+            var itemQueue = new DevExpress.XtraBars.BarButtonItem { Caption = "开启SKU采集", Manager = this.barManager1 };
+            itemQueue.ItemClick += (s, e) =>
+            {
+                RedirectIOThd_SKU采集.PushDataList(this.skuModels?.Select(this.spider.JdSkuModelConvert).ToList());
+                if (!RedirectIOThd_SKU采集.IsRunning) RedirectIOThd_SKU采集.Start();
+            };
+            this.popupMenu2.ItemLinks.Add(itemQueue);
             this.popupMenu2.Manager = this.barManager1;
             this.popupControlContainer1.Manager = this.barManager1;
             this.popupControlContainer1.Visible = false;

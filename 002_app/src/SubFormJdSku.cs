@@ -189,9 +189,10 @@ namespace app
             {
                 engineControl = new EngineControl() { Dock = DockStyle.Fill };
                 browser = engineControl.Engine;
-                splitContainerControl1.Panel2.Controls.Add(engineControl);
                 browserType = browser.GetType();
             }           
+            splitContainerControl1.Panel2.Controls.Clear();
+            splitContainerControl1.Panel2.Controls.Add(engineControl);
             // With no current URL, a fixed keyword is written to FormConfig and used to build the
             // search URL.
             if (strUrl == String.Empty)
@@ -586,9 +587,9 @@ namespace app
         private void ShowSource()
         {
             var sourceView = new MemoEdit { Dock = DockStyle.Fill };
-            // The memo shows CurrentReal, then a newline, then RetHtml. It is added alongside the
-            // existing panel controls without clearing them.
+            // The memo shows CurrentReal, then a newline, then RetHtml. It replaces the panel content.
             sourceView.Text = spider.CurrentReal + "\n" + spider.RetHtml;
+            splitContainerControl1.Panel2.Controls.Clear();
             splitContainerControl1.Panel2.Controls.Add(sourceView);
         }
     }

@@ -46,27 +46,6 @@ namespace tests.app_dialogs
         }
 
         /// <summary>
-        /// P11: the stored SKUs export with the ".Data" fields under their captions.
-        /// </summary>
-        [Fact]
-        public void SkusExportToXlsx()
-        {
-            string keep = settings.SQLITE_DB_NAME;
-            settings.SQLITE_DB_NAME = Path.GetTempFileName();
-            try
-            {
-                new JdSkuBLL().Save(new JdSkuModel { sku = "123", sTitle = "耳机" });
-                string file = Path.GetTempFileName() + ".xlsx";
-                var tool = new ExportTool_Sku { CrossPageData = new ExportTool_Sku.SCrossPageData { jsnCaptions = JObject.Parse("{'sku.Data':{'Caption':'SKU'},'sTitle.Data':{'Caption':'标题'}}") } };
-                Task t = null;
-                UiThread.Run(() => t = tool.ExportSaveAsync(file));
-                t.Wait();
-                Assert.Equal("SKU|标题|123|耳机|", Cells(file));
-            }
-            finally { settings.SQLITE_DB_NAME = keep; }
-        }
-
-        /// <summary>
         /// No rows export as the table's header only; a SKU export with no ".Data" field is refused.
         /// </summary>
         [Fact]

@@ -55,6 +55,11 @@ namespace tests.app_sku
 
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
+        static DevExpress.XtraBars.BarItem MenuItem(object frm, string menu, string caption) =>
+            Field<DevExpress.XtraBars.PopupMenu>(frm, menu).ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Single(l => l.Item.Caption == caption).Item;
+
+        static void SignIn() => AppCookieSetting.GetRef().SetPageKey("JD", new JObject { ["cookie"] = "pt_key=1" });
+
         static string Db() => settings.SQLITE_DB_NAME = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sku_" + Guid.NewGuid().ToString("N") + ".db");
 
         static string Cell(string sku, string col)
@@ -64,8 +69,9 @@ namespace tests.app_sku
         }
 
         /// <summary>
-        /// P7 and P8: the page reads the served link list, reads each SKU (JSON, else its page), saves and
-        /// shows them; it saves the current SKU, filters the grid by SKU and clears the filter.
+        /// P7, P8 and P11: the page reads the served link list, reads each SKU (JSON, else its page), saves and
+        /// shows them; 导出 writes the stored fields among the grid's columns as it opens, under their captions;
+        /// it saves the current SKU, filters the grid by SKU and clears the filter.
         /// </summary>
         [Fact]
         public void SkuPageCollectsSavesShowsAndFilters()
@@ -83,6 +89,33 @@ namespace tests.app_sku
                     Assert.Equal("999.00", Cell("100001", "sOrgPrice"));
                     Assert.Equal("653", grid.GetRowCellValue(0, "cid2"));
 
+                    // P11: the save dialog takes a new file, any other dialog (a failure's message) is closed;
+                    // JM_SHOP is shown but not stored
+                    grid.Columns["sTitle"].Caption = "标题";
+                    var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sku_" + Guid.NewGuid().ToString("N") + ".xlsx");
+                    var save = new System.Windows.Forms.Timer { Interval = 200 };
+                    save.Tick += (s, e) =>
+                    {
+                        foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        {
+                            var name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.Text.StartsWith("JdSku_"));
+                            if (name == null) f.Close();
+                            else { name.Text = file; f.AcceptButton.PerformClick(); }
+                        }
+                    };
+                    save.Start();
+                    MenuItem(frm, "popupMenu2", "导出").PerformClick();
+                    Pump(() => System.IO.File.Exists(file) && !Application.OpenForms.Cast<Form>().Any(f => f.TopMost));
+                    save.Stop();
+                    using (var wb = new ClosedXML.Excel.XLWorkbook(file))
+                    {
+                        var sheet = wb.Worksheet(1);
+                        var header = sheet.Row(1).CellsUsed().Select(c => c.GetString()).ToList();
+                        Assert.Contains("标题", header);
+                        Assert.DoesNotContain("JM_SHOP", header);
+                        Assert.Equal("手机A", sheet.Cell(3, header.IndexOf("标题") + 1).GetString());
+                    }
+
                     // P8: the current SKU is the last one read from its JSON
                     Field<Button>(frm, "simpleButton1").PerformClick();
                     Assert.Equal("57", Cell("100001", "comment_count"));
@@ -97,8 +130,8 @@ namespace tests.app_sku
         }
 
         /// <summary>
-        /// P8: the STD grid configuration shows the standard columns; the page's JS bridge reads a link's
-        /// image from the link the page hands over as JSON; the page source view shows the page read.
+        /// P8: the layout menu's Guid gives the STD columns; signed in, 打开网址 shows the browser; the page's JS
+        /// bridge reads a link's image from the link the page hands over as JSON; the page source view shows the page read.
         /// </summary>
         [Fact]
         public void SkuPageGridConfBridgeAndSource()
@@ -111,22 +144,21 @@ namespace tests.app_sku
                     frm.Show();
                     var grid = Field<GridView>(frm, "gridView1");
                     Pump(() => grid.RowCount == 2);
-                    var conf = Field<DevExpress.XtraEditors.DropDownButton>(frm, "dropDownButton1");
-                    conf.Text = "Guid";
-                    Cursor.Position = new System.Drawing.Point(0, 0);
-                    conf.PerformClick();
+                    MenuItem(frm, "popupMenu1", "Guid").PerformClick();
                     Assert.Equal(6, grid.VisibleColumns.Count());
 
                     var panel = Field<DevExpress.XtraEditors.SplitContainerControl>(frm, "splitContainerControl1").Panel2;
                     var springboard = panel.Controls.OfType<bst.SubF_CefBrowser>().Single();
+                    SignIn();
                     Field<Button>(frm, "simpleButton2").PerformClick();
+                    Assert.IsType<bstcef.EngineControl>(panel.Controls.Cast<Control>().Single());
                     Field<Button>(frm, "simpleButton3").PerformClick();
                     Pump(() => panel.Controls.OfType<bst.SubF_CefBrowser>().Any(c => c != springboard));
                     var cef = panel.Controls.OfType<bst.SubF_CefBrowser>().Single();
                     Assert.Equal("a.jpg", cef.Call("cef.readlink", "{\"img\":\"a.jpg\"}"));
 
                     Field<Button>(frm, "simpleButton4").PerformClick();
-                    Assert.Contains("\"CommentCount\":\"57\"", panel.Controls.OfType<DevExpress.XtraEditors.MemoEdit>().Single().Text);
+                    Assert.Contains("\"CommentCount\":\"57\"", Assert.IsType<DevExpress.XtraEditors.MemoEdit>(panel.Controls.Cast<Control>().Single()).Text);
                 });
         }
 
@@ -146,35 +178,39 @@ namespace tests.app_sku
                 });
         }
 
-        /// <summary> P9: without sign-in the queue refuses to run; with the cookie set a pushed SKU is fetched, saved and its new shop handed on. </summary>
+        /// <summary>
+        /// P9: the page's 开启SKU采集 pushes the grid's SKUs and starts the queue: without sign-in Start refuses with
+        /// its message; signed in, the SKUs are fetched, stored and their new shops handed on.
+        /// </summary>
         [Fact]
-        public void SkuQueueNeedsSignInThenFetchesPushedSkus()
+        public void SkuQueueFromThePageNeedsSignInThenStoresPushedSkus()
         {
             Db();
             using (var site = new ShopSite(Pages()))
-            {
-                RedirectIOThd_SKU采集.PushData(new JdSkuModel { NO = 100003 });
                 UiThread.Run(() =>
                 {
+                    var frm = new SubFormJdSku();
+                    frm.Show();
+                    Pump(() => Field<GridView>(frm, "gridView1").RowCount == 2);
+                    new JdSkuBLL().ExcuteNonQuery("DELETE FROM JdSku");
+                    // not signed in: the cookie settings reread, with no file beside the tests
+                    typeof(AppCookieSetting).GetField("m_Method", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                    var refused = false;
                     var closer = new System.Windows.Forms.Timer { Interval = 200 };
-                    closer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList()) f.Close(); };
+                    closer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { refused = true; f.Close(); } };
                     closer.Start();
-                    RedirectIOThd_SKU采集.Start();
+                    MenuItem(frm, "popupMenu2", "开启SKU采集").PerformClick();
                     closer.Stop();
-                });
-                Thread.Sleep(500);
-                Assert.Null(Cell("100003", "sku"));
-                Assert.False(RedirectIOThd_SKU采集.IsRunning);
+                    Assert.True(refused);
+                    Assert.False(RedirectIOThd_SKU采集.IsRunning);
 
-                AppCookieSetting.GetRef().SetPageKey("JD", new JObject { ["cookie"] = "pt_key=1" });
-                // the queue runs for ever: started off the test's context, which would wait for it
-                ThreadPool.QueueUserWorkItem(_ => RedirectIOThd_SKU采集.Start());
-                var end = DateTime.Now.AddSeconds(30);
-                while (Cell("100003", "sku") == null && DateTime.Now < end) Thread.Sleep(50);
-                RedirectIOThd_SKU采集.IsRunning = false;
-                Assert.Equal("C店", Cell("100003", "sShopName"));
-                Assert.Contains("C店", RedirectIOThd_ShopAdd.Shops);
-            }
+                    SignIn();
+                    MenuItem(frm, "popupMenu2", "开启SKU采集").PerformClick();
+                    Pump(() => Cell("100001", "sku") != null && Cell("100002", "sku") != null);
+                    RedirectIOThd_SKU采集.IsRunning = false;
+                    Assert.Equal("B店", Cell("100002", "sShopName"));
+                    Assert.Contains("A店", RedirectIOThd_ShopAdd.Shops);
+                });
         }
     }
 }
