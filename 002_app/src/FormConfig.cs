@@ -8,7 +8,7 @@ namespace app
     /// </summary>
     public static class FormConfig
     {
-        public static string FormTitle = "京东SKU采集";
+        public static string FormTitle = "SKU采集";
         public static string CollectSearchContent = "";
         public static int PosSplitter = 420;
         /// <summary> 规则页（相对于 API 服务器） </summary>

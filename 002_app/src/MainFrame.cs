@@ -23,7 +23,7 @@ namespace app
    AddEntry("用户协议", () => new ProtocolDialog { CrossPageData = new ProtocolDialog.SCrossPageData { sProtocolText = ProtocolLog.GetProtcolText() } }, true);
    AddEntry("添加微信", () => new AddWXDialog { CrossPageData = new AddWXDialog.SCrossPageData { SoftName = Text, WxPayImage = AssemblyHelper.GetImage("img.wx.png") } }, true);
    AddEntry("商品链接采集", () => new SubFormJdLink(), false);
-   AddEntry("京东SKU采集", () => new SubFormJdSku(), false);
+   AddEntry(FormConfig.FormTitle, () => new SubFormJdSku(), false);
   }
 
   /// <summary>
