@@ -93,6 +93,9 @@ namespace tests.dalmetia_controls
             Assert.False(All(p).First(c => c.Text == "下一页").Enabled);
             Click(p, "导出全部页");
             Assert.Equal(1, exports);
+            All(p).OfType<ComboBoxEdit>().Single().SelectedIndex = 0; // 20 a page, back to the first
+            Assert.Equal(0, index);
+            Assert.Equal("第1页 (共101条记录，第1/6页)", All(p).OfType<LabelControl>().First().Text);
         });
 
         [Fact]
@@ -144,6 +147,13 @@ namespace tests.dalmetia_controls
             Assert.Equal("请输入", b.NullValuePrompt);
             b.WorkStatus = ButtonEditEx.EWorkStatus.eWorkStatusDisabled;
             Assert.False(b.ButtonEditControl.Properties.AllowFocused);
+            int leaves = 0, validations = 0;
+            b.Leave += (s, e) => leaves++;
+            b.Validating += (s, e) => validations++;
+            Show(b);
+            On(b.ButtonEditControl, "OnLeave", EventArgs.Empty);
+            On(b.ButtonEditControl, "OnValidating", new System.ComponentModel.CancelEventArgs());
+            Assert.Equal(new[] { 1, 1 }, new[] { leaves, validations });
 
             var l = new LineEditEx { Text = "abc" };
             int enters = 0;
@@ -241,6 +251,11 @@ namespace tests.dalmetia_controls
             Assert.Same(b, sender);
             Assert.True(b.Checked);
             Assert.False(a.Checked);
+            Assert.Equal(BrivonorPublicConst.GetStyleColor(BrivonorBtnStyleEnum.Primary), b.BackColor);
+            b.SelectedStyle = BrivonorBtnStyleEnum.Success;
+            On(b.lbl, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            On(b.lbl, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            Assert.Equal(BrivonorPublicConst.GetStyleColor(BrivonorBtnStyleEnum.Success), b.BackColor);
             On(a.lbl, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0));
             Assert.Equal(a.HoverColor, a.BackColor);
             On(a.lbl, "OnMouseLeave", EventArgs.Empty);

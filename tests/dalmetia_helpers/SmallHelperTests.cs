@@ -27,6 +27,19 @@ namespace tests.dalmetia_helpers
             n = 0;
             Assert.False(ProjectTry.TrySafeCallAsync_tryN(0, () => { n++; throw new Exception(); }, null, 2).Result);
             Assert.Equal(2, n);
+
+            // the last failure reaches actShow; the async ones wait between tries without blocking the caller
+            string last = null;
+            Assert.False(ProjectTry.TrySafeCall_tryN(0, () => throw new Exception("try1"), s => last = s, 2));
+            Assert.Contains("try1", last);
+            Assert.Equal(0, ProjectTry.TrySafeCall_tryN<int>(0, () => throw new Exception("try2"), s => last = s, 2));
+            Assert.Contains("try2", last);
+            var t = ProjectTry.TrySafeCallAsync_tryN(1, () => throw new Exception("try3"), s => last = s, 2);
+            var t2 = ProjectTry.TrySafeCallAsync_tryN<int>(1, () => throw new Exception("try4"), null, 2);
+            Assert.False(t.IsCompleted || t2.IsCompleted);
+            Assert.False(t.Result);
+            Assert.Contains("try3", last);
+            Assert.Equal(0, t2.Result);
         }
 
         /// <summary>D23: dialog results, screen points, sizes, flow panel sizing, graphics quality, table panel scroll, NavBar.</summary>

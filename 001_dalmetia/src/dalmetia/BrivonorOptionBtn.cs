@@ -370,8 +370,8 @@ namespace dalmetia
         /// <param name="e"></param>
         private void OnBtnMouseUp(object sender, EventArgs e)
         {
-            //移动背景、边框颜色
-            this.BackColor = m_BtnBackColor; //背景色
+            //恢复选中/未选中的背景、边框颜色
+            Checked = m_Checked;
         }
 
         /// <summary>

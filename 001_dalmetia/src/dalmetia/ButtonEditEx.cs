@@ -228,7 +228,8 @@ namespace dalmetia
             {
                 // Width-1 and Height-1 are used because DrawRectangle covers one pixel more than
                 // its size. With Width 100 the frame occupies columns 0 to 99.
-                e.Graphics.DrawRectangle(new Pen(new SolidBrush(m_LineColor)), 0, 0, this.Width - 1, this.Height - 1);
+                using (var pen = new Pen(m_LineColor))
+                    e.Graphics.DrawRectangle(pen, 0, 0, this.Width - 1, this.Height - 1);
             }
             base.OnPaint(e);
         }

@@ -370,10 +370,12 @@ namespace dalmetia
             if (pagerInfo != null)
             {
                 pagerInfo.PageSize = size;
+                pagerInfo.PageIndex = 0;
             }
             // Restarts at the first page because the old index may exceed the new page count.
             CurrentPageIndex = 0;
             InitPageInfo(RecordCount);
+            RefreshData(CurrentPageIndex + 1);
 
             if (PageChanged != null)
             {

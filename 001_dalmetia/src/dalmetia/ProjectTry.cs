@@ -193,6 +193,8 @@ namespace dalmetia
                     if (nTryedCount >= nMaxTryCount)
                     {
                         bCanTry = false;
+                        bstcs.TryWriteLine.Write2("TrySafeCall_tryN", "执行错误：" + e.ToString());
+                        actShow?.Invoke(string.Format(@"执行时碰到问题，请联系开发[{0}]", e.ToString().Substring(0, Math.Min(140, e.ToString().Length))));
                         return false;
                     }
                     else
@@ -236,11 +238,13 @@ namespace dalmetia
                     if (nTryedCount >= nMaxTryCount)
                     {
                         bCanTry = false;
+                        bstcs.TryWriteLine.Write2("TrySafeCallAsync_tryN", "执行错误：" + e.ToString());
+                        actShow?.Invoke(string.Format(@"执行时碰到问题，请联系开发[{0}]", e.ToString().Substring(0, Math.Min(140, e.ToString().Length))));
                         return false;
                     }
                     else
                     {
-                        System.Threading.Thread.Sleep(nSleepS * 1000);
+                        await Task.Delay(nSleepS * 1000);
                     }
 
                 }
@@ -279,6 +283,8 @@ namespace dalmetia
                     if (nTryedCount >= nMaxTryCount)
                     {
                         bCanTry = false;
+                        bstcs.TryWriteLine.Write2("TrySafeCall_tryN<T>", "执行错误：" + e.ToString());
+                        actShow?.Invoke(string.Format(@"执行时碰到问题，请联系开发[{0}]", e.ToString().Substring(0, Math.Min(140, e.ToString().Length))));
                         return default(T);
                     }
                     else
@@ -320,11 +326,13 @@ namespace dalmetia
                     if (nTryedCount >= nMaxTryCount)
                     {
                         bCanTry = false;
+                        bstcs.TryWriteLine.Write2("TrySafeCallAsync_tryN<T>", "执行错误：" + e.ToString());
+                        actShow?.Invoke(string.Format(@"执行时碰到问题，请联系开发[{0}]", e.ToString().Substring(0, Math.Min(140, e.ToString().Length))));
                         return default(T);
                     }
                     else
                     {
-                        System.Threading.Thread.Sleep(nSleepS * 1000);
+                        await Task.Delay(nSleepS * 1000);
                     }
                 }
             }
