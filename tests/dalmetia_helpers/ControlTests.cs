@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using dalmetia;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraTab;
 using Xunit;
@@ -46,6 +47,50 @@ namespace tests.dalmetia_helpers
                     button.DoLockedTask(() => Assert.False(button.Enabled));
                     Assert.True(button.Enabled);
                 }
+            });
+        }
+
+        /// <summary>A locked task whose action throws or faults still unlocks its button and its layout.</summary>
+        [Fact]
+        public void LockedTasksUnlockWhenTheActionThrows()
+        {
+            Ui.Sta(() =>
+            {
+                var button = new SimpleButton();
+                var layout = new LayoutControl();
+                Assert.Throws<IOException>(() => button.DoLockedTask(() => throw new IOException()));
+                Assert.True(button.Enabled);
+                Assert.True(button.DoLockedTaskAsync(() => Task.FromException(new IOException())).IsFaulted);
+                Assert.True(button.Enabled);
+                Assert.Throws<IOException>(() => layout.DoLockedTask(() => throw new IOException()));
+                Assert.Equal(Cursors.Arrow, layout.Cursor);
+                layout.Cursor = Cursors.Default;
+                Assert.True(layout.DoLockedTaskAsync(() => Task.FromException(new IOException())).IsFaulted);
+                Assert.Equal(Cursors.Arrow, layout.Cursor);
+            });
+        }
+
+        /// <summary>The stacking helpers keep the first control's Top; the size dump prints empty space items too.</summary>
+        [Fact]
+        public void LayoutStacksFromTheFirstTopAndPrintsEveryItem()
+        {
+            Ui.Sta(() =>
+            {
+                var layout = new LayoutControl();
+                var factory = new LayoutControlDynamicFactoryEx(layout);
+                Control a = new Button { Top = 10, Height = 20 }, b = new Button { Height = 30 };
+                factory.AutoVerticalLineOrdered(a, b);
+                Assert.Equal(new[] { 10, 30 }, new[] { a.Top, b.Top });
+                factory.AutoLineOrdered(a, b);
+                Assert.Equal(new[] { 10, 30 }, new[] { a.Top, b.Top });
+                var item = layout.AddItem("a", new TextBox());
+                layout.AddItem(new EmptySpaceItem { Name = "gap" });
+                var output = new StringWriter();
+                var console = Console.Out;
+                Console.SetOut(output);
+                try { layout.PrintInfos(); item.PrintInfos(); }
+                finally { Console.SetOut(console); }
+                Assert.Equal(2, output.ToString().Split('\n').Count(l => l.Contains("gap-")));
             });
         }
 

@@ -61,7 +61,7 @@ namespace tests.dalmetia_helpers
             });
         }
 
-        /// <summary>Run-as modes: reader, editor refused by its gate, and the PSI editor's disable flags.</summary>
+        /// <summary>Run-as modes: reader, editor refused by its gate, the PSI editor's disable flags and the PSI reader.</summary>
         [Fact]
         public void RunAsFlagCombinations()
         {
@@ -87,6 +87,10 @@ namespace tests.dalmetia_helpers
                 Assert.Empty(tree.GetEditColumnListProperty());
                 Assert.All(tree.Columns, c => Assert.False(c.OptionsColumn.AllowSort));
                 Assert.False(tree.OptionsBehavior.ReadOnly);
+
+                tree.RunAsPsiReader();
+                Assert.True(tree.OptionsBehavior.ReadOnly);
+                Assert.Equal(new[] { "id", "name" }, tree.GetReadColumnListProperty());
             });
         }
 

@@ -80,7 +80,7 @@ namespace dalmetia
             List<MyCheckedComboItem> list = new List<MyCheckedComboItem>();
             foreach( int val in setup.CheckedIndices)
             {
-                list.Add((MyCheckedComboItem)setup.GetItem(val));
+                list.Add((MyCheckedComboItem)setup.GetItemValue(val));
             }
             return list;
         }

@@ -94,10 +94,10 @@ namespace dalmetia
 
             // 纵向控件布局
             const int shoot = (-1);
-            // -1 marks that no control has been placed yet. The first control is moved to its own
-            // original bottom: Top 10 with Height 20 becomes Top 30, and the next control then
-            // starts at 50. Both passes work on the same controls, so each keeps the Left from the
-            // first pass and also gets a new Top.
+            // -1 marks that no control has been placed yet. The first control keeps its Top: Top 10
+            // with Height 20 stays at 10, and the next control then starts at 30. Both passes work
+            // on the same controls, so each keeps the Left from the first pass and also gets a new
+            // Top.
             maxHeight = shoot;
             for (int i = 0; i < arrObj.Length; ++i)
             {
@@ -107,7 +107,7 @@ namespace dalmetia
                     case Control t:
 
                         if (maxHeight == shoot)
-                            maxHeight = t.Top + t.Height;
+                            maxHeight = t.Top;
 
                         t.Top = maxHeight;
                         maxHeight = t.Height + t.Top;
@@ -129,9 +129,8 @@ namespace dalmetia
         {
             // 纵向控件布局
             const int shoot = (-1);
-            // Same stacking as the second pass of AutoLineOrdered: the first control moves to its
-            // original bottom edge, and each later one starts where the previous one ends. Left is
-            // not touched.
+            // Same stacking as the second pass of AutoLineOrdered: the first control keeps its Top,
+            // and each later one starts where the previous one ends. Left is not touched.
             int maxHeight = shoot;
             for (int i = 0; i < arrObj.Length; ++i)
             {
@@ -141,7 +140,7 @@ namespace dalmetia
                     case Control t:
 
                         if (maxHeight == shoot)
-                            maxHeight = t.Top + t.Height;
+                            maxHeight = t.Top;
 
                         t.Top = maxHeight;
                         maxHeight = t.Height + t.Top;

@@ -17,9 +17,15 @@ namespace dalmetia
         {
             layoutControl1.BeginUpdate();
             layoutControl1.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-            act();
-            layoutControl1.EndUpdate();
-            layoutControl1.Cursor = System.Windows.Forms.Cursors.Arrow;
+            try
+            {
+                act();
+            }
+            finally
+            {
+                layoutControl1.EndUpdate();
+                layoutControl1.Cursor = System.Windows.Forms.Cursors.Arrow;
+            }
         }
 
         /// <summary>
@@ -30,9 +36,15 @@ namespace dalmetia
         {
             layoutControl1.BeginUpdate();
             layoutControl1.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-            await act();
-            layoutControl1.EndUpdate();
-            layoutControl1.Cursor = System.Windows.Forms.Cursors.Arrow;
+            try
+            {
+                await act();
+            }
+            finally
+            {
+                layoutControl1.EndUpdate();
+                layoutControl1.Cursor = System.Windows.Forms.Cursors.Arrow;
+            }
         }
     }
 }

@@ -65,7 +65,7 @@ namespace dalmetia
                     {
                         Console.Write("" + strSpace);
 
-                        LayoutControlItem temp = item as LayoutControlItem;
+                        BaseLayoutItem temp = item;
                         // The output format is Name-Width[MaxWidth] Height[MaxHeight], indented
                         // like the group header.
                         Console.WriteLine(temp.Name + "-" + item.Width + "[" + temp.MaxSize.Width + "]" + " " + item.Height + "[" + temp.MaxSize.Height + "]");
@@ -127,7 +127,7 @@ namespace dalmetia
                     {
                         Console.Write("" + strSpace);
 
-                        LayoutControlItem temp = item as LayoutControlItem;
+                        BaseLayoutItem temp = item;
                         Console.WriteLine(temp.Name + "-" + item.Width + "[" + temp.MaxSize.Width + "]" + " " + item.Height + "[" + temp.MaxSize.Height + "]");
                     }
                 }

@@ -16,9 +16,15 @@ namespace dalmetia
         {
             button1.Enabled = false;
             button1.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-            act();
-            button1.Enabled = true;
-            button1.Cursor = System.Windows.Forms.Cursors.Arrow;
+            try
+            {
+                act();
+            }
+            finally
+            {
+                button1.Enabled = true;
+                button1.Cursor = System.Windows.Forms.Cursors.Arrow;
+            }
         }
 
         /// <summary>
@@ -29,9 +35,15 @@ namespace dalmetia
         {
             button1.Enabled = false;
             button1.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-            await act();
-            button1.Enabled = true;
-            button1.Cursor = System.Windows.Forms.Cursors.Arrow;
+            try
+            {
+                await act();
+            }
+            finally
+            {
+                button1.Enabled = true;
+                button1.Cursor = System.Windows.Forms.Cursors.Arrow;
+            }
         }
     }
 }

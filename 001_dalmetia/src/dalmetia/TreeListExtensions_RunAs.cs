@@ -91,9 +91,9 @@ namespace dalmetia
             treeList.ValidateRunAs(reg);
 
             // Cases compare the value without its Disable/Enable option bits (read in the 数据模式
-            // block), so any other combination of flags enters a block only if it equals one of
+            // block) and without 数据模式_展开焦点, so any other combination of flags enters a block only if it equals one of
             // these labels; otherwise only the calculation step and the stored mode below apply.
-            switch (reg & ~(RA_Mask_DisableOpts | RA_Mask_EnableOpts))
+            switch (reg & ~(RA_Mask_DisableOpts | RA_Mask_EnableOpts | EGridViewRunAs.数据模式_展开焦点))
             {
                 case EGridViewRunAs.只读无状态:
                     {
