@@ -21,7 +21,7 @@ namespace tests.dalmetia_helpers
             while (!done() && DateTime.Now < end) Application.DoEvents();
         }
 
-        /// <summary>D17: a locked task disables its button, so a second click starts nothing until it ends (buttons and button edits).</summary>
+        /// <summary>D17: a locked task disables its button, so a second click starts nothing until it ends, and a failing task re-enables it (buttons and button edits).</summary>
         [Fact]
         public void LockedTasksRefuseASecondStart()
         {
@@ -43,6 +43,10 @@ namespace tests.dalmetia_helpers
                     gate.SetResult(true);
                     PumpUntil(() => button.Enabled && edit.Enabled);
                     Assert.True(button.Enabled && edit.Enabled && locked.IsCompleted);
+                    Assert.Throws<InvalidOperationException>(() => edit.DoLockedTask(() => throw new InvalidOperationException()));
+                    Assert.True(edit.Enabled);
+                    Task failed = edit.DoLockedTaskAsync(() => Task.FromException(new InvalidOperationException()));
+                    Assert.True(failed.IsFaulted && edit.Enabled);
                     button.DoLockedTask(() => Assert.False(button.Enabled));
                     Assert.True(button.Enabled);
                 }

@@ -50,6 +50,12 @@ namespace tests.dalmetia_helpers
                     flow.Controls.Add(new Label { Height = 20, Width = 40 });
                     flow.Controls.Add(new Label { Height = 30, Width = 60 });
                     Assert.Equal(new Size(60, 50), flow.Size);
+                    flow.Controls.RemoveAt(0);
+                    flow.Controls.Add(new Label { Height = 10, Width = 20 });
+                    flow.Controls.Add(new Label { Height = 10, Width = 30 });
+                    Assert.Equal(new Size(60, 50), flow.Size);
+                    flow.Controls.RemoveAt(2);
+                    Assert.Equal(new Size(60, 40), flow.Size);
                     Point p = flow.GetLocationOfScreen();
                     Assert.True(flow.IsInControlInner(p));
                     Assert.False(flow.IsInControlInner(p + flow.Size));

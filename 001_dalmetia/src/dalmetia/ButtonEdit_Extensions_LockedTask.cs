@@ -17,18 +17,30 @@ namespace dalmetia
         {
             button1.Enabled = false;
             button1.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-            act();
-            button1.Enabled = true;
-            button1.Cursor = System.Windows.Forms.Cursors.Arrow;
+            try
+            {
+                act();
+            }
+            finally
+            {
+                button1.Enabled = true;
+                button1.Cursor = System.Windows.Forms.Cursors.Arrow;
+            }
         }
 
         public static async Task DoLockedTaskAsync(this ButtonEdit button1, Func<Task> act)
         {
             button1.Enabled = false;
             button1.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-            await act();
-            button1.Enabled = true;
-            button1.Cursor = System.Windows.Forms.Cursors.Arrow;
+            try
+            {
+                await act();
+            }
+            finally
+            {
+                button1.Enabled = true;
+                button1.Cursor = System.Windows.Forms.Cursors.Arrow;
+            }
         }
     }
 }

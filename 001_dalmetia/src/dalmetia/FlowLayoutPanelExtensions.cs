@@ -30,7 +30,7 @@ namespace dalmetia
             //MaxHeight > MaxWidth
             if (cfg.Controls.Count > 1)
             {
-                int max = last.Size.Width;   //最大子幅 
+                int max = cfg.Controls[0].Size.Width;   //最大子幅 
                 int topw = cfg.Controls[0].Size.Width; 
 
                 foreach (Control item in cfg.Controls)
@@ -73,7 +73,7 @@ namespace dalmetia
             //MaxHeight > MaxWidth
             if (vis.Controls.Count > 1)
             {
-                int max = instance.Size.Width;   //最大子幅 
+                int max = vis.Controls[0].Size.Width;   //最大子幅 
                 int topw = vis.Controls[0].Size.Width;
 
                 foreach (Control item in vis.Controls)
