@@ -64,7 +64,8 @@ namespace app
         }
 
         /// <summary>
-        /// The export runs on a BackgroundWorker; the task ends when the file is written.
+        /// The export runs on a BackgroundWorker; the task ends when the file is written, or when the
+        /// failure is logged.
         /// </summary>
         private async Task PrintDescriptor(string strExtName, List<string> ShowFieldList, JObject jsnCaptionConf, string strSaveFile)
         {
@@ -144,11 +145,12 @@ namespace app
                 }
                 workbook.EndUpdate();
 
-                // The string state here is what triggers the success log in ProgressChanged.
-                worker.ReportProgress(100, (dtLink.Rows.Count).ToString());
-
                 workbook.SaveDocument(strSaveFile, DocumentFormat.Xlsx);
                 workbook.Dispose();
+
+                // The string state here is what triggers the success log in ProgressChanged, so it
+                // is sent only once the file is saved.
+                worker.ReportProgress(100, (dtLink.Rows.Count).ToString());
             };
             worker.ProgressChanged += delegate (object o, ProgressChangedEventArgs mye)
             {
@@ -156,7 +158,7 @@ namespace app
                     CrossPageData.actLog(mye.UserState.ToString() + " 件数据已成功导出", Color.Green);
             };
             var done = new TaskCompletionSource<bool>();
-            worker.RunWorkerCompleted += (o, mye) => { if (mye.Error != null) done.SetException(mye.Error); else done.SetResult(true); };
+            worker.RunWorkerCompleted += (o, mye) => { if (mye.Error != null) { CrossPageData.actLog("导出失败：" + mye.Error.Message, Color.Red); done.SetResult(false); } else done.SetResult(true); };
             worker.RunWorkerAsync();
             await done.Task;
         }

@@ -242,9 +242,9 @@ namespace app
             }
             else
                 return JdLink_Default_GridConf.GetRef(config);
-            // InitConf contains no await, so it has run to completion by the time jd is returned.
-            jd.InitConf();
-            return jd;
+            // InitConf contains no await, so .Result returns at once; as in GetRef, a failure
+            // surfaces here as an AggregateException and a false result gives null.
+            return jd.InitConf().Result ? jd : null;
         }
 
 

@@ -269,7 +269,7 @@ namespace app
             if (this.skuModels?.FirstOrDefault() == null)
                 await this.LoadLinksAsync();
             var models = this.skuModels;
-            if (models == null)
+            if (models?.FirstOrDefault() == null)
             {
                 SplashHelper.CloseForm();
                 return;

@@ -15,6 +15,19 @@ namespace tests.app_dialogs
         static T Field<T>(object o, string name) =>
             (T)o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
 
+        /// <summary> Disposing the protocol dialog disposes the form and its controls. </summary>
+        [Fact]
+        public void ProtocolDialogDisposesItsControls()
+        {
+            Sta(() =>
+            {
+                var d = new ProtocolDialog { CrossPageData = new ProtocolDialog.SCrossPageData { sProtocolText = "协议" } };
+                d.Show();
+                d.Dispose();
+                Assert.True(d.IsDisposed && Field<Control>(d, "attr").IsDisposed);
+            });
+        }
+
         /// <summary>
         /// P10: OK hands the JSON with its fields set, and the list address carries the checked boxes.
         /// </summary>

@@ -63,5 +63,22 @@ namespace tests.app_dialogs
             }
             finally { settings.SQLITE_DB_NAME = keep; }
         }
+
+        /// <summary> A save that fails (the target name is taken by a folder) is logged as a failure, never as a success. </summary>
+        [Fact]
+        public void FailedSaveIsLoggedAsFailure()
+        {
+            string keep = settings.SQLITE_DB_NAME;
+            settings.SQLITE_DB_NAME = Path.GetTempFileName();
+            try
+            {
+                var log = new List<string>();
+                string file = Directory.CreateDirectory(Path.GetTempFileName() + ".xlsx").FullName;
+                Print(new ExportTool { CrossPageData = new ExportTool.SCrossPageData { jsnCaptions = new JObject(), actLog = (s, c) => { lock (log) log.Add(s); } } }, null, file);
+                System.Threading.Thread.Sleep(300);
+                lock (log) Assert.StartsWith("导出失败：", Assert.Single(log));
+            }
+            finally { settings.SQLITE_DB_NAME = keep; }
+        }
     }
 }

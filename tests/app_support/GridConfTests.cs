@@ -45,6 +45,11 @@ namespace tests.app_support
             Assert.Same(conf, JdLink_Default_GridConf.GetRef(typeof(Conf.Cf.PlanGridConf)));
             Assert.True(File.Exists(Path.Combine(dir, "jd_link_default.json")));
             Assert.Same(conf, JdLink_Default_GridConf.GetRef(typeof(Conf.Cf.PlanGridConf)));
+
+            // a compose file that cannot be read fails the set-up instead of giving half-built grid settings
+            File.WriteAllText(Path.Combine(dir, "鸥迹链接_compose.json"), "");
+            try { Assert.Throws<System.AggregateException>(() => JdLink_Default_GridConf.GetNewInstance(typeof(Conf.Cf.PlanGridConf), null)); }
+            finally { File.Delete(Path.Combine(dir, "鸥迹链接_compose.json")); }
         }
     }
 }

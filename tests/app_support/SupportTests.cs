@@ -143,7 +143,7 @@ namespace tests.app_support
             finally { WCFConstant.server = old; }
         }
 
-        /// <summary> P13: keys set and saved come back after a reload; an old-syntax file starts empty. </summary>
+        /// <summary> P13: keys set and saved come back after a reload; an old-syntax or unreadable file starts empty. </summary>
         [Fact]
         public void CookiesSaveReloadAndLookUp()
         {
@@ -162,6 +162,10 @@ namespace tests.app_support
                 Assert.Null(AppCookieSetting.GetRef().GetPageKey("jd_sku"));
 
                 File.WriteAllText(file, "[Cookies]\njd_link=1");
+                field.SetValue(null, null);
+                Assert.Null(AppCookieSetting.GetRef().GetPageKey("jd_link"));
+
+                File.WriteAllText(file, "{\"jd_link\":");
                 field.SetValue(null, null);
                 Assert.Null(AppCookieSetting.GetRef().GetPageKey("jd_link"));
             }
