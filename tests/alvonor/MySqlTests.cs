@@ -95,6 +95,8 @@ namespace tests.alvonor_
             Assert.True(dal.SetRecordActive(r[1], 0));
             Assert.True(dal.DeleteList(new List<int> { r[0].id, r[1].id }, EDeleteType.PhysicalDelete));
             Assert.Equal(new[] { "c", "d" }, Rows().Select(x => x.name));
+            Assert.False(dal.DeleteList(new List<int> { 98, Rows()[1].id }, EDeleteType.PhysicalDelete));
+            Assert.Equal(new[] { "c" }, Rows().Select(x => x.name));
         }
 
         /// <summary>A12: paging in one round trip, counts (an empty condition counts all), existence and logically deleted rows.</summary>

@@ -45,7 +45,7 @@ namespace alvonor
             {
                 resultSql = resultSql.Replace("@@where", attr);
             }
-            else
+            else if (!string.IsNullOrWhiteSpace(attr))
             {
                 resultSql += " WHERE " + attr;
             }
@@ -112,7 +112,8 @@ namespace alvonor
             //如果proparams=0 说明不是函数，那么就直接传条件；否则替换@@return为添加好的条件。
             if (proparams == null || proparams.Count == 0)
             {
-                sqlstr += " WHERE " + attr;
+                if (!string.IsNullOrWhiteSpace(attr))
+                    sqlstr += " WHERE " + attr;
             }
             else
             {
@@ -322,7 +323,7 @@ namespace alvonor
             return sqlstr;
         }
 
-        public static SqlModel GetLogicDeleteSqlModel<T>(int mean_task, int selectioncount = 1)
+        public static SqlModel GetLogicDeleteSqlModel<T>(int mean_task, int selectioncount = 1, object key = null)
         {
             DataTableField attributes = _GetAttributesFromClass<T>();
             string pKey = attributes.PKey;
@@ -365,7 +366,7 @@ namespace alvonor
                 selectSql = "UPDATE [" + mainTableName + "] SET IsValidate = " + mean_task
                     + " WHERE " + linearSystemKey + " = @" + linearSystemKey + ";";
             }
-            prms.Add(new SqlParameter(linearSystemKey, selectSql));
+            prms.Add(new SqlParameter(linearSystemKey, key));
 
             return new SqlModel()
             {

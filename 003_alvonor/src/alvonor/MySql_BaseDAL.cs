@@ -248,7 +248,7 @@ namespace alvonor
             bool pred = true;
             foreach (int id in v)
             {
-                pred = (pred && Delete(id.ToInt(), cont));
+                pred = (Delete(id.ToInt(), cont) && pred);
             }
             return pred;
         }

@@ -24,7 +24,6 @@ namespace alvonor
                 val = Convert.ToString(cmd.ExecuteScalar());
                 cmd.Parameters.Clear();
             }
-            catch { }
             finally
             {
                 cmd.Connection.Dispose();
@@ -53,25 +52,18 @@ namespace alvonor
         public static List<string> GetStringValueList(string connectionString, string cmd, CommandType cmdtype, params SqlParameter[] cmdParms)
         {
             List<string> dataset = new List<string>();
-            try
+            using (SqlConnection conn = new SqlConnection(connectionString))
             {
-                using (SqlConnection conn = new SqlConnection(connectionString))
+                conn.Open();
+                SqlCommand command = conn.CreateCommand();
+                PrepareCommand(command, cmd, cmdtype, cmdParms);
+                using (SqlDataReader sdr = command.ExecuteReader())
                 {
-                    conn.Open();
-                    SqlCommand command = conn.CreateCommand();
-                    PrepareCommand(command, cmd, cmdtype, cmdParms);
-                    using (SqlDataReader sdr = command.ExecuteReader())
+                    while (sdr.Read())
                     {
-                        while (sdr.Read())
-                        {
-                            dataset.Add(sdr.GetString(0));
-                        }
+                        dataset.Add(sdr.GetString(0));
                     }
                 }
-            }
-            catch (Exception)
-            {
-                dataset = new List<string>();
             }
 
             return dataset;
@@ -84,25 +76,18 @@ namespace alvonor
         public static List<int> GetInt32ValueList(string connectionString, string cmd, CommandType cmdtype, params SqlParameter[] cmdParms)
         {
             List<int> dataset = new List<int>();
-            try
+            using (SqlConnection conn = new SqlConnection(connectionString))
             {
-                using (SqlConnection conn = new SqlConnection(connectionString))
+                conn.Open();
+                SqlCommand command = conn.CreateCommand();
+                PrepareCommand(command, cmd, cmdtype, cmdParms);
+                using (SqlDataReader sdr = command.ExecuteReader())
                 {
-                    conn.Open();
-                    SqlCommand command = conn.CreateCommand();
-                    PrepareCommand(command, cmd, cmdtype, cmdParms);
-                    using (SqlDataReader sdr = command.ExecuteReader())
+                    while (sdr.Read())
                     {
-                        while (sdr.Read())
-                        {
-                            dataset.Add(sdr.GetInt32(0));
-                        }
+                        dataset.Add(sdr.GetInt32(0));
                     }
                 }
-            }
-            catch (Exception)
-            {
-                dataset = new List<int>();
             }
 
             return dataset;
