@@ -90,11 +90,11 @@ namespace app
                         // This sits in finally so a failed round also waits before the next one.
                         await Task.Delay(Conf.Common.延迟毫秒CommDelay);
                     }
-                    // A stop ends only the current keyword. The next keyword still runs one round
-                    // before the flag is seen again.
+                    // A stop ends the current keyword and, below, the keywords still in the list.
                     if (!CrossPageData.IsRuning) break; //如果提前停止了
                     i++;
                 }                               
+                if (!CrossPageData.IsRuning) break;
             }
         }
         /// <summary>

@@ -231,10 +231,10 @@ namespace app
 		private void OnCollectModeClick(object sender, EventArgs e)
 		{
 			this.stopHintItem.Text = "停止：Esc";
-			// Link mode is allowed only when CurrentDeployType is 1. Other deploy types get a
-			// notice and the spider state is left as it was.
+			// A mode other than Link switches to Link, allowed only when CurrentDeployType is 1.
+			// Other deploy types get a notice and the spider state is left as it was.
 			ECollectModeType collectMode = this.GetCollectMode();
-			bool flag = collectMode == ECollectModeType.Link;
+			bool flag = collectMode != ECollectModeType.Link;
 			if (flag)
 			{
 				bool flag2 = DataCollect.Conf.ConfigHelper.CurrentDeployType != 1;
@@ -260,8 +260,7 @@ namespace app
 			}
 			else
 			{
-				// Any mode other than Link is switched to mode 2 here. Clicking while in Normal
-				// therefore moves to Default, not Link.
+				// Link mode switches back to mode 2 (Default).
 				this.spider.CURR_COLLECT_MODE = 2;
 			}
 		}
@@ -284,11 +283,12 @@ namespace app
 					bool flag4 = this.BillingEnable() == 1;
 					if (flag4)
 					{
-						// Both report handlers are attached only for deploy types other than 1.
+						// Both report handlers are attached only for deploy types other than 1; they
+						// replace those of an earlier click.
 						bool flag5 = DataCollect.Conf.ConfigHelper.CurrentDeployType != 1;
 						if (flag5)
 						{
-							DataCollect.CCL.CollectReportCCL.ReportHandler += delegate
+							DataCollect.CCL.CollectReportCCL.ReportHandler = delegate
 							{
 								this.spider.ReportNodesToCloudAsync(true);
 								return Task.FromResult(true);
@@ -322,7 +322,8 @@ namespace app
 								// Convert.ToInt32 throws FormatException on empty or non-numeric
 								// text and OverflowException on values outside the Int32 range.
 								// Any page, point, sleep or price box that is left blank stops the
-								// run here. A null EditValue converts to 0.
+								// run here, and the collecting flag is cleared again. A null
+								// EditValue converts to 0.
 								IDictionary parameters = new Hashtable
 								{
 									{
@@ -520,7 +521,15 @@ namespace app
 								};
 								return this.spider.ExcuteCollectTask(parameters);
 							};
-							excuteCollectTask();
+							try
+							{
+								excuteCollectTask();
+							}
+							catch
+							{
+								this.spider.CURR_COLLECTING = false;
+								throw;
+							}
 						}
 					}
 					else
@@ -626,6 +635,7 @@ namespace app
 					{
 						this.csucIndicator1.ShowLoading();
 						XtraMessageBox.Show("本版本不支持跨线采集方式，请联系体验官购买正式版", "提示");
+						this.ResetParseButton("");
 					}
 					else
 					{
@@ -647,6 +657,8 @@ namespace app
 							if (flag5)
 							{
 								this.spider.CURR_COLLECT_MODE = 2;
+								this.ResetParseButton("");
+								this.csucIndicator1.ShowLoading();
 							}
 							else
 							{
@@ -1101,7 +1113,7 @@ namespace app
 					this.spider.currentDataSource.Clear();
 				}
 				this.jdLinkException1.Clear();
-				this.barDockControlLeft.Dispose();
+				this.barDockControlLeft.Refresh();
 			}
 		}
 

@@ -153,10 +153,20 @@ namespace tests.app_link
                     try
                     {
                         ClientDataConf.LicenseObj = new LicenseModel { DeployType = 2, ExpireDate = DateTime.Now.AddDays(1) };
-                        Call(form, "OnCollectClick", null, EventArgs.Empty);
-                        Assert.Equal(1, (int)spider.CrossPageData.jsnInputParams.SelectToken("dat.first_pageno"));
-                        var deadline = DateTime.Now.AddSeconds(20);
-                        while (spider.CURR_COLLECTING && DateTime.Now < deadline) Application.DoEvents();
+                        // a blank box stops the click without leaving the page marked as collecting
+                        Get<DevExpress.XtraEditors.TextEdit>(form, "edit_pages").Text = "";
+                        Assert.Throws<TargetInvocationException>(() => Call(form, "OnCollectClick", null, EventArgs.Empty));
+                        Assert.False(spider.CURR_COLLECTING);
+                        Get<DevExpress.XtraEditors.TextEdit>(form, "edit_pages").Text = "1";
+                        for (int run = 0; run < 2; run++)
+                        {
+                            Call(form, "OnCollectClick", null, EventArgs.Empty);
+                            Assert.Equal(1, (int)spider.CrossPageData.jsnInputParams.SelectToken("dat.first_pageno"));
+                            var deadline = DateTime.Now.AddSeconds(20);
+                            while (spider.CURR_COLLECTING && DateTime.Now < deadline) Application.DoEvents();
+                        }
+                        // a second click does not add to the first click's report handlers
+                        Assert.Equal(2, DataCollect.CCL.CollectReportCCL.ReportHandler.GetInvocationList().Length);
                         Assert.Equal(2, Get<JdLinkTable>(form, "jdLinkTable1").FilterMessage().Count);
                         // deploy type 2 attaches the cloud report, run when the task ends
                         Assert.Contains("\"sProductId\":\"1002\"", string.Join("", bstcef.CloudNodes.SyncAsync(spider.TaskID).Result));
@@ -166,7 +176,8 @@ namespace tests.app_link
                 });
         }
 
-        /// <summary>P4: the mode switch moves to Default, refuses Link mode unpaid; parsed rows are stored, and clearing empties table, grid, source and store.</summary>
+        /// <summary>P4: the mode switch moves Link to Default and Default to Link, refused unpaid; parsed rows are stored; in Link mode
+        /// with nothing left a parse falls back to Default with the button enabled; clearing empties table, grid, source and store.</summary>
         [Fact]
         public void ModeSwitchAndClearData()
         {
@@ -176,22 +187,62 @@ namespace tests.app_link
                     ClientDataConf.LicenseObj = null;
                     var form = OpenOnServedPage(site);
                     var spider = Get<JdLinkSpider>(form, "spider");
-                    Call(form, "OnCollectModeClick", null, EventArgs.Empty);
+                    spider.CURR_COLLECT_MODE = 3;
+                    Answering(() => Call(form, "OnCollectModeClick", null, EventArgs.Empty));
+                    Assert.Equal(2, spider.CURR_COLLECT_MODE);
+                    Assert.Contains("本版本不支持跨线采集方式，请联系体验官购买正式版", Answering(() => Call(form, "OnCollectModeClick", null, EventArgs.Empty)));
                     Assert.Equal(2, spider.CURR_COLLECT_MODE);
                     spider.CURR_COLLECT_MODE = 3;
-                    Assert.Contains("本版本不支持跨线采集方式，请联系体验官购买正式版", Answering(() => Call(form, "OnCollectModeClick", null, EventArgs.Empty)));
-                    spider.CURR_COLLECT_MODE = 1;
+                    Assert.Contains("本版本不支持跨线采集方式，请联系体验官购买正式版", Answering(() => Call(form, "StartParse")));
+                    Assert.True(Get<DevExpress.XtraEditors.SimpleButton>(form, "btnParse").Enabled);
+                    spider.CURR_COLLECT_MODE = 2;
 
                     int stored = new JdLinkBLL().GetRecordCount();
                     Answering(() => Call(form, "StartParse"));
                     Assert.Equal(2, Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "mainGridView").RowCount);
                     Assert.Equal(stored + 2, new JdLinkBLL().GetRecordCount());
+                    ClientDataConf.LicenseObj = new LicenseModel { DeployType = 1, ExpireDate = DateTime.Now.AddDays(1) };
+                    try
+                    {
+                        Call(form, "OnCollectModeClick", null, EventArgs.Empty);
+                        Assert.Equal(3, spider.CURR_COLLECT_MODE);
+                        Call(form, "StartParse");
+                        Assert.Equal(2, spider.CURR_COLLECT_MODE);
+                        Assert.True(Get<DevExpress.XtraEditors.SimpleButton>(form, "btnParse").Enabled);
+                    }
+                    finally { ClientDataConf.LicenseObj = null; }
                     Answering(() => Call(form, "ClearData"));
+                    Assert.False(Get<DevExpress.XtraBars.BarDockControl>(form, "barDockControlLeft").IsDisposed);
                     Assert.Equal(0, new JdLinkBLL().GetRecordCount());
                     Assert.Empty(Get<JdLinkTable>(form, "jdLinkTable1").FilterMessage());
                     Assert.Equal(0, Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "mainGridView").RowCount);
                     Assert.Equal(0, spider.currentDataSource.Rows.Count);
                     Assert.Equal(0, spider.DataCount);
+                    form.Close();
+                });
+        }
+
+        /// <summary>Keyword collection loads each keyword's search page; a stop ends the keywords still in the list.</summary>
+        [Fact]
+        public void StopEndsTheKeywordList()
+        {
+            JdLinkSpider spider = null;
+            var paths = new List<string>();
+            using (var site = new LinkSite((path, body) => { lock (paths) paths.Add(path); if (path.Contains("keyword=a&")) spider.CrossPageData.IsRuning = false; return LinkSite.Page; }))
+                LinkSite.Sta(() =>
+                {
+                    var form = OpenOnServedPage(site);
+                    spider = Get<JdLinkSpider>(form, "spider");
+                    JdLinkSpider.Conf.Common.延迟毫秒CommDelay = 10;
+                    SubFormJdLinkKey.Keywords = new[] { "a", "b" };
+                    try
+                    {
+                        var task = System.Threading.Tasks.Task.Run(() => spider.ExcuteCollectTask(new System.Collections.Hashtable { { "first_pageno", 1 } }));
+                        while (!task.IsCompleted) Application.DoEvents();
+                    }
+                    finally { SubFormJdLinkKey.Keywords = new string[0]; }
+                    Assert.Contains("/search.jd.com/Search?keyword=a&enc=utf-8", paths);
+                    Assert.DoesNotContain(paths, p => p.Contains("keyword=b&"));
                     form.Close();
                 });
         }
