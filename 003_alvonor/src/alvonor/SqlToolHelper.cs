@@ -52,18 +52,25 @@ namespace alvonor
         public static List<string> GetStringValueList(string connectionString, string cmd, CommandType cmdtype, params SqlParameter[] cmdParms)
         {
             List<string> dataset = new List<string>();
-            using (SqlConnection conn = new SqlConnection(connectionString))
+            try
             {
-                conn.Open();
-                SqlCommand command = conn.CreateCommand();
-                PrepareCommand(command, cmd, cmdtype, cmdParms);
-                using (SqlDataReader sdr = command.ExecuteReader())
+                using (SqlConnection conn = new SqlConnection(connectionString))
                 {
-                    while (sdr.Read())
+                    conn.Open();
+                    SqlCommand command = conn.CreateCommand();
+                    PrepareCommand(command, cmd, cmdtype, cmdParms);
+                    using (SqlDataReader sdr = command.ExecuteReader())
                     {
-                        dataset.Add(sdr.GetString(0));
+                        while (sdr.Read())
+                        {
+                            dataset.Add(sdr.GetString(0));
+                        }
                     }
                 }
+            }
+            catch (Exception)
+            {
+                throw;
             }
 
             return dataset;
@@ -76,18 +83,25 @@ namespace alvonor
         public static List<int> GetInt32ValueList(string connectionString, string cmd, CommandType cmdtype, params SqlParameter[] cmdParms)
         {
             List<int> dataset = new List<int>();
-            using (SqlConnection conn = new SqlConnection(connectionString))
+            try
             {
-                conn.Open();
-                SqlCommand command = conn.CreateCommand();
-                PrepareCommand(command, cmd, cmdtype, cmdParms);
-                using (SqlDataReader sdr = command.ExecuteReader())
+                using (SqlConnection conn = new SqlConnection(connectionString))
                 {
-                    while (sdr.Read())
+                    conn.Open();
+                    SqlCommand command = conn.CreateCommand();
+                    PrepareCommand(command, cmd, cmdtype, cmdParms);
+                    using (SqlDataReader sdr = command.ExecuteReader())
                     {
-                        dataset.Add(sdr.GetInt32(0));
+                        while (sdr.Read())
+                        {
+                            dataset.Add(sdr.GetInt32(0));
+                        }
                     }
                 }
+            }
+            catch (Exception)
+            {
+                throw;
             }
 
             return dataset;
