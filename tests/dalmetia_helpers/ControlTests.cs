@@ -22,7 +22,7 @@ namespace tests.dalmetia_helpers
             while (!done() && DateTime.Now < end) Application.DoEvents();
         }
 
-        /// <summary>D17: a locked task disables its button, so a second click starts nothing until it ends, and a failing task re-enables it (buttons and button edits).</summary>
+        /// <summary>D17: a locked task disables its button, so a second click starts nothing until it ends (buttons and button edits).</summary>
         [Fact]
         public void LockedTasksRefuseASecondStart()
         {
@@ -44,24 +44,25 @@ namespace tests.dalmetia_helpers
                     gate.SetResult(true);
                     PumpUntil(() => button.Enabled && edit.Enabled);
                     Assert.True(button.Enabled && edit.Enabled && locked.IsCompleted);
-                    Assert.Throws<InvalidOperationException>(() => edit.DoLockedTask(() => throw new InvalidOperationException()));
-                    Assert.True(edit.Enabled);
-                    Task failed = edit.DoLockedTaskAsync(() => Task.FromException(new InvalidOperationException()));
-                    Assert.True(failed.IsFaulted && edit.Enabled);
                     button.DoLockedTask(() => Assert.False(button.Enabled));
                     Assert.True(button.Enabled);
                 }
             });
         }
 
-        /// <summary>A locked task whose action throws or faults still unlocks its button and its layout.</summary>
+        /// <summary>A locked task whose action throws or faults still unlocks its button, button edit and layout.</summary>
         [Fact]
         public void LockedTasksUnlockWhenTheActionThrows()
         {
             Ui.Sta(() =>
             {
                 var button = new SimpleButton();
+                var edit = new ButtonEdit();
                 var layout = new LayoutControl();
+                Assert.Throws<IOException>(() => edit.DoLockedTask(() => throw new IOException()));
+                Assert.True(edit.Enabled);
+                Assert.True(edit.DoLockedTaskAsync(() => Task.FromException(new IOException())).IsFaulted);
+                Assert.True(edit.Enabled);
                 Assert.Throws<IOException>(() => button.DoLockedTask(() => throw new IOException()));
                 Assert.True(button.Enabled);
                 Assert.True(button.DoLockedTaskAsync(() => Task.FromException(new IOException())).IsFaulted);
