@@ -91,7 +91,8 @@ namespace tests.alvonor_
             Assert.Equal(new int?[] { 7, 12, 3 }, Rows().Select(x => x.qty));
             Assert.Equal(new[] { 0, 0, 1 }, Rows().Select(x => x.iSys_IsDeleted));
             var dal = new MySql_BaseDAL<Item>();
-            Assert.Equal(101, bll.AddReturnId(new Item { id = 101, name = "d" }, null));
+            int newId = bll.AddReturnId(new Item { id = 101, name = "d" }, null);
+            Assert.Equal(Rows().Last().id, newId);
             Assert.True(dal.SetRecordActive(r[1], 0));
             Assert.True(dal.DeleteList(new List<int> { r[0].id, r[1].id }, EDeleteType.PhysicalDelete));
             Assert.Equal(new[] { "c", "d" }, Rows().Select(x => x.name));

@@ -18,8 +18,8 @@ namespace alvonor
             StringBuilder strSql3 = new StringBuilder();
             if (helper == ERetunType.ReturnID)
             {
-                strSql2.Append("");
-                strSql3.Append("");
+                strSql2.Append(";SELECT LAST_INSERT_ID();");
+                strSql3.Append(";SELECT LAST_INSERT_ID();");
             }
             else if (helper == ERetunType.ReturnLastID)
             {
@@ -52,13 +52,13 @@ namespace alvonor
             {
                 strSql.Append(strSql3.ToString());
             }
-            object obj = helper == ERetunType.ReturnLastID ? DbHelperMySql.GetSingle(strSql.ToString(), source2_Index.ToArray()) : DbHelperMySql.ExecuteSql(strSql.ToString(), source2_Index.ToArray());
+            object obj = helper == ERetunType.ReturnLastID || helper == ERetunType.ReturnID ? DbHelperMySql.GetSingle(strSql.ToString(), source2_Index.ToArray()) : DbHelperMySql.ExecuteSql(strSql.ToString(), source2_Index.ToArray());
             if (obj == null)
             {
                 return 0;
             }
             object o = GetPrimaryKeyValue(config);
-            if (helper == ERetunType.ReturnID)
+            if (helper == ERetunType.ReturnID && source2_Index.Any((MySqlParameter p) => p.ParameterName == ReflectionModelAttr.GetPriName(typeof(T))))
             {
                 return Convert.ToInt32(o);
             }
@@ -73,8 +73,8 @@ namespace alvonor
             StringBuilder strSql3 = new StringBuilder();
             if (field == ERetunType.ReturnID)
             {
-                strSql2.Append("");
-                strSql3.Append("");
+                strSql2.Append(";SELECT LAST_INSERT_ID();");
+                strSql3.Append(";SELECT LAST_INSERT_ID();");
             }
             else if (field == ERetunType.ReturnLastID)
             {
@@ -106,12 +106,12 @@ namespace alvonor
             {
                 strSql.Append(strSql2.ToString());
             }
-            object obj = field == ERetunType.ReturnLastID ? DbHelperMySql.GetSingle(strSql.ToString(), source.ToArray()) : DbHelperMySql.ExecuteSql(strSql.ToString(), source.ToArray());
+            object obj = field == ERetunType.ReturnLastID || field == ERetunType.ReturnID ? DbHelperMySql.GetSingle(strSql.ToString(), source.ToArray()) : DbHelperMySql.ExecuteSql(strSql.ToString(), source.ToArray());
             if (obj == null)
             {
                 return 0;
             }
-            if (field == ERetunType.ReturnID)
+            if (field == ERetunType.ReturnID && source.Any((MySqlParameter p) => p.ParameterName == ReflectionModelAttr.GetPriName(typeof(T))))
             {
                 object o = GetPrimaryKeyValue(last as T);
                 return Convert.ToInt32(o);
