@@ -58,7 +58,7 @@ namespace alvonor
                 return 0;
             }
             object o = GetPrimaryKeyValue(config);
-            if (helper == ERetunType.ReturnID && source2_Index.Any((MySqlParameter p) => p.ParameterName == ReflectionModelAttr.GetPriName(typeof(T))))
+            if (helper == ERetunType.ReturnID && !IsAutoIncrease(typeof(T).GetProperty(ReflectionModelAttr.GetPriName(typeof(T)))))
             {
                 return Convert.ToInt32(o);
             }
@@ -111,7 +111,7 @@ namespace alvonor
             {
                 return 0;
             }
-            if (field == ERetunType.ReturnID && source.Any((MySqlParameter p) => p.ParameterName == ReflectionModelAttr.GetPriName(typeof(T))))
+            if (field == ERetunType.ReturnID && !IsAutoIncrease(typeof(T).GetProperty(ReflectionModelAttr.GetPriName(typeof(T)))))
             {
                 object o = GetPrimaryKeyValue(last as T);
                 return Convert.ToInt32(o);
